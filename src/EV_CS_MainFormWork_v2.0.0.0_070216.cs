@@ -4,10 +4,8 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using System.Xml.XPath;
-using FlickrNet;
 using System.Speech.Synthesis;
 using ADOX;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace MainForm {
     public partial class Form1 {

@@ -10,7 +10,6 @@ using System.Threading;
 using System.Speech.Synthesis;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
-using FlickrNet;
 using System.Drawing.Imaging;
 
 using Microsoft.Win32;

@@ -14,7 +14,6 @@ using System.Security;
 using System.Security.Cryptography;
 using System.Linq;
 using System.Text.RegularExpressions;
-using Microsoft.Office.Interop.Excel;
 using System.Media;
 using ADOX;
 using System.Runtime.CompilerServices;

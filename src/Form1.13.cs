@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Web;
-using FlickrNet;
 using System.Drawing.Printing;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Speech.Synthesis;
 using System.Timers;
 using System.Text.RegularExpressions;

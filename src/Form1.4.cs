@@ -11,7 +11,6 @@ using WMPLib;
 using System.IO.Ports;
 using System.Net.NetworkInformation;
 using System.Media;
-using System.Speech.Recognition;          
 
 namespace MainForm
 {

@@ -13,13 +13,11 @@ using System.IO.Ports;
 using System.Text.RegularExpressions;
 using System.Media;
 
-using Excel = Microsoft.Office.Interop.Excel;
 using ADOX;
 using System.Speech;
 using System.Speech.Synthesis;
 using RichTextBoxLinks;
 
-using Flickr = FlickrNet;
 using AxWMPLib;                     //Windows Media Player API
 using WMPLib;
 using System.Security.Cryptography;

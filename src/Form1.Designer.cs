@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using WMPLib;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.OleDb;
 using System.Speech.Synthesis;
 

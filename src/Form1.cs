@@ -1,7 +1,7 @@
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using WMPLib;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.OleDb;
 using System.Speech.Synthesis;
 
@@ -16,5 +16,18 @@ namespace MainForm
         private DataTable BP;
         private int CurrBW;
         private int CurrBV;
+
+        public static string cur_dir = Constant.cur_dir;
+        public static List<string> BibleFont = new List<string>();
+        public static double[,] OL, RL;
+        public static ToolT TT = new ToolT();
+        public static bool TTTop;
+        public static string TTbbl;
+        public static string TTdctNT;
+        // One entry for each built-in reference tab (VerseListTab, WordListTab); the .dct and .cmt
+        // tabs are appended after them.
+        public static string TabList = "VerseListTab,WordListTab,";
+        public static bool ParBibOn;
+        public static List<string> AllNTBooks = new List<string> { "Mat", "Mar", "Luk", "Joh", "Act", "Rom", "1Co", "2Co", "Gal", "Eph", "Phi", "Col", "1Th", "2Th", "1Ti", "2Ti", "Tit", "Phm", "Heb", "Jam", "1Pe", "2Pe", "1Jo", "2Jo", "3Jo", "Jud", "Rev" };
     }
 }

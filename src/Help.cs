@@ -6,13 +6,6 @@ namespace MainForm
 {
     public partial class Help : Form
     {
-        private System.ComponentModel.IContainer components;
-        private SplitContainer splitContainer1;
-        private TreeView Help_Tree;
-        private RichTextBox HelpRTF;
-        private SplitContainer splitContainer2;
-        private Button OK_But;
-
         public Help()
         {
             InitializeComponent();
