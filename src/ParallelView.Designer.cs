@@ -1009,6 +1009,10 @@ namespace MainForm
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new System.Drawing.Size(6, 25);
             // 
+            // ArrayTimer
+            // 
+            this.ArrayTimer.Tick += new System.EventHandler(this.ArrayTimer_Tick);
+            // 
             // BibleLinkTimerP
             // 
             this.BibleLinkTimerP.Interval = 30;

@@ -405,6 +405,27 @@ namespace MainForm
 
         }
 
+        /// <summary>
+        /// A click on the array map leaves an English reference such as "Mat 1:" in ArrayItem.
+        /// Every pane moves there; the blank source box counts as English, so Goto_Verse gives a
+        /// CUV pane the Chinese book name.
+        /// </summary>
+        private void ArrayTimer_Tick(object sender, EventArgs e)
+        {
+            if (ARST.ArrayItem != null && ARST.ArrayItem != "")
+            {
+                ComboBox EngSrc = new ComboBox();
+                scrolled = true;
+                Goto_Verse(rtbBibleView1, EngSrc, cbbBible1, ARST.ArrayItem);
+                Goto_Verse(rtbBibleView2, EngSrc, cbbBible2, ARST.ArrayItem);
+                Goto_Verse(rtbBibleView3, EngSrc, cbbBible3, ARST.ArrayItem);
+                Goto_Verse(rtbBibleView4, EngSrc, cbbBible4, ARST.ArrayItem);
+                scrolled = false;
+                EngSrc.Dispose();
+                ARST.ArrayItem = "";
+            }
+        }
+
         private void tsStayOnTop_Click(object sender, EventArgs e)
         {
             if (tsStayOnTop.Checked)
