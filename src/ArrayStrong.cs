@@ -404,7 +404,7 @@ namespace MainForm
         /// Common.BookIDtoEng returns exactly. Any other name gives "", which Convert.ToInt16
         /// rejects with a FormatException.
         /// </summary>
-        private string Chap_Num(string name)
+        internal static string Chap_Num(string name)
         {
             string Num = "";
             switch ( name )

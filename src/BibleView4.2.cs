@@ -29,7 +29,7 @@ namespace MainForm
             }
 
             // Blue text never opens a dictionary entry, and the temporary selection is dropped.
-            if (TempRTF.SelectionColor.Name == "Blue")
+            if (TempRTF.SelectionColor.ToArgb() == Color.Blue.ToArgb())
             {
                 TempRTF.DeselectAll();
                 return;
@@ -38,7 +38,7 @@ namespace MainForm
             // Both tests must pass: the text is DarkGreen and the character under the mouse is a
             // digit. DarkGreen text that is not a digit falls through to the caret reset at the
             // end.
-            if (TempRTF.SelectionColor.Name == "DarkGreen" && "01234567890".Contains(TempRTF.GetCharFromPosition(new System.Drawing.Point(Mx, My)).ToString()))
+            if (TempRTF.SelectionColor.ToArgb() == Color.DarkGreen.ToArgb() && "01234567890".Contains(TempRTF.GetCharFromPosition(new System.Drawing.Point(Mx, My)).ToString()))
             {
                 Regex re = new Regex("[0-9]");
                 // Walks left from the clicked character to the first non-digit, so the number
@@ -67,7 +67,7 @@ namespace MainForm
                 stgno = TempRTF.SelectedText;
                 // The color is read again because the selection now covers the whole number rather
                 // than one character.
-                if (TempRTF.SelectionColor.Name == "DarkGreen")
+                if (TempRTF.SelectionColor.ToArgb() == Color.DarkGreen.ToArgb())
                 {
                     // The prefix is "H" only for a book index below 39 when the pane's RTF
                     // declares no fcharset161 (the Greek charset). Every other case gets "G", so
@@ -612,12 +612,13 @@ namespace MainForm
 
             // Selects the tree node whose text equals the chosen entry, so the tree follows the
             // list. Only the second level of the tree is searched, and only the first matching
-            // node is used.
+            // node is used. A node already selected (picked in the tree) is left alone: collapsing
+            // would move the selection to its heading, pick that in the list, and so on without end.
             for (int i2 = 0; i2 < Synp_List.Nodes.Count; i2++)
             {
                 for (int j2 = 0; j2 < Synp_List.Nodes[i2].Nodes.Count; j2++)
                 {
-                    if (Synp_List.Nodes[i2].Nodes[j2].Text == Synp_Box.SelectedItem.ToString())
+                    if (Synp_List.Nodes[i2].Nodes[j2].Text == Synp_Box.SelectedItem.ToString() && Synp_List.SelectedNode != Synp_List.Nodes[i2].Nodes[j2])
                     {
                         Synp_List.CollapseAll();
                         Synp_List.SelectedNode = Synp_List.Nodes[i2].Nodes[j2];

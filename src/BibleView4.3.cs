@@ -437,7 +437,7 @@ namespace MainForm
 			if (! DicLU.Visible) {
 				GT.Hide(TempRTF);
 
-				if (!(BE.Contains("134") || BE.Contains("134"))) {
+				if (!(BE.Contains("134") || BE.Contains("136"))) {
 					int j = TempRTF.GetCharIndexFromPosition(new Point(Mx, My));
 					
 					#region Word

@@ -396,7 +396,7 @@ namespace MainForm
                 tempRTF.Select(charIndexFromPosition, 1);
                 // Coloured digits are taken as lexicon numbers. Black and Blue text go to the
                 // branches below, which are the dictionary lookup and plain word selection.
-                bool flag2 = tempRTF.SelectionColor.Name != "Black" && tempRTF.SelectionColor.Name != "Blue";
+                bool flag2 = tempRTF.SelectionColor.ToArgb() != Color.Black.ToArgb() && tempRTF.SelectionColor.ToArgb() != Color.Blue.ToArgb();
                 if (flag2)
                 {
                     Regex regex = new Regex("[1234567890]");
@@ -437,7 +437,7 @@ namespace MainForm
                     tempRTF.Select(num, num2 - num + 1);
                     // Only dark green digits open a lexicon tip. The prefix is H by default, or G
                     // when the book bk is listed in AllNTBooks.
-                    bool flag6 = tempRTF.SelectionColor.Name == "DarkGreen" && regex.IsMatch(tempRTF.SelectedText);
+                    bool flag6 = tempRTF.SelectionColor.ToArgb() == Color.DarkGreen.ToArgb() && regex.IsMatch(tempRTF.SelectedText);
                     if (flag6)
                     {
                         string text = "H";
@@ -469,7 +469,7 @@ namespace MainForm
                 }
                 else
                 {
-                    bool flag9 = tempRTF.SelectionColor.Name == "Blue";
+                    bool flag9 = tempRTF.SelectionColor.ToArgb() == Color.Blue.ToArgb();
                     if (flag9)
                     {
                         Regex regex2 = new Regex("\\s");
