@@ -28,6 +28,8 @@ namespace MainForm
         // tabs are appended after them.
         public static string TabList = "VerseListTab,WordListTab,";
         public static bool ParBibOn;
+        // Set at the end of Form1_Load; the splash screen, on its own thread, closes when it sees it.
+        public static volatile bool timesup;
         public static List<string> AllNTBooks = new List<string> { "Mat", "Mar", "Luk", "Joh", "Act", "Rom", "1Co", "2Co", "Gal", "Eph", "Phi", "Col", "1Th", "2Th", "1Ti", "2Ti", "Tit", "Phm", "Heb", "Jam", "1Pe", "2Pe", "1Jo", "2Jo", "3Jo", "Jud", "Rev" };
     }
 }
