@@ -1,0 +1,24 @@
+-- Index.mdb: words offered as completions in the search box (Words LIKE 'typed%').
+BEGIN TRANSACTION;
+DROP TABLE IF EXISTS [Index];
+CREATE TABLE [Index] (Words TEXT COLLATE NOCASE);
+INSERT INTO [Index] VALUES ('Abraham');
+INSERT INTO [Index] VALUES ('begat');
+INSERT INTO [Index] VALUES ('beginning');
+INSERT INTO [Index] VALUES ('book');
+INSERT INTO [Index] VALUES ('brethren');
+INSERT INTO [Index] VALUES ('Christ');
+INSERT INTO [Index] VALUES ('created');
+INSERT INTO [Index] VALUES ('darkness');
+INSERT INTO [Index] VALUES ('David');
+INSERT INTO [Index] VALUES ('earth');
+INSERT INTO [Index] VALUES ('generation');
+INSERT INTO [Index] VALUES ('God');
+INSERT INTO [Index] VALUES ('heaven');
+INSERT INTO [Index] VALUES ('Isaac');
+INSERT INTO [Index] VALUES ('Jacob');
+INSERT INTO [Index] VALUES ('Jesus');
+INSERT INTO [Index] VALUES ('Judas');
+INSERT INTO [Index] VALUES ('Spirit');
+INSERT INTO [Index] VALUES ('waters');
+COMMIT;
