@@ -20,6 +20,14 @@ namespace MainForm
             Process.Start(e.LinkText);
         }
  
+        private void Help_Tree_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            // Each topic's text is kept in Help.resx under its node's name, led by its parent's
+            // name because the designer gave two pairs of nodes the same name.
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Help));
+            HelpRTF.Text = resources.GetString((e.Node.Parent == null ? "" : e.Node.Parent.Name + ".") + e.Node.Name);
+        }
+
         private void OK_Click(object sender, EventArgs e)
         {
             Close();
