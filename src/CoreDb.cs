@@ -129,7 +129,7 @@ namespace MainForm
                 {
                     // Keeps only the bare file name, the form Form1.CoreDb holds and the
                     // connection string appends to the folder.
-                    string s = str.Replace(Form1.cur_dir + "\\", "");
+                    string s = Path.GetFileName(str);
                     CDB_Box.Items.Add(s);
                 }
 			}

@@ -386,7 +386,7 @@ namespace MainForm
             {
                 if (Tstr.Contains(".bbl"))
                 {
-                    String NTstr = Tstr.Replace(cur_dir + "\\", "");
+                    String NTstr = Path.GetFileName(Tstr);
                     NTstr = NTstr.Replace(".bbl", "");
                     Fp.Bible_Box.Items.Add(NTstr);
                 }
@@ -673,7 +673,7 @@ namespace MainForm
             {
                 if (Tstr.Contains(".bbl"))
                 {
-                    String NTstr = Tstr.Replace(CC.cur_dir + "\\", "");
+                    String NTstr = Path.GetFileName(Tstr);
                     NTstr = NTstr.Replace(".bbl", "");
                     CC.Bib_Trans.Items.Add(NTstr);
                 }

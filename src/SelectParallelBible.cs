@@ -36,9 +36,8 @@ namespace MainForm
       {
         if (!s.Contains("gnt-wh+") && !s.Contains("LXX Transliteration"))
         {
-          // Strips the folder, the extension and any leftover backslash, so "<cur_dir>\KJV.bbl"
-          // becomes "KJV".
-          BibVer = s.Replace(Form1.cur_dir, "").Replace(".bbl", "").Replace("\\", "").Trim();
+          // Strips the folder and the extension, so "<cur_dir>\KJV.bbl" becomes "KJV".
+          BibVer = Path.GetFileName(s).Replace(".bbl", "").Trim();
           lbLeftBibleVer.Items.Add(BibVer);
         }
       }

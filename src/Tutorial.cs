@@ -49,11 +49,11 @@ namespace MainForm
         {
             try
             {
-                // Trailing backslash makes each returned path "TutDir\name", which is the form
-                // compared below. The comparison is exact and case-sensitive.
+                // The file name of each returned path is compared with TutName. The comparison is
+                // exact and case-sensitive.
                 foreach (string local in Directory.GetFiles(Form1.TutDir + @"\"))
                 {
-                    if (local == (Form1.TutDir + @"\" + TutName))
+                    if (Path.GetFileName(local) == TutName)
                     {
                         return;
                     }
@@ -65,10 +65,10 @@ namespace MainForm
                 // is left as it was.
                 if ((this.OpenTut.ShowDialog() == DialogResult.OK) && this.OpenTut.FileName.Contains(TutName))
                 {
-                    // The folder is what remains after removing "\" + TutName. For example,
+                    // The folder is the chosen file's directory. For example,
                     // "D:\Videos\2) Word Study.wmv" gives "D:\Videos". Form1.TutDir is shared, so
                     // later topics and other callers look in the new folder.
-                    Form1.TutDir = this.OpenTut.FileName.Replace(@"\" + TutName, "");
+                    Form1.TutDir = Path.GetDirectoryName(this.OpenTut.FileName);
                     this.TutPlayer.URL = Form1.TutDir + @"\" + TutName;
                     this.TutPlayer.Ctlcontrols.play();
                 }
@@ -82,7 +82,7 @@ namespace MainForm
                 this.OpenTut.FileName = TutName;
                 if ((this.OpenTut.ShowDialog() == DialogResult.OK) && this.OpenTut.FileName.Contains(TutName))
                 {
-                    Form1.TutDir = this.OpenTut.FileName.Replace(@"\" + TutName, "");
+                    Form1.TutDir = Path.GetDirectoryName(this.OpenTut.FileName);
                     this.TutPlayer.URL = Form1.TutDir + @"\" + TutName;
                     this.TutPlayer.Ctlcontrols.play();
                 }
