@@ -404,7 +404,7 @@ namespace MainForm
         /// Common.BookIDtoEng returns exactly. Any other name gives "", which Convert.ToInt16
         /// rejects with a FormatException.
         /// </summary>
-        private string Chap_Num(string name)
+        internal static string Chap_Num(string name)
         {
             string Num = "";
             switch ( name )
@@ -925,7 +925,7 @@ namespace MainForm
         /// "66" have entries, and every other ID, the OT included, gets 1. Book 42 is also 1, so
         /// its relative counts equal its raw counts.
         /// </summary>
-        public double Rel_T(string book)
+        public static double Rel_T(string book)
         {
             double i = 1;
             switch (book)

@@ -322,7 +322,7 @@ namespace MainForm
                   Book_Box1.SelectedIndex = Convert.ToInt32(BookID(tabe2.Rows[0]["Book ID"].ToString())) - 1;
                   Chap_Box1.SelectedIndex = 0;
                   saveBookFile = "";
-                  Book_Study = Convert.ToInt16(BookID(tabe2.Rows[0]["Book ID"].ToString()));
+                  Book_Study = Convert.ToInt16(BookID(tabe2.Rows[0]["Book ID"].ToString())) - 1;
                  BookStudy_Box.SelectedItem = tabe2.Rows[0]["Book ID"].ToString();
 
                 Stats_Table.Columns[14].DefaultCellStyle.BackColor = Color.LightBlue;
