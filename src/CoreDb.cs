@@ -54,7 +54,7 @@ namespace MainForm
         public int BookID = -1, ChapI = -1, VerseI;
         public DataTable dt;
 
-        private void Outline_Load(object sender, EventArgs e)
+        public void Outline_Load(object sender, EventArgs e)
         {
             if (BookID != -1)
             {

@@ -386,7 +386,7 @@ namespace MainForm
             {
                 if (Tstr.Contains(".bbl"))
                 {
-                    String NTstr = Tstr.Replace(cur_dir + "\\", "");
+                    String NTstr = Path.GetFileName(Tstr);
                     NTstr = NTstr.Replace(".bbl", "");
                     Fp.Bible_Box.Items.Add(NTstr);
                 }
@@ -449,7 +449,6 @@ namespace MainForm
                 initStrings = initStrings + (Tools_WA_I2.Image == null).ToString() + "\r\n";
                 initStrings = initStrings + (Tools_Lng_I1.Image == null).ToString() + "\r\n";
                 initStrings = initStrings + BibTE.ToString() + "\r\n";
-                initStrings = initStrings + HKey + "\r\n";
                 // With no voice selected, SelectedItem is null and ToString throws. A single space
                 // is written instead so the line count stays the same.
                 try { initStrings = initStrings + TTSEngV_Box.SelectedItem.ToString() + "\r\n"; } catch { initStrings = initStrings + " " + "\r\n"; }
@@ -457,6 +456,7 @@ namespace MainForm
                 initStrings = initStrings + TTSSpeed_Box.SelectedItem.ToString() + "\r\n";
                 initStrings = initStrings + TTdctNT + "\r\n";
                 initStrings = initStrings + GenDict + "\r\n";
+                initStrings = initStrings + HKey + "\r\n";
 
                 StreamWriter sw = new StreamWriter(cur_dir + "\\init.ini");
                 sw.Write(initStrings);
@@ -673,7 +673,7 @@ namespace MainForm
             {
                 if (Tstr.Contains(".bbl"))
                 {
-                    String NTstr = Tstr.Replace(CC.cur_dir + "\\", "");
+                    String NTstr = Path.GetFileName(Tstr);
                     NTstr = NTstr.Replace(".bbl", "");
                     CC.Bib_Trans.Items.Add(NTstr);
                 }

@@ -64,8 +64,8 @@ namespace MainForm
 				string strChapter="";
 				if (StudyTopic.Contains("Ch "))
 				{
-					// "Ch 3" gives " AND Chapter =3".
-					strChapter=" AND Chapter ="+StudyTopic.Replace("Ch ","");
+					// "Ch 3" gives " AND Chapter =3 ".
+					strChapter=" AND Chapter ="+StudyTopic.Replace("Ch ","")+" ";
 					// now must change the Book ID accordingly
 					int StudyTopicIndx=TempTab.Columns["Ch 1"].Index;
 					// Chapter columns carry no book name, so the book is read from the column two

@@ -63,7 +63,7 @@ namespace MainForm
                     // Only the folder prefix is removed, so for "C:\App\KJV.bbl" the entry is
                     // "KJV". AvailBib collects names followed by a comma so that the exact lookup
                     // further down works.
-                    string tmp = prn.Replace(cur_dir +@"\", "");
+                    string tmp = Path.GetFileName(prn);
                     tmp = tmp.Replace(".bbl", "");
                     BiblePar1.Items.Add(tmp);
                     BiblePar2.Items.Add(tmp);
@@ -75,7 +75,7 @@ namespace MainForm
                 // statistics database.
                 if (prn.Contains(".dct") && !prn.Contains("MC.dct"))
                 {
-                    string t = prn.Replace(cur_dir + @"\", "");
+                    string t = Path.GetFileName(prn);
                     // TabList records the file names in the same order as the tab pages added
                     // here. Its split index is later used as StgTab.
                     TabList = TabList + t + ",";
@@ -99,7 +99,7 @@ namespace MainForm
                 // Commentaries get a reference tab but are not added to the dictionary pickers.
                 if (prn.Contains(".cmt"))
                 {
-                    string t1 = prn.Replace(cur_dir + @"\", "");
+                    string t1 = Path.GetFileName(prn);
                     TabList = TabList + t1 + ",";
                     // This uses the same password-protected Jet format as the dictionaries, which
                     // needs the 32-bit Jet 4.0 provider.
