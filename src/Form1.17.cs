@@ -545,8 +545,6 @@ namespace MainForm
             Swap_Bible.Text = "对调";
             His_Back.Text = "后退";
             His_For.Text = "前进";
-            Sch_Back.ToolTipText = "上一个搜寻结果";
-            Sch_For.ToolTipText = "下一个搜寻结果";
             Sch_Bib_But.Text = "寻找";
             BookMark.Text = "书签";
             Outline_Drop.Text = "大纲";
@@ -559,7 +557,7 @@ namespace MainForm
             // Book study, word study and MC tabs
             tabBS.Text = "书卷查考";
             tabWS.Text = "经文查考";
-            toolStripLabel3.Text = "等次";
+            toolStripLabel3.Text = "或以上";
             Sort_But.Text = Sort_WS_But.Text = "排序";
             Sch_But.Text = Sch_WS_But.Text = tsbMC_Search.Text = "搜索";
             TS_But.Text = VA_WS_But.Text = "全部显示";

@@ -22,7 +22,7 @@ namespace MainForm
         public static int PreInd;
         public static int PostInd;
         public static string Bib1Index;
-        public static string Bib2Index;
+        public static string Bib2Index = "";
         public static string Strong;
         public static string VLBook;
         public static string BibVerName;
@@ -876,11 +876,13 @@ namespace MainForm
             // 
             this.Reference_But.Name = "Reference_But";
             this.Reference_But.Text = "Reference";
+            this.Reference_But.Click += new System.EventHandler(this.Reference_But_Click);
             // 
             // Tool_But
             // 
             this.Tool_But.Name = "Tool_But";
             this.Tool_But.Text = "Tools";
+            this.Tool_But.Click += new System.EventHandler(this.Tool_But_Click);
             // 
             // toolStripSeparator16
             // 
@@ -1023,6 +1025,7 @@ namespace MainForm
             "R(A)", "R(R)"});
             this.RA_Sort.Name = "RA_Sort";
             this.RA_Sort.Size = new Size(60, 25);
+            this.RA_Sort.SelectedIndexChanged += new System.EventHandler(this.RA_Sort_SelectedIndexChanged);
             // 
             // RR_Sort
             // 
@@ -1033,6 +1036,7 @@ namespace MainForm
             "15", "16", "17", "18", "19", "20", "21", "22", "23", "24", "25", "26", "27"});
             this.RR_Sort.Name = "RR_Sort";
             this.RR_Sort.Size = new Size(45, 25);
+            this.RR_Sort.SelectedIndexChanged += new System.EventHandler(this.RR_Sort_SelectedIndexChanged);
             // 
             // toolStripLabel3
             // 
@@ -1052,11 +1056,13 @@ namespace MainForm
             // 
             this.Sort_But.Name = "Sort_But";
             this.Sort_But.Text = "Sort";
+            this.Sort_But.Click += new System.EventHandler(this.Sort_But_Click);
             // 
             // Sch_But
             // 
             this.Sch_But.Name = "Sch_But";
             this.Sch_But.Text = "Search";
+            this.Sch_But.Click += new System.EventHandler(this.Sch_But_Click);
             // 
             // toolStripSeparator32
             // 
@@ -1066,6 +1072,7 @@ namespace MainForm
             // 
             this.TS_But.Name = "TS_But";
             this.TS_But.Text = "View All";
+            this.TS_But.Click += new System.EventHandler(this.TS_But_Click);
             // 
             // toolStripSeparator12
             // 
@@ -1081,24 +1088,28 @@ namespace MainForm
             this.Total_But.CheckOnClick = true;
             this.Total_But.Name = "Total_But";
             this.Total_But.Text = "Totals";
+            this.Total_But.Click += new System.EventHandler(this.Total_But_Click);
             // 
             // Chap_But
             // 
             this.Chap_But.CheckOnClick = true;
             this.Chap_But.Name = "Chap_But";
             this.Chap_But.Text = "Chapters";
+            this.Chap_But.Click += new System.EventHandler(this.Chap_But_Click);
             // 
             // RC_But
             // 
             this.RC_But.CheckOnClick = true;
             this.RC_But.Name = "RC_But";
             this.RC_But.Text = "RC";
+            this.RC_But.Click += new System.EventHandler(this.RC_But_Click);
             // 
             // Split_But
             // 
             this.Split_But.CheckOnClick = true;
             this.Split_But.Name = "Split_But";
             this.Split_But.Text = "Split View";
+            this.Split_But.Click += new System.EventHandler(this.Split_But_Click);
             // 
             // toolStripSeparator13
             // 
@@ -1498,19 +1509,24 @@ namespace MainForm
             this.Par_Bib.CheckOnClick = true;
             this.Par_Bib.Name = "Par_Bib";
             this.Par_Bib.Text = "Parallel";
+            this.Par_Bib.Click += new System.EventHandler(this.Par_Bib_Click);
             // 
             // Sync_Bib
             // 
+            this.Sync_Bib.Checked = true;
             this.Sync_Bib.CheckOnClick = true;
+            this.Sync_Bib.CheckState = CheckState.Checked;
             this.Sync_Bib.Enabled = false;
             this.Sync_Bib.Name = "Sync_Bib";
             this.Sync_Bib.Text = "Sync";
+            this.Sync_Bib.Click += new System.EventHandler(this.Sync_Bib_Click);
             // 
             // Swap_Bible
             // 
             this.Swap_Bible.Enabled = false;
             this.Swap_Bible.Name = "Swap_Bible";
             this.Swap_Bible.Text = "Swap";
+            this.Swap_Bible.Click += new System.EventHandler(this.Swap_Bible_Click);
             // 
             // toolStripSeparator3
             // 
@@ -1657,6 +1673,7 @@ namespace MainForm
             this.PreChap1.Name = "PreChap1";
             this.PreChap1.TabIndex = 1;
             this.PreChap1.Text = "<";
+            this.PreChap1.Click += new System.EventHandler(this.PreChap1_Click);
             // 
             // Book_Box1
             // 
@@ -1672,6 +1689,7 @@ namespace MainForm
             this.Book_Box1.Name = "Book_Box1";
             this.Book_Box1.Size = new Size(60, 21);
             this.Book_Box1.TabIndex = 2;
+            this.Book_Box1.SelectedIndexChanged += new System.EventHandler(this.Book_Box1_SelectedIndexChanged);
             // 
             // Chap_Box1
             // 
@@ -1680,6 +1698,7 @@ namespace MainForm
             this.Chap_Box1.Name = "Chap_Box1";
             this.Chap_Box1.Size = new Size(45, 21);
             this.Chap_Box1.TabIndex = 3;
+            this.Chap_Box1.SelectedIndexChanged += new System.EventHandler(this.Chap_Box1_SelectedIndexChanged);
             // 
             // PostChap1
             // 
@@ -1688,6 +1707,7 @@ namespace MainForm
             this.PostChap1.Name = "PostChap1";
             this.PostChap1.TabIndex = 4;
             this.PostChap1.Text = ">";
+            this.PostChap1.Click += new System.EventHandler(this.PostChap1_Click);
             // 
             // BibleRTF
             // 
@@ -1696,6 +1716,7 @@ namespace MainForm
             this.BibleRTF.Name = "BibleRTF";
             this.BibleRTF.TabIndex = 0;
             this.BibleRTF.Text = "";
+            this.BibleRTF.VScroll += new System.EventHandler(this.BibleRTF_VScroll);
             // 
             // splitContainer17
             // 
@@ -1730,6 +1751,7 @@ namespace MainForm
             this.PreChap2.Name = "PreChap2";
             this.PreChap2.TabIndex = 1;
             this.PreChap2.Text = "<";
+            this.PreChap2.Click += new System.EventHandler(this.PreChap2_Click);
             // 
             // Book_Box2
             // 
@@ -1745,6 +1767,7 @@ namespace MainForm
             this.Book_Box2.Name = "Book_Box2";
             this.Book_Box2.Size = new Size(60, 21);
             this.Book_Box2.TabIndex = 2;
+            this.Book_Box2.SelectedIndexChanged += new System.EventHandler(this.Book_Box2_SelectedIndexChanged);
             // 
             // Chap_Box2
             // 
@@ -1753,6 +1776,7 @@ namespace MainForm
             this.Chap_Box2.Name = "Chap_Box2";
             this.Chap_Box2.Size = new Size(45, 21);
             this.Chap_Box2.TabIndex = 3;
+            this.Chap_Box2.SelectedIndexChanged += new System.EventHandler(this.Chap_Box2_SelectedIndexChanged);
             // 
             // PostChap2
             // 
@@ -1761,6 +1785,7 @@ namespace MainForm
             this.PostChap2.Name = "PostChap2";
             this.PostChap2.TabIndex = 4;
             this.PostChap2.Text = ">";
+            this.PostChap2.Click += new System.EventHandler(this.PostChap2_Click);
             // 
             // BibleRTFPar
             // 
@@ -2024,6 +2049,7 @@ namespace MainForm
             this.Word_RangeBox.Name = "Word_RangeBox";
             this.Word_RangeBox.Size = new Size(220, 21);
             this.Word_RangeBox.TabIndex = 3;
+            this.Word_RangeBox.SelectedIndexChanged += new System.EventHandler(this.Word_RangeBox_SelectedIndexChanged);
             // 
             // WordN_I4
             // 
@@ -2343,16 +2369,19 @@ namespace MainForm
             // 
             this.Study_Bold_But.Name = "Study_Bold_But";
             this.Study_Bold_But.Text = "B";
+            this.Study_Bold_But.Click += new System.EventHandler(this.Study_Bold_But_Click);
             // 
             // Study_Italic_But
             // 
             this.Study_Italic_But.Name = "Study_Italic_But";
             this.Study_Italic_But.Text = "I";
+            this.Study_Italic_But.Click += new System.EventHandler(this.Study_Italic_But_Click);
             // 
             // Study_Und_But
             // 
             this.Study_Und_But.Name = "Study_Und_But";
             this.Study_Und_But.Text = "U";
+            this.Study_Und_But.Click += new System.EventHandler(this.Study_Und_But_Click);
             // 
             // toolStripSeparator27
             // 
@@ -2362,11 +2391,13 @@ namespace MainForm
             // 
             this.Undo_But.Name = "Undo_But";
             this.Undo_But.Text = "Undo";
+            this.Undo_But.Click += new System.EventHandler(this.Undo_But_Click);
             // 
             // Redo_But
             // 
             this.Redo_But.Name = "Redo_But";
             this.Redo_But.Text = "Redo";
+            this.Redo_But.Click += new System.EventHandler(this.Redo_But_Click);
             // 
             // toolStripSeparator41
             // 
@@ -2376,6 +2407,7 @@ namespace MainForm
             // 
             this.StudyLink.Name = "StudyLink";
             this.StudyLink.Text = "Link";
+            this.StudyLink.Click += new System.EventHandler(this.StudyLink_Click);
             // 
             // toolStripDropDownButton1
             // 
@@ -2750,11 +2782,13 @@ namespace MainForm
             // 
             this.toggleReferenceWindowToolStripMenuItem.Name = "toggleReferenceWindowToolStripMenuItem";
             this.toggleReferenceWindowToolStripMenuItem.Text = "Reference Window";
+            this.toggleReferenceWindowToolStripMenuItem.Click += new System.EventHandler(this.Reference_But_Click);
             // 
             // toToolsWindowToolStripMenuItem
             // 
             this.toToolsWindowToolStripMenuItem.Name = "toToolsWindowToolStripMenuItem";
             this.toToolsWindowToolStripMenuItem.Text = "Tools Window";
+            this.toToolsWindowToolStripMenuItem.Click += new System.EventHandler(this.Tool_But_Click);
             // 
             // toggleTooToolStripMenuItem
             // 
@@ -3030,6 +3064,7 @@ namespace MainForm
             // 
             this.Help_Hlp_I.Name = "Help_Hlp_I";
             this.Help_Hlp_I.Text = "&Help";
+            this.Help_Hlp_I.Click += new System.EventHandler(this.Help_Hlp_I_Click);
             // 
             // methodologyToolStripMenuItem
             // 
@@ -3056,6 +3091,7 @@ namespace MainForm
             // 
             this.downloadsToolStripMenuItem1.Name = "downloadsToolStripMenuItem1";
             this.downloadsToolStripMenuItem1.Text = "Tutorial Videos";
+            this.downloadsToolStripMenuItem1.Click += new System.EventHandler(this.downloadsToolStripMenuItem1_Click);
             // 
             // toolStripSeparator5
             // 
