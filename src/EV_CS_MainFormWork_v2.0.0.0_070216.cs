@@ -339,8 +339,6 @@ namespace MainForm {
                     (Stats_Table_KeyDown);
             Stats_Table.Scroll += new System.Windows.Forms.ScrollEventHandler
                     (Stats_Table_Scroll);
-            // Stats_Table2_MouseDown is attached twice, here and again on line 288. With both
-            // subscriptions in place, the handler runs twice on each mouse down.
             Stats_Table2.MouseDown += new System.Windows.Forms.MouseEventHandler
                     (Stats_Table2_MouseDown);
             Stats_Table2.MouseMove += new System.Windows.Forms.MouseEventHandler
@@ -351,8 +349,6 @@ namespace MainForm {
                     (Stats_Table2_KeyDown);
             Stats_Table2.Scroll += new System.Windows.Forms.ScrollEventHandler
                     (Stats_Table2_Scroll);
-            Stats_Table2.MouseDown += new System.Windows.Forms.MouseEventHandler
-                    (Stats_Table2_MouseDown);
             //Triggers the event "ComRTF_LinkClicked" that waits for a click on text containing hyperlinks
             ComRTF.LinkClicked += new System.Windows.Forms.LinkClickedEventHandler
                 (ComRTF_LinkClicked);

@@ -414,60 +414,72 @@ namespace MainForm
             Fp.ShowDialog();
             if (Fp.DialogResult == DialogResult.OK)
             {
-                // init.ini holds one value per line with no keys, so a setting is identified only
-                // by its position. The order is the 14 Bible font slots, then BibleFontS, then the
-                // rest. Inserting or reordering a line shifts every later setting.
-                string initStrings = "";
                 for (int i = 0; i < 14; i++)
                 {
-                    initStrings = initStrings + Fp.BibleFont[i] + "\r\n";
                     BibleFont[i] = Fp.BibleFont[i];
                 }
                 BibleFontS = Fp.BibleFontS;
-                initStrings = initStrings + BibleFontS + "\r\n";
-                initStrings = initStrings + ComFontN + "\r\n";
-                initStrings = initStrings + ComFontS + "\r\n";
-                initStrings = initStrings + DictFontN + "\r\n";
-                initStrings = initStrings + DictFontS + "\r\n";
-                initStrings = initStrings + TTFontN + "\r\n";
-                initStrings = initStrings + TTFontS + "\r\n";
-                initStrings = initStrings + CoreDb + "\r\n";
-                initStrings = initStrings + B4_FFG + "\r\n";
-                initStrings = initStrings + B4_OT + "\r\n";
-
-                initStrings = initStrings + BiblePar1.Text + "\r\n";
-                initStrings = initStrings + BiblePar2.Text + "\r\n";
-                initStrings = initStrings + Book_Box1.SelectedIndex + "\r\n";
-                initStrings = initStrings + Chap_Box1.SelectedIndex + "\r\n";
-                initStrings = initStrings + MainTabup.ToString() + "\r\n";
-                initStrings = initStrings + splitContainer2.SplitterDistance + "\r\n";
-                initStrings = initStrings + splitContainer3.SplitterDistance + "\r\n";
-                initStrings = initStrings + splitContainer4.SplitterDistance + "\r\n";
-                initStrings = initStrings + Convert.ToDecimal(splitContainer7.SplitterDistance / splitContainer7.Width) + "\r\n";
-                initStrings = initStrings + splitContainer8.SplitterDistance + "\r\n";
-                initStrings = initStrings + Par_Bib.Checked.ToString() + "\r\n";
-                initStrings = initStrings + (Tools_WA_I2.Image == null).ToString() + "\r\n";
-                initStrings = initStrings + (Tools_Lng_I1.Image == null).ToString() + "\r\n";
-                initStrings = initStrings + BibTE.ToString() + "\r\n";
-                initStrings = initStrings + HKey + "\r\n";
-                // With no voice selected, SelectedItem is null and ToString throws. A single space
-                // is written instead so the line count stays the same.
-                try { initStrings = initStrings + TTSEngV_Box.SelectedItem.ToString() + "\r\n"; } catch { initStrings = initStrings + " " + "\r\n"; }
-                try { initStrings = initStrings + TTSChnV_Box.SelectedItem.ToString() + "\r\n"; } catch { initStrings = initStrings + " " + "\r\n"; }
-                initStrings = initStrings + TTSSpeed_Box.SelectedItem.ToString() + "\r\n";
-                initStrings = initStrings + TTdctNT + "\r\n";
-                initStrings = initStrings + GenDict + "\r\n";
-
-                StreamWriter sw = new StreamWriter(cur_dir + "\\init.ini");
-                sw.Write(initStrings);
-                sw.Close();
-                sw.Dispose();
+                Save_Init();
 
                 // Book indexes are 0-based in the combo box but 1-based for display_Bible. Both
                 // panes are redrawn so the new fonts take effect.
                 display_Bible(Convert.ToString(Book_Box1.SelectedIndex + 1), Chap_Box1.Text, BiblePar1.Text);
                 display_BiblePar(Convert.ToString(Book_Box2.SelectedIndex + 1), Chap_Box2.Text);
             }
+        }
+
+        /// <summary>
+        /// Writes init.ini in the order Form1_Load reads it. The Bible font dialog and
+        /// Form1_Closing both save the settings through here.
+        /// </summary>
+        private void Save_Init()
+        {
+            // init.ini holds one value per line with no keys, so a setting is identified only
+            // by its position. The order is the 14 Bible font slots, then BibleFontS, then the
+            // rest. Inserting or reordering a line shifts every later setting.
+            string initStrings = "";
+            for (int i = 0; i < 14; i++)
+            {
+                initStrings = initStrings + BibleFont[i] + "\r\n";
+            }
+            initStrings = initStrings + BibleFontS + "\r\n";
+            initStrings = initStrings + ComFontN + "\r\n";
+            initStrings = initStrings + ComFontS + "\r\n";
+            initStrings = initStrings + DictFontN + "\r\n";
+            initStrings = initStrings + DictFontS + "\r\n";
+            initStrings = initStrings + TTFontN + "\r\n";
+            initStrings = initStrings + TTFontS + "\r\n";
+            initStrings = initStrings + CoreDb + "\r\n";
+            initStrings = initStrings + B4_FFG + "\r\n";
+            initStrings = initStrings + B4_OT + "\r\n";
+
+            initStrings = initStrings + BiblePar1.Text + "\r\n";
+            initStrings = initStrings + BiblePar2.Text + "\r\n";
+            initStrings = initStrings + Book_Box1.SelectedIndex + "\r\n";
+            initStrings = initStrings + Chap_Box1.SelectedIndex + "\r\n";
+            initStrings = initStrings + MainTabup.ToString() + "\r\n";
+            initStrings = initStrings + splitContainer2.SplitterDistance + "\r\n";
+            initStrings = initStrings + splitContainer3.SplitterDistance + "\r\n";
+            initStrings = initStrings + splitContainer4.SplitterDistance + "\r\n";
+            initStrings = initStrings + Convert.ToDecimal(splitContainer7.SplitterDistance / splitContainer7.Width) + "\r\n";
+            initStrings = initStrings + splitContainer8.SplitterDistance + "\r\n";
+            initStrings = initStrings + Par_Bib.Checked.ToString() + "\r\n";
+            initStrings = initStrings + (Tools_WA_I2.Image == null).ToString() + "\r\n";
+            initStrings = initStrings + (Tools_Lng_I1.Image == null).ToString() + "\r\n";
+            initStrings = initStrings + BibTE.ToString() + "\r\n";
+            // With no voice selected, SelectedItem is null and ToString throws. A single space
+            // is written instead so the line count stays the same.
+            try { initStrings = initStrings + TTSEngV_Box.SelectedItem.ToString() + "\r\n"; } catch { initStrings = initStrings + " " + "\r\n"; }
+            try { initStrings = initStrings + TTSChnV_Box.SelectedItem.ToString() + "\r\n"; } catch { initStrings = initStrings + " " + "\r\n"; }
+            initStrings = initStrings + TTSSpeed_Box.SelectedItem.ToString() + "\r\n";
+            initStrings = initStrings + TTdctNT + "\r\n";
+            initStrings = initStrings + GenDict + "\r\n";
+            initStrings = initStrings + HKey + "\r\n";
+
+            StreamWriter sw = new StreamWriter(cur_dir + "\\init.ini");
+            sw.Write(initStrings);
+            sw.Close();
+            sw.Dispose();
         }
 
         private void toolStripButton6_Click(object sender, EventArgs e)

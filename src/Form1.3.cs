@@ -390,6 +390,8 @@ namespace MainForm
 		//比較章節文字游標點擊事件
 		private void ComRTF_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
+			//StudyNotesRTF_MouseClick也用此Function,故取被點擊的文本
+			RichTextBox ComRTF=(RichTextBox)sender;
 			stgno="";
 			//如果文本存在
 			if(ComRTF.Text!="")
