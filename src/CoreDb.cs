@@ -71,16 +71,6 @@ namespace MainForm
             Book_Des.Text = "Outline for " + Common.BookIDtoEng(Convert.ToString(BookID));
         }
 
-        /// <summary>
-        /// Fills the list for BookID as Load does, without showing the window, and returns its
-        /// "c:v Heading" lines; Form1's Outline drop-down lists them.
-        /// </summary>
-        public ListBox.ObjectCollection Headings()
-        {
-            Outline_Load(this, EventArgs.Empty);
-            return Outline_Box.Items;
-        }
-
         private void Outline_Box_SelectedIndexChanged(object sender, EventArgs e)
         {
             try

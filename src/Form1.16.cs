@@ -549,34 +549,6 @@ namespace MainForm
         {
         }
 
-        /// <summary>
-        /// Lists the headings of the book in the first pane, as the Outline window does.
-        /// </summary>
-        private void Outline_Drop_DropDownOpening(object sender, EventArgs e)
-        {
-            Outline OL = new Outline();
-            OL.BookID = Book_Box1.SelectedIndex + 1;
-            Outline_Drop.DropDownItems.Clear();
-            foreach (object Heading in OL.Headings())
-            {
-                Outline_Drop.DropDownItems.Add(Heading.ToString());
-            }
-            OL.Dispose();
-        }
-
-        /// <summary>
-        /// Goes to the heading's chapter and verse, as BookMark_DropDownItemClicked does; the items
-        /// read "c:v Heading".
-        /// </summary>
-        private void Outline_Drop_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
-        {
-            string[] split = e.ClickedItem.Text.Split(new Char[] { ' ', ':' }, StringSplitOptions.RemoveEmptyEntries);
-            Chap_Box1.SelectedIndex = Convert.ToInt32(split[0]) - 1;
-            string[] split7 = Bib1Index.Split(new Char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-            BibleRTF.Select(Convert.ToInt32(split7[Convert.ToInt32(split[1]) - 1]), 0);
-            BibleRTF.ScrollToCaret();
-        }
-
         #endregion
 
         #region Timers
