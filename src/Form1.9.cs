@@ -26,12 +26,12 @@ namespace MainForm
 			}
 			// Blue text is never looked up. Red text is looked up only when the hovered character
 			// is a digit, while DarkGreen text is always looked up.
-			if (TempRTF.SelectionColor.Name == "Blue")
+			if (TempRTF.SelectionColor.ToArgb() == Color.Blue.ToArgb())
 			{ //deselect word
 				TempRTF.DeselectAll();
 			}
-			else if (TempRTF.SelectionColor.Name == "DarkGreen" ||
-				(TempRTF.SelectionColor.Name == "Red" &&
+			else if (TempRTF.SelectionColor.ToArgb() == Color.DarkGreen.ToArgb() ||
+				(TempRTF.SelectionColor.ToArgb() == Color.Red.ToArgb() &&
 				"01234567890".Contains(TempRTF.GetCharFromPosition(new System.Drawing.Point(Mx, My)).ToString())))
 			{
 				Regex r = new Regex("[0-9]");
@@ -63,7 +63,7 @@ namespace MainForm
 				stgno = TempRTF.SelectedText.Trim();
 				if (stgno != "")
 				{
-					if (TempRTF.SelectionColor.Name == "DarkGreen" || TempRTF.SelectionColor.Name == "Red")
+					if (TempRTF.SelectionColor.ToArgb() == Color.DarkGreen.ToArgb() || TempRTF.SelectionColor.ToArgb() == Color.Red.ToArgb())
 					{
 						string lang = "G";
 						// Book indexes below 39 use the Hebrew prefix unless the RTF declares
