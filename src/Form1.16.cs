@@ -210,13 +210,15 @@ namespace MainForm
         }
 
         /// <summary>
-        /// Appends the reference list to the open note, one line per item and the items under it
-        /// indented, then shows the notes page.
+        /// Appends the reference list to the open note on new lines, one line per item and the
+        /// items under it indented, then shows the notes page.
         /// </summary>
         private void Com_ListNode(object sender, EventArgs e)
         {
             if (StudyNotesRTF.Enabled)
             {
+                if (StudyNotesRTF.TextLength != 0 && !StudyNotesRTF.Text.EndsWith("\n"))
+                    StudyNotesRTF.AppendText("\n");
                 foreach (TreeNode node in Com_Tree.Nodes)
                 {
                     StudyNotesRTF.AppendText(node.Text + "\n");
