@@ -12,6 +12,7 @@ namespace MainForm
         [STAThread]
         static void Main()
         {
+            MonoFix.Apply();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new Form1(""));
