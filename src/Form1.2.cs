@@ -521,6 +521,8 @@ namespace MainForm
             WS_View = WSTab.DefaultView;
             // Strong_Gk is typed Int16 so the view sorts numerically rather than as text.
             WS_View.Sort = "Strong_Gk";
+            // Mono rebuilds a bound grid's columns when its handle is made, so the handles come first.
+            IntPtr GridHandle = WS_Tab.Handle; GridHandle = WS_Tab2.Handle; GridHandle = dgvMC_Stat.Handle;
             WS_Tab.DataSource = WS_View;
 
             // The second grid's panel is shown briefly while it binds, so its columns get created,

@@ -977,6 +977,7 @@ namespace MainForm
             this.Stats_Table.AllowUserToDeleteRows = false;
             this.Stats_Table.Dock = DockStyle.Fill;
             this.Stats_Table.Name = "Stats_Table";
+            this.Stats_Table.RowTemplate.DefaultCellStyle.Font = new Font("Microsoft Sans Serif", 8.25F);
             this.Stats_Table.TabIndex = 0;
             // 
             // Stats_Table2
@@ -1186,6 +1187,7 @@ namespace MainForm
             this.WS_Tab.AllowUserToDeleteRows = false;
             this.WS_Tab.Dock = DockStyle.Fill;
             this.WS_Tab.Name = "WS_Tab";
+            this.WS_Tab.RowTemplate.DefaultCellStyle.Font = new Font("Microsoft Sans Serif", 8.25F);
             this.WS_Tab.TabIndex = 0;
             this.WS_Tab.CellClick += new DataGridViewCellEventHandler(this.WS_Tab_CellClick);
             // 
@@ -1342,6 +1344,7 @@ namespace MainForm
             this.dgvMC_Stat.AllowUserToDeleteRows = false;
             this.dgvMC_Stat.Dock = DockStyle.Fill;
             this.dgvMC_Stat.Name = "dgvMC_Stat";
+            this.dgvMC_Stat.RowTemplate.DefaultCellStyle.Font = new Font("Microsoft Sans Serif", 8.25F);
             this.dgvMC_Stat.TabIndex = 0;
             this.dgvMC_Stat.MouseEnter += new System.EventHandler(this.dgvMC_Stat_MouseEnter);
             this.dgvMC_Stat.MouseMove += new MouseEventHandler(this.dgvMC_Stat_MouseMove);
