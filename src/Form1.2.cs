@@ -521,8 +521,10 @@ namespace MainForm
             WS_View = WSTab.DefaultView;
             // Strong_Gk is typed Int16 so the view sorts numerically rather than as text.
             WS_View.Sort = "Strong_Gk";
-            // Mono rebuilds a bound grid's columns when its handle is made, so the handles come first.
-            IntPtr GridHandle = WS_Tab.Handle; GridHandle = WS_Tab2.Handle; GridHandle = dgvMC_Stat.Handle;
+            // Under Mono a grid rebuilds its bound columns, and a RichTextBox drops its text's
+            // formatting, when its handle is made, so the handles come first.
+            IntPtr Hnd = WS_Tab.Handle; Hnd = WS_Tab2.Handle; Hnd = dgvMC_Stat.Handle;
+            Hnd = ComRTF.Handle; Hnd = VerseRTF.Handle; Hnd = WLRTF.Handle;
             WS_Tab.DataSource = WS_View;
 
             // The second grid's panel is shown briefly while it binds, so its columns get created,
