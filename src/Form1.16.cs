@@ -507,7 +507,7 @@ namespace MainForm
         /// <summary>
         /// A click selects the item under the pointer (so the tree's menu acts on it). A left
         /// click on a dictionary page shows that topic; on the verse and word lists it scrolls
-        /// ComRTF to the item's verse ("c:v") or number ("G3057").
+        /// ComRTF to the item's verse ("Mat 1:2", or "1:2" in a one-book list) or number ("G3057").
         /// </summary>
         private void Com_Tree_MouseClick(object sender, MouseEventArgs e)
         {
@@ -523,7 +523,9 @@ namespace MainForm
                     }
                     else if (node.Parent != null)
                     {
-                        int found = ComRTF.Find(node.Text.Split(' ')[0]);
+                        int found = ComRTF.Find(node.Parent.Text + " " + node.Text);
+                        if (found < 0)
+                            found = ComRTF.Find(node.Text.Split(' ')[0]);
                         if (found >= 0)
                         {
                             ComRTF.Select(found, 0);
