@@ -59,7 +59,8 @@ namespace MainForm
 					}
 				}
 				//b1 is the marker for the number if there is one
-				TempRTF.Select(b1, b2 - b1);
+				// Mono's Select takes no negative length (.NET selects backwards): same characters.
+				TempRTF.Select(Math.Min(b1, b2), Math.Abs(b2 - b1));
 				stgno = TempRTF.SelectedText.Trim();
 				if (stgno != "")
 				{
@@ -137,7 +138,7 @@ namespace MainForm
 						}
 					}
 					//b1 is the marker for the number if there is one
-					TempRTF.Select(b1, b2 - b1);
+					TempRTF.Select(Math.Min(b1, b2), Math.Abs(b2 - b1));
 				}
 				else if (Regex.IsMatch(TempRTF.Text[c].ToString(), "[a-zA-Z]"))
 				{
@@ -161,7 +162,7 @@ namespace MainForm
 						}
 					}
 					//b1 is the marker for the word if there is one
-					TempRTF.Select(b1, b2 - b1);
+					TempRTF.Select(Math.Min(b1, b2), Math.Abs(b2 - b1));
 				}
 			}
 		}
