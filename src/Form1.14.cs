@@ -87,7 +87,7 @@ namespace MainForm
 				{
 					strGks=strGks+"'"+Roots[i]+"',";
 				}
-				da=new OleDbDataAdapter("SELECT [Strong_Gk], Description, Greek FROM [Data] WHERE [Strong_Gk] IN ("+strGks+")",connectionString);
+				da=new OleDbDataAdapter("SELECT [Strong_Gk], Description, Greek FROM [Data] WHERE [Strong_Gk] IN ("+strGks.TrimEnd(',')+")",connectionString);
 				dt=new DataTable();
 				da.Fill(dt);
 				if (dt.Rows.Count!=0)

@@ -289,6 +289,15 @@ namespace MainForm
             dgvMC_Stat_MouseEnter(sender, e);
         }
 
+        /// <summary>
+        /// The twin of WS_Tab_CellClick: a cell of a topic's row lists its verses.
+        /// </summary>
+        private void dgvMC_Stat_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && dgvMC_Stat.CurrentCell.Value.ToString() != "")
+                MC_Stat_Table(dgvMC_Stat);
+        }
+
         private void Stats_Table_MouseDown(object sender, MouseEventArgs e)
         {
             Grid_Click(Stats_Table, Stats_Table2, e);

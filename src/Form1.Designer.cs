@@ -1346,6 +1346,7 @@ namespace MainForm
             this.dgvMC_Stat.Name = "dgvMC_Stat";
             this.dgvMC_Stat.RowTemplate.DefaultCellStyle.Font = new Font("Microsoft Sans Serif", 8.25F);
             this.dgvMC_Stat.TabIndex = 0;
+            this.dgvMC_Stat.CellClick += new DataGridViewCellEventHandler(this.dgvMC_Stat_CellClick);
             this.dgvMC_Stat.MouseEnter += new System.EventHandler(this.dgvMC_Stat_MouseEnter);
             this.dgvMC_Stat.MouseMove += new MouseEventHandler(this.dgvMC_Stat_MouseMove);
             this.dgvMC_Stat.RowPostPaint += new DataGridViewRowPostPaintEventHandler(this.dgvMC_Stat_RowPostPaint);
