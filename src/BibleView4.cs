@@ -544,7 +544,7 @@ namespace MainForm
                                     break;
                                 }
                             }
-                            int num5 = 0;
+                            int num5 = tempRTF.Text.Length - 1;
                             int num2;
                             for (num2 = charIndexFromPosition + 1; num2 < tempRTF.Text.Length; num2++)
                             {

@@ -561,18 +561,43 @@ namespace MainForm
         }
 
         /// <summary>
-        /// Picks up what other windows hand back through ParBibChoice: 2 puts ParallelView's
-        /// selection in the search box, as Bib_CopySch does; 6 opens the chapter clicked on an
-        /// array map. MaxBib_But opens a four-Bible view again once ParBibOn is cleared.
+        /// Picks up what other windows hand back through ParBibChoice. From the four-Bible view
+        /// (BibleView4.ws): 1 adds the verse to the bookmarks as Bib_MarkBib does, 3 searches the
+        /// references for it as Bib_SchRef does, 5 opens its study note as Bib_NotesBib does, 7
+        /// appends the selection to the search box, and 8 says the view has closed, so MaxBib_But
+        /// opens another. 2 does what 7 does with ParallelView's selection, as Bib_CopySch does;
+        /// 6 opens the chapter clicked on an array map.
         /// </summary>
         private void BusyTimer_Tick(object sender, EventArgs e)
         {
             switch (ParBibChoice)
             {
+                case 1:
+                    if (!MarkBox.Contains(BibleView4.ws))
+                    {
+                        BookMark.DropDownItems.Add(BibleView4.ws, imageList1.Images["bullet_blue.png"]);
+                        MarkBox.Add(BibleView4.ws);
+                    }
+                    break;
                 case 2:
-                    Word_SchBox.Text += ParallelView.ws;
+                case 7:
+                    Word_SchBox.Text += (ParBibChoice == 2) ? ParallelView.ws : BibleView4.ws;
                     WS_Radio.Checked = true;
                     Search_Tab.SelectedIndex = 0;
+                    break;
+                case 3:
+                    Sch_Ref(BibleView4.ws);
+                    break;
+                case 5:
+                    // "Mat 1:2" is read as Study_List_SelectedIndexChanged reads its items.
+                    if (StudyNotesRTF.Enabled)
+                    {
+                        string[] split = BibleView4.ws.Split(new Char[] { ' ', ':' }, StringSplitOptions.RemoveEmptyEntries);
+                        Book_Notes_Box.SelectedIndex = Convert.ToInt32(BookID(split[0])) - 1;
+                        Chap_Notes_Box.SelectedIndex = Convert.ToInt32(split[1]) - 1;
+                        Verse_Notes_Box.SelectedIndex = Convert.ToInt32(split[2]) - 1;
+                        Search_Tab.SelectedIndex = 1;
+                    }
                     break;
                 case 6:
                     // Bk counts the New Testament books from 1, so Matthew (ID 40) is index 39.
@@ -582,10 +607,12 @@ namespace MainForm
                     else
                         Chap_Box1.SelectedIndex = ChapSel;
                     break;
+                case 8:
+                    MaxBib_But.Enabled = true;
+                    break;
             }
             ParBibChoice = 0;
-            if (!ParBibOn)
-                MaxBib_But.Enabled = true;
+            ParBibOn = false;
         }
 
         /// <summary>

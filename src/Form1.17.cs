@@ -440,6 +440,105 @@ namespace MainForm
 
         #endregion
 
+        #region Tools menu and leftover buttons
+
+        // The ticks are the settings: Form1_Load sets them from init.ini lines 35-37, Save_Init
+        // writes them back, and the word assist pop-up (Word_SchBox_TextChanged) reads Tools_WA_I1.
+        private void Tools_WA_I1_Click(object sender, EventArgs e)
+        {
+            Tools_WA_I1.Image = imageList1.Images["tick.png"];
+            Tools_WA_I2.Image = null;
+        }
+
+        private void Tools_WA_I2_Click(object sender, EventArgs e)
+        {
+            Tools_WA_I2.Image = imageList1.Images["tick.png"];
+            Tools_WA_I1.Image = null;
+        }
+
+        private void Tools_Bib_I1_Click(object sender, EventArgs e)
+        {
+            BibTE = true;
+            Tools_Bib_I1.Image = imageList1.Images["tick.png"];
+            Tools_Bib_I2.Image = null;
+        }
+
+        private void Tools_Bib_I2_Click(object sender, EventArgs e)
+        {
+            BibTE = false;
+            Tools_Bib_I2.Image = imageList1.Images["tick.png"];
+            Tools_Bib_I1.Image = null;
+        }
+
+        /// <summary>
+        /// English. No code turns the texts back, so, as Form1_Load reads the tick, English takes
+        /// effect at the next start.
+        /// </summary>
+        private void Tools_Lng_I1_Click(object sender, EventArgs e)
+        {
+            Tools_Lng_I1.Image = imageList1.Images["tick.png"];
+            Tools_Lng_I2.Image = null;
+        }
+
+        /// <summary>
+        /// Chinese, at once, as Form1_Load switches; the grid headers follow at the next start.
+        /// </summary>
+        private void Tools_Lng_I2_Click(object sender, EventArgs e)
+        {
+            Tools_Lng_I2.Image = imageList1.Images["tick.png"];
+            Tools_Lng_I1.Image = null;
+            EngL = false;
+            Change_Chinese();
+        }
+
+        /// <summary>
+        /// Neighbouring words: the before/after counts, phrase on and partial off, as
+        /// WS_Radio_CheckedChanged sets them.
+        /// </summary>
+        private void WordN_I6_CheckedChanged(object sender, EventArgs e)
+        {
+            PreNo.Enabled = PostNo.Enabled = WordN_I6.Checked;
+            if (WordN_I6.Checked)
+            {
+                WordN_I4.Checked = true;
+                WordN_I5.Enabled = false;
+            }
+        }
+
+        /// <summary>
+        /// Wildcards leave partial search off, as Word_SchBox_TextChanged keeps it.
+        /// </summary>
+        private void WordN_I7_CheckedChanged(object sender, EventArgs e)
+        {
+            if (WordN_I7.Checked)
+            {
+                WordN_I5.Checked = false;
+                WordN_I5.Enabled = false;
+            }
+        }
+
+        /// <summary>
+        /// The reference list shows check boxes, which Com_Tree_AfterCheck keeps in step.
+        /// </summary>
+        private void Disp_Check_But_Click(object sender, EventArgs e)
+        {
+            Com_Tree.CheckBoxes = !Com_Tree.CheckBoxes;
+        }
+
+        /// <summary>
+        /// The twin of RC_But_Click on the word study: the " RC" columns Form1_Load hides.
+        /// </summary>
+        private void RC_But2_Click(object sender, EventArgs e)
+        {
+            for (int i = 1; i < WS_Tab.Columns.Count; i++)
+            {
+                if (WS_Tab.Columns[i].Name.EndsWith(" RC"))
+                    WS_Tab.Columns[i].Visible = WS_Tab2.Columns[i].Visible = RC_But2.Checked;
+            }
+        }
+
+        #endregion
+
         #region Windows and Help
 
         /// <summary>

@@ -401,7 +401,7 @@ namespace MainForm
 				int SPos=0;
 				int EPos=0;
 				Regex R=new Regex(@"[\s\(\)\\;\,\.\?\!]");
-				int FPos=ComRTF.GetCharIndexFromPosition(new System.Drawing.Point(Mx,My));
+				int FPos=Math.Min(ComRTF.GetCharIndexFromPosition(new System.Drawing.Point(Mx,My)),ComRTF.Text.Length-1);
 				//往前取出最主要之keyword
 				for(int i=FPos;i>=0;i--)
 				{

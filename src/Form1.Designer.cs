@@ -1272,6 +1272,7 @@ namespace MainForm
             this.RC_But2.CheckOnClick = true;
             this.RC_But2.Name = "RC_But2";
             this.RC_But2.Text = "RC";
+            this.RC_But2.Click += new System.EventHandler(this.RC_But2_Click);
             // 
             // SV_WS_But
             // 
@@ -2076,6 +2077,7 @@ namespace MainForm
             this.WordN_I7.Name = "WordN_I7";
             this.WordN_I7.TabIndex = 6;
             this.WordN_I7.Text = "Wildcards";
+            this.WordN_I7.CheckedChanged += new System.EventHandler(this.WordN_I7_CheckedChanged);
             // 
             // WordN_I2
             // 
@@ -2092,6 +2094,7 @@ namespace MainForm
             this.WordN_I6.Name = "WordN_I6";
             this.WordN_I6.TabIndex = 8;
             this.WordN_I6.Text = "Neighbouring words";
+            this.WordN_I6.CheckedChanged += new System.EventHandler(this.WordN_I6_CheckedChanged);
             // 
             // PreNo
             // 
@@ -2614,11 +2617,13 @@ namespace MainForm
             // 
             this.Del_Tree_But.Name = "Del_Tree_But";
             this.Del_Tree_But.Text = "Delete";
+            this.Del_Tree_But.Click += new System.EventHandler(this.Com_DelNode);
             // 
             // Disp_Check_But
             // 
             this.Disp_Check_But.Name = "Disp_Check_But";
             this.Disp_Check_But.Text = "Check Boxes";
+            this.Disp_Check_But.Click += new System.EventHandler(this.Disp_Check_But_Click);
             // 
             // toolStripSeparator31
             // 
@@ -2893,11 +2898,13 @@ namespace MainForm
             // 
             this.Tools_Lng_I1.Name = "Tools_Lng_I1";
             this.Tools_Lng_I1.Text = "English";
+            this.Tools_Lng_I1.Click += new System.EventHandler(this.Tools_Lng_I1_Click);
             // 
             // Tools_Lng_I2
             // 
             this.Tools_Lng_I2.Name = "Tools_Lng_I2";
             this.Tools_Lng_I2.Text = "Chinese";
+            this.Tools_Lng_I2.Click += new System.EventHandler(this.Tools_Lng_I2_Click);
             // 
             // toolStripSeparator35
             // 
@@ -2973,11 +2980,13 @@ namespace MainForm
             // 
             this.Tools_WA_I1.Name = "Tools_WA_I1";
             this.Tools_WA_I1.Text = "On";
+            this.Tools_WA_I1.Click += new System.EventHandler(this.Tools_WA_I1_Click);
             // 
             // Tools_WA_I2
             // 
             this.Tools_WA_I2.Name = "Tools_WA_I2";
             this.Tools_WA_I2.Text = "Off";
+            this.Tools_WA_I2.Click += new System.EventHandler(this.Tools_WA_I2_Click);
             // 
             // bibleTooltipToolStripMenuItem
             // 
@@ -2991,11 +3000,13 @@ namespace MainForm
             // 
             this.Tools_Bib_I1.Name = "Tools_Bib_I1";
             this.Tools_Bib_I1.Text = "On";
+            this.Tools_Bib_I1.Click += new System.EventHandler(this.Tools_Bib_I1_Click);
             // 
             // Tools_Bib_I2
             // 
             this.Tools_Bib_I2.Name = "Tools_Bib_I2";
             this.Tools_Bib_I2.Text = "Off";
+            this.Tools_Bib_I2.Click += new System.EventHandler(this.Tools_Bib_I2_Click);
             // 
             // texttoSpeechVoicesToolStripMenuItem
             // 

@@ -69,7 +69,7 @@ namespace MainForm
 				
 				System.Text.RegularExpressions.Regex VerseNumberChecker =new System.Text.RegularExpressions.Regex(@"[\s\(\)\\;\,\.\?\!]");
 				
-				int clickIndex = StudyRTF.GetCharIndexFromPosition(new Point(mX,mY));
+				int clickIndex = Math.Min(StudyRTF.GetCharIndexFromPosition(new Point(mX,mY)), StudyRTF.Text.Length - 1);
 				
 				
 				for (int i = clickIndex; i>=0; i--)
