@@ -223,7 +223,9 @@ namespace MainForm
             }
             else
             {
-                StudyNotesRTF.SaveFile(FileOpenName);
+                // The name is empty after a cancelled import, where SaveFile("") throws: ask too.
+                if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                    StudyNotesRTF.SaveFile(saveFileDialog1.FileName);
             }
         }
 
