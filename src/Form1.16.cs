@@ -37,10 +37,16 @@ namespace MainForm
             {
                 e.Handled = true;
                 LookingDict = true;
-                if (BibleWind == "1")
-                    Dict_LookUp(BibleRTF, Bx, By, Bib1Enc);
-                else
-                    Dict_LookUp(BibleRTFPar, Bx, By, Bib2Enc);
+                // Below the text Mono gives the index after the last character, where Dict_LookUp
+                // throws (see BibleLinkTimer_Tick).
+                try
+                {
+                    if (BibleWind == "1")
+                        Dict_LookUp(BibleRTF, Bx, By, Bib1Enc);
+                    else
+                        Dict_LookUp(BibleRTFPar, Bx, By, Bib2Enc);
+                }
+                catch { }
             }
             if (e.KeyChar == (char)Keys.Escape && ThreadComp)
             {
@@ -68,14 +74,15 @@ namespace MainForm
         private void BibleRTF_MouseDown(object sender, MouseEventArgs e)
         {
             // A right click selects the number or word under the pointer, unless the pointer is in
-            // the current selection, so the menu's search and copy items act on it.
-            if (e.Button == MouseButtons.Right && BibleRTF.TextLength != 0)
+            // the current selection, so the menu's search and copy items act on it. Below the text
+            // Mono gives the index after the last character, where BTT throws.
+            if (e.Button == MouseButtons.Right && BibleRTF.GetCharIndexFromPosition(e.Location) < BibleRTF.TextLength)
                 BTT(BibleRTF, Book_Box1.Text, e.X, e.Y);
         }
 
         private void BibleRTFPar_MouseDown(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && BibleRTFPar.TextLength != 0)
+            if (e.Button == MouseButtons.Right && BibleRTFPar.GetCharIndexFromPosition(e.Location) < BibleRTFPar.TextLength)
                 BTT(BibleRTFPar, Book_Box2.Text, e.X, e.Y);
         }
 
@@ -137,10 +144,18 @@ namespace MainForm
         private void BibleLinkTimer_Tick(object sender, EventArgs e)
         {
             BibleLinkTimer.Stop();
-            if (BibleWind == "1")
-                LookUpStrong(BibleRTF, Book_Box1.SelectedIndex, Bx, By);
-            if (BibleWind == "2")
-                LookUpStrong(BibleRTFPar, Book_Box2.SelectedIndex, Bx, By);
+            // Mono's RichTextBox throws in LookUpStrong where Windows' does not: below the text it
+            // gives the index after the last character, and on a wrapped line it can report the
+            // colour of a number for the space after it (a negative selection length). There is
+            // nothing to look up there.
+            try
+            {
+                if (BibleWind == "1")
+                    LookUpStrong(BibleRTF, Book_Box1.SelectedIndex, Bx, By);
+                if (BibleWind == "2")
+                    LookUpStrong(BibleRTFPar, Book_Box2.SelectedIndex, Bx, By);
+            }
+            catch { }
         }
 
         #endregion
@@ -627,6 +642,15 @@ namespace MainForm
                 WSTimer.Tick -= new EventHandler(WSTimer_Tick);
                 PgBar.Visible = false;
                 Stat_Stop();
+                // A finished search lists its verses in the Bible toolbar's results box, which
+                // Sch_Res_Box_SelectedIndexChanged opens; an export or save leaves the list as it is.
+                if (Foundlist != null && Sch_Res_Box.Tag != Foundlist)
+                {
+                    Sch_Res_Box.Tag = Foundlist;
+                    Sch_Res_Box.Items.Clear();
+                    foreach (DataRow row in Foundlist.Rows)
+                        Sch_Res_Box.Items.Add(BookName(row["Book ID"].ToString()) + " " + row["Chapter"] + ":" + row["Verse"]);
+                }
             }
         }
 
