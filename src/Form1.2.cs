@@ -439,8 +439,7 @@ namespace MainForm
                 B4_OT = "OT Synopsis.OT";
                 if (BiblePar1.Items.Count != 0) BiblePar1.SelectedIndex = 0;
                 if (BiblePar2.Items.Count != 0) BiblePar2.SelectedIndex = 0;
-                // This branch sets Book_Box1.SelectedItem to the integer 39, while the history
-                // entry is built from the raw number.
+                // ini1 is the 0-based book index (39 = Mat) and ini2 the 1-based chapter.
                 int ini1 = 39;
                 int ini2 = 1;
                 // With no saved layout, the splitters come from the working area. For a 1920x1040
@@ -454,11 +453,11 @@ namespace MainForm
                 // "40" is the 1-based book number passed to BookName. The chapter boxes use
                 // ini2-1, which here is index 0.
                 UpdateChapBox("40", Chap_Box1);
-                ChapSel = ini2;
-                Book_Box1.SelectedItem = ini1;
+                ChapSel = ini2 - 1;
+                Book_Box1.SelectedIndex = ini1;
                 Chap_Box1.SelectedIndex = ini2 - 1;
-                Book_Box2.SelectedItem = ini1;
-                HisBox.Add(ini1 + " " + ini2 + ":1");
+                Book_Box2.SelectedIndex = ini1;
+                HisBox.Add(BookName(Convert.ToString(ini1 + 1)) + " " + ini2 + ":1");
                 //---------Notes---------
                 Book_Notes_Box.SelectedIndex = ini1;
                 Chap_Notes_Box.SelectedIndex = ini2 - 1;
