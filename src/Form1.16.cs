@@ -33,20 +33,14 @@ namespace MainForm
         /// </summary>
         private void Form1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == HKey && (BibleWind == "1" || BibleWind == "2"))
+            if (e.KeyChar == HKey && (BibleWind == "1" && On_Text(BibleRTF, Bx, By) || BibleWind == "2" && On_Text(BibleRTFPar, Bx, By)))
             {
                 e.Handled = true;
                 LookingDict = true;
-                // Below the text Mono gives the index after the last character, where Dict_LookUp
-                // throws (see BibleLinkTimer_Tick).
-                try
-                {
-                    if (BibleWind == "1")
-                        Dict_LookUp(BibleRTF, Bx, By, Bib1Enc);
-                    else
-                        Dict_LookUp(BibleRTFPar, Bx, By, Bib2Enc);
-                }
-                catch { }
+                if (BibleWind == "1")
+                    Dict_LookUp(BibleRTF, Bx, By, Bib1Enc);
+                else
+                    Dict_LookUp(BibleRTFPar, Bx, By, Bib2Enc);
             }
             if (e.KeyChar == (char)Keys.Escape && ThreadComp)
             {
@@ -74,15 +68,14 @@ namespace MainForm
         private void BibleRTF_MouseDown(object sender, MouseEventArgs e)
         {
             // A right click selects the number or word under the pointer, unless the pointer is in
-            // the current selection, so the menu's search and copy items act on it. Below the text
-            // Mono gives the index after the last character, where BTT throws.
-            if (e.Button == MouseButtons.Right && BibleRTF.GetCharIndexFromPosition(e.Location) < BibleRTF.TextLength)
+            // the current selection, so the menu's search and copy items act on it.
+            if (e.Button == MouseButtons.Right && On_Text(BibleRTF, e.X, e.Y))
                 BTT(BibleRTF, Book_Box1.Text, e.X, e.Y);
         }
 
         private void BibleRTFPar_MouseDown(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && BibleRTFPar.GetCharIndexFromPosition(e.Location) < BibleRTFPar.TextLength)
+            if (e.Button == MouseButtons.Right && On_Text(BibleRTFPar, e.X, e.Y))
                 BTT(BibleRTFPar, Book_Box2.Text, e.X, e.Y);
         }
 
@@ -144,18 +137,19 @@ namespace MainForm
         private void BibleLinkTimer_Tick(object sender, EventArgs e)
         {
             BibleLinkTimer.Stop();
-            // Mono's RichTextBox throws in LookUpStrong where Windows' does not: below the text it
-            // gives the index after the last character, and on a wrapped line it can report the
-            // colour of a number for the space after it (a negative selection length). There is
-            // nothing to look up there.
-            try
-            {
-                if (BibleWind == "1")
-                    LookUpStrong(BibleRTF, Book_Box1.SelectedIndex, Bx, By);
-                if (BibleWind == "2")
-                    LookUpStrong(BibleRTFPar, Book_Box2.SelectedIndex, Bx, By);
-            }
-            catch { }
+            if (BibleWind == "1" && On_Text(BibleRTF, Bx, By))
+                LookUpStrong(BibleRTF, Book_Box1.SelectedIndex, Bx, By);
+            if (BibleWind == "2" && On_Text(BibleRTFPar, Bx, By))
+                LookUpStrong(BibleRTFPar, Book_Box2.SelectedIndex, Bx, By);
+        }
+
+        /// <summary>
+        /// Whether the point is on the pane's text. Below the text Mono gives the index after the
+        /// last character (Windows the last one), where LookUpStrong, BTT and Dict_LookUp throw.
+        /// </summary>
+        private static bool On_Text(RichTextBox Pane, int x, int y)
+        {
+            return Pane.GetCharIndexFromPosition(new System.Drawing.Point(x, y)) < Pane.TextLength;
         }
 
         #endregion
