@@ -362,7 +362,8 @@ namespace MainForm
 						WInd.Show();
 						IndexTimer.Stop();
 						IndexTimer.Start();
-						this.Focus();
+						//typing goes on in the search box (under Mono the form's own Focus stops at a SplitContainer)
+						Word_SchBox.Focus();
 						Word_SchBox.Select(Word_SchBox.Text.Length,0);
 					}
 					else

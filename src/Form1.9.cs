@@ -58,8 +58,9 @@ namespace MainForm
 						break;
 					}
 				}
-				//b1 is the marker for the number if there is one
-				TempRTF.Select(b1, b2 - b1);
+				//b1 is the marker for the number if there is one (on a green non-digit b2 is b1 - 1:
+				//Windows selects that character backwards, Mono refuses a negative length)
+				TempRTF.Select(Math.Min(b1, b2), Math.Abs(b2 - b1));
 				stgno = TempRTF.SelectedText.Trim();
 				if (stgno != "")
 				{
