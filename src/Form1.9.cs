@@ -58,8 +58,8 @@ namespace MainForm
 						break;
 					}
 				}
-				//b1 is the marker for the number if there is one (on a green non-digit b2 is b1 - 1:
-				//Windows selects that character backwards, Mono refuses a negative length)
+				//b1 is the marker for the number if there is one
+				// Mono's Select takes no negative length (.NET selects backwards): same characters.
 				TempRTF.Select(Math.Min(b1, b2), Math.Abs(b2 - b1));
 				stgno = TempRTF.SelectedText.Trim();
 				if (stgno != "")
@@ -138,7 +138,7 @@ namespace MainForm
 						}
 					}
 					//b1 is the marker for the number if there is one
-					TempRTF.Select(b1, b2 - b1);
+					TempRTF.Select(Math.Min(b1, b2), Math.Abs(b2 - b1));
 				}
 				else if (Regex.IsMatch(TempRTF.Text[c].ToString(), "[a-zA-Z]"))
 				{
@@ -162,7 +162,7 @@ namespace MainForm
 						}
 					}
 					//b1 is the marker for the word if there is one
-					TempRTF.Select(b1, b2 - b1);
+					TempRTF.Select(Math.Min(b1, b2), Math.Abs(b2 - b1));
 				}
 			}
 		}
