@@ -110,8 +110,9 @@ namespace MainForm
         private void ArrayPanel_MouseClick(object sender, MouseEventArgs e)
         {
             // Acts only while the hand cursor shows, which MouseMove sets only over a chapter with
-            // a nonzero count. Clicks on empty cells, the margin or the labels do nothing.
-            if (Cursor.Current == Cursors.Hand)
+            // a nonzero count. Clicks on empty cells, the margin or the labels do nothing. (The
+            // panel's own Cursor: Mono's Cursor.Current does not report a control's cursor.)
+            if (ArrayPanel.Cursor == Cursors.Hand)
             {
                 switch ( this.ArrayType )
                 {
