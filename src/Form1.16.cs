@@ -33,7 +33,7 @@ namespace MainForm
         /// </summary>
         private void Form1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == HKey && (BibleWind == "1" || BibleWind == "2"))
+            if (e.KeyChar == HKey && (BibleWind == "1" && On_Text(BibleRTF, Bx, By) || BibleWind == "2" && On_Text(BibleRTFPar, Bx, By)))
             {
                 e.Handled = true;
                 LookingDict = true;
@@ -69,13 +69,13 @@ namespace MainForm
         {
             // A right click selects the number or word under the pointer, unless the pointer is in
             // the current selection, so the menu's search and copy items act on it.
-            if (e.Button == MouseButtons.Right && BibleRTF.TextLength != 0)
+            if (e.Button == MouseButtons.Right && On_Text(BibleRTF, e.X, e.Y))
                 BTT(BibleRTF, Book_Box1.Text, e.X, e.Y);
         }
 
         private void BibleRTFPar_MouseDown(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && BibleRTFPar.TextLength != 0)
+            if (e.Button == MouseButtons.Right && On_Text(BibleRTFPar, e.X, e.Y))
                 BTT(BibleRTFPar, Book_Box2.Text, e.X, e.Y);
         }
 
@@ -137,10 +137,19 @@ namespace MainForm
         private void BibleLinkTimer_Tick(object sender, EventArgs e)
         {
             BibleLinkTimer.Stop();
-            if (BibleWind == "1")
+            if (BibleWind == "1" && On_Text(BibleRTF, Bx, By))
                 LookUpStrong(BibleRTF, Book_Box1.SelectedIndex, Bx, By);
-            if (BibleWind == "2")
+            if (BibleWind == "2" && On_Text(BibleRTFPar, Bx, By))
                 LookUpStrong(BibleRTFPar, Book_Box2.SelectedIndex, Bx, By);
+        }
+
+        /// <summary>
+        /// Whether the point is on the pane's text. Below the text Mono gives the index after the
+        /// last character (Windows the last one), where LookUpStrong, BTT and Dict_LookUp throw.
+        /// </summary>
+        private static bool On_Text(RichTextBox Pane, int x, int y)
+        {
+            return Pane.GetCharIndexFromPosition(new System.Drawing.Point(x, y)) < Pane.TextLength;
         }
 
         #endregion
@@ -287,6 +296,15 @@ namespace MainForm
         private void WS_Tab2_MouseEnter(object sender, EventArgs e)
         {
             dgvMC_Stat_MouseEnter(sender, e);
+        }
+
+        /// <summary>
+        /// The twin of WS_Tab_CellClick: a cell of a topic's row lists its verses.
+        /// </summary>
+        private void dgvMC_Stat_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && dgvMC_Stat.CurrentCell.Value.ToString() != "")
+                MC_Stat_Table(dgvMC_Stat);
         }
 
         private void Stats_Table_MouseDown(object sender, MouseEventArgs e)
@@ -507,7 +525,7 @@ namespace MainForm
         /// <summary>
         /// A click selects the item under the pointer (so the tree's menu acts on it). A left
         /// click on a dictionary page shows that topic; on the verse and word lists it scrolls
-        /// ComRTF to the item's verse ("c:v") or number ("G3057").
+        /// ComRTF to the item's verse ("Mat 1:2", or "1:2" in a one-book list) or number ("G3057").
         /// </summary>
         private void Com_Tree_MouseClick(object sender, MouseEventArgs e)
         {
@@ -523,7 +541,9 @@ namespace MainForm
                     }
                     else if (node.Parent != null)
                     {
-                        int found = ComRTF.Find(node.Text.Split(' ')[0]);
+                        int found = ComRTF.Find(node.Parent.Text + " " + node.Text);
+                        if (found < 0)
+                            found = ComRTF.Find(node.Text.Split(' ')[0]);
                         if (found >= 0)
                         {
                             ComRTF.Select(found, 0);
@@ -654,6 +674,15 @@ namespace MainForm
                 WSTimer.Tick -= new EventHandler(WSTimer_Tick);
                 PgBar.Visible = false;
                 Stat_Stop();
+                // A finished search lists its verses in the Bible toolbar's results box, which
+                // Sch_Res_Box_SelectedIndexChanged opens; an export or save leaves the list as it is.
+                if (Foundlist != null && Sch_Res_Box.Tag != Foundlist)
+                {
+                    Sch_Res_Box.Tag = Foundlist;
+                    Sch_Res_Box.Items.Clear();
+                    foreach (DataRow row in Foundlist.Rows)
+                        Sch_Res_Box.Items.Add(BookName(row["Book ID"].ToString()) + " " + row["Chapter"] + ":" + row["Verse"]);
+                }
             }
         }
 
