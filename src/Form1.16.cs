@@ -33,7 +33,7 @@ namespace MainForm
         /// </summary>
         private void Form1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == HKey && (BibleWind == "1" || BibleWind == "2"))
+            if (e.KeyChar == HKey && (BibleWind == "1" && On_Text(BibleRTF, Bx, By) || BibleWind == "2" && On_Text(BibleRTFPar, Bx, By)))
             {
                 e.Handled = true;
                 LookingDict = true;
@@ -69,13 +69,13 @@ namespace MainForm
         {
             // A right click selects the number or word under the pointer, unless the pointer is in
             // the current selection, so the menu's search and copy items act on it.
-            if (e.Button == MouseButtons.Right && BibleRTF.TextLength != 0)
+            if (e.Button == MouseButtons.Right && On_Text(BibleRTF, e.X, e.Y))
                 BTT(BibleRTF, Book_Box1.Text, e.X, e.Y);
         }
 
         private void BibleRTFPar_MouseDown(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && BibleRTFPar.TextLength != 0)
+            if (e.Button == MouseButtons.Right && On_Text(BibleRTFPar, e.X, e.Y))
                 BTT(BibleRTFPar, Book_Box2.Text, e.X, e.Y);
         }
 
@@ -137,10 +137,19 @@ namespace MainForm
         private void BibleLinkTimer_Tick(object sender, EventArgs e)
         {
             BibleLinkTimer.Stop();
-            if (BibleWind == "1")
+            if (BibleWind == "1" && On_Text(BibleRTF, Bx, By))
                 LookUpStrong(BibleRTF, Book_Box1.SelectedIndex, Bx, By);
-            if (BibleWind == "2")
+            if (BibleWind == "2" && On_Text(BibleRTFPar, Bx, By))
                 LookUpStrong(BibleRTFPar, Book_Box2.SelectedIndex, Bx, By);
+        }
+
+        /// <summary>
+        /// Whether the point is on the pane's text. Below the text Mono gives the index after the
+        /// last character (Windows the last one), where LookUpStrong, BTT and Dict_LookUp throw.
+        /// </summary>
+        private static bool On_Text(RichTextBox Pane, int x, int y)
+        {
+            return Pane.GetCharIndexFromPosition(new System.Drawing.Point(x, y)) < Pane.TextLength;
         }
 
         #endregion
@@ -572,18 +581,43 @@ namespace MainForm
         }
 
         /// <summary>
-        /// Picks up what other windows hand back through ParBibChoice: 2 puts ParallelView's
-        /// selection in the search box, as Bib_CopySch does; 6 opens the chapter clicked on an
-        /// array map. MaxBib_But opens a four-Bible view again once ParBibOn is cleared.
+        /// Picks up what other windows hand back through ParBibChoice. From the four-Bible view
+        /// (BibleView4.ws): 1 adds the verse to the bookmarks as Bib_MarkBib does, 3 searches the
+        /// references for it as Bib_SchRef does, 5 opens its study note as Bib_NotesBib does, 7
+        /// appends the selection to the search box, and 8 says the view has closed, so MaxBib_But
+        /// opens another. 2 does what 7 does with ParallelView's selection, as Bib_CopySch does;
+        /// 6 opens the chapter clicked on an array map.
         /// </summary>
         private void BusyTimer_Tick(object sender, EventArgs e)
         {
             switch (ParBibChoice)
             {
+                case 1:
+                    if (!MarkBox.Contains(BibleView4.ws))
+                    {
+                        BookMark.DropDownItems.Add(BibleView4.ws, imageList1.Images["bullet_blue.png"]);
+                        MarkBox.Add(BibleView4.ws);
+                    }
+                    break;
                 case 2:
-                    Word_SchBox.Text += ParallelView.ws;
+                case 7:
+                    Word_SchBox.Text += (ParBibChoice == 2) ? ParallelView.ws : BibleView4.ws;
                     WS_Radio.Checked = true;
                     Search_Tab.SelectedIndex = 0;
+                    break;
+                case 3:
+                    Sch_Ref(BibleView4.ws);
+                    break;
+                case 5:
+                    // "Mat 1:2" is read as Study_List_SelectedIndexChanged reads its items.
+                    if (StudyNotesRTF.Enabled)
+                    {
+                        string[] split = BibleView4.ws.Split(new Char[] { ' ', ':' }, StringSplitOptions.RemoveEmptyEntries);
+                        Book_Notes_Box.SelectedIndex = Convert.ToInt32(BookID(split[0])) - 1;
+                        Chap_Notes_Box.SelectedIndex = Convert.ToInt32(split[1]) - 1;
+                        Verse_Notes_Box.SelectedIndex = Convert.ToInt32(split[2]) - 1;
+                        Search_Tab.SelectedIndex = 1;
+                    }
                     break;
                 case 6:
                     // Bk counts the New Testament books from 1, so Matthew (ID 40) is index 39.
@@ -593,10 +627,12 @@ namespace MainForm
                     else
                         Chap_Box1.SelectedIndex = ChapSel;
                     break;
+                case 8:
+                    MaxBib_But.Enabled = true;
+                    break;
             }
             ParBibChoice = 0;
-            if (!ParBibOn)
-                MaxBib_But.Enabled = true;
+            ParBibOn = false;
         }
 
         /// <summary>
@@ -638,6 +674,15 @@ namespace MainForm
                 WSTimer.Tick -= new EventHandler(WSTimer_Tick);
                 PgBar.Visible = false;
                 Stat_Stop();
+                // A finished search lists its verses in the Bible toolbar's results box, which
+                // Sch_Res_Box_SelectedIndexChanged opens; an export or save leaves the list as it is.
+                if (Foundlist != null && Sch_Res_Box.Tag != Foundlist)
+                {
+                    Sch_Res_Box.Tag = Foundlist;
+                    Sch_Res_Box.Items.Clear();
+                    foreach (DataRow row in Foundlist.Rows)
+                        Sch_Res_Box.Items.Add(BookName(row["Book ID"].ToString()) + " " + row["Chapter"] + ":" + row["Verse"]);
+                }
             }
         }
 
