@@ -25,6 +25,8 @@ public class Form1StudyTests
     static void With(Action<Form1> job)
     {
         var keep = new[] { "init.ini", "Bookmarks.ini", "Default.cdb" }.ToDictionary(k => k, File.ReadAllBytes);
+        // A search-tab hint under Mono's pointer hides and shows itself without end.
+        Cursor.Position = System.Drawing.Point.Empty;
         Form1 f = new Form1("");
         f.Show();
         Pump(() => !Application.OpenForms.OfType<SplashScreen>().Any());
