@@ -298,6 +298,15 @@ namespace MainForm
             dgvMC_Stat_MouseEnter(sender, e);
         }
 
+        /// <summary>
+        /// The twin of WS_Tab_CellClick: a cell of a topic's row lists its verses.
+        /// </summary>
+        private void dgvMC_Stat_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && dgvMC_Stat.CurrentCell.Value.ToString() != "")
+                MC_Stat_Table(dgvMC_Stat);
+        }
+
         private void Stats_Table_MouseDown(object sender, MouseEventArgs e)
         {
             Grid_Click(Stats_Table, Stats_Table2, e);
@@ -516,7 +525,7 @@ namespace MainForm
         /// <summary>
         /// A click selects the item under the pointer (so the tree's menu acts on it). A left
         /// click on a dictionary page shows that topic; on the verse and word lists it scrolls
-        /// ComRTF to the item's verse ("c:v") or number ("G3057").
+        /// ComRTF to the item's verse ("Mat 1:2", or "1:2" in a one-book list) or number ("G3057").
         /// </summary>
         private void Com_Tree_MouseClick(object sender, MouseEventArgs e)
         {
@@ -532,7 +541,9 @@ namespace MainForm
                     }
                     else if (node.Parent != null)
                     {
-                        int found = ComRTF.Find(node.Text.Split(' ')[0]);
+                        int found = ComRTF.Find(node.Parent.Text + " " + node.Text);
+                        if (found < 0)
+                            found = ComRTF.Find(node.Text.Split(' ')[0]);
                         if (found >= 0)
                         {
                             ComRTF.Select(found, 0);
@@ -570,18 +581,43 @@ namespace MainForm
         }
 
         /// <summary>
-        /// Picks up what other windows hand back through ParBibChoice: 2 puts ParallelView's
-        /// selection in the search box, as Bib_CopySch does; 6 opens the chapter clicked on an
-        /// array map. MaxBib_But opens a four-Bible view again once ParBibOn is cleared.
+        /// Picks up what other windows hand back through ParBibChoice. From the four-Bible view
+        /// (BibleView4.ws): 1 adds the verse to the bookmarks as Bib_MarkBib does, 3 searches the
+        /// references for it as Bib_SchRef does, 5 opens its study note as Bib_NotesBib does, 7
+        /// appends the selection to the search box, and 8 says the view has closed, so MaxBib_But
+        /// opens another. 2 does what 7 does with ParallelView's selection, as Bib_CopySch does;
+        /// 6 opens the chapter clicked on an array map.
         /// </summary>
         private void BusyTimer_Tick(object sender, EventArgs e)
         {
             switch (ParBibChoice)
             {
+                case 1:
+                    if (!MarkBox.Contains(BibleView4.ws))
+                    {
+                        BookMark.DropDownItems.Add(BibleView4.ws, imageList1.Images["bullet_blue.png"]);
+                        MarkBox.Add(BibleView4.ws);
+                    }
+                    break;
                 case 2:
-                    Word_SchBox.Text += ParallelView.ws;
+                case 7:
+                    Word_SchBox.Text += (ParBibChoice == 2) ? ParallelView.ws : BibleView4.ws;
                     WS_Radio.Checked = true;
                     Search_Tab.SelectedIndex = 0;
+                    break;
+                case 3:
+                    Sch_Ref(BibleView4.ws);
+                    break;
+                case 5:
+                    // "Mat 1:2" is read as Study_List_SelectedIndexChanged reads its items.
+                    if (StudyNotesRTF.Enabled)
+                    {
+                        string[] split = BibleView4.ws.Split(new Char[] { ' ', ':' }, StringSplitOptions.RemoveEmptyEntries);
+                        Book_Notes_Box.SelectedIndex = Convert.ToInt32(BookID(split[0])) - 1;
+                        Chap_Notes_Box.SelectedIndex = Convert.ToInt32(split[1]) - 1;
+                        Verse_Notes_Box.SelectedIndex = Convert.ToInt32(split[2]) - 1;
+                        Search_Tab.SelectedIndex = 1;
+                    }
                     break;
                 case 6:
                     // Bk counts the New Testament books from 1, so Matthew (ID 40) is index 39.
@@ -591,10 +627,12 @@ namespace MainForm
                     else
                         Chap_Box1.SelectedIndex = ChapSel;
                     break;
+                case 8:
+                    MaxBib_But.Enabled = true;
+                    break;
             }
             ParBibChoice = 0;
-            if (!ParBibOn)
-                MaxBib_But.Enabled = true;
+            ParBibOn = false;
         }
 
         /// <summary>
