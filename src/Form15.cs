@@ -33,6 +33,9 @@ namespace MainForm
 
         private void Form15_Load(object sender, EventArgs e)
         {
+            // Mono drops the formatting of a RichTextBox's text set before the box was created,
+            // as the caller's Display_Sample was: the sample is drawn again now.
+            Display_Sample();
             if (!Form1.EngL)
             {
                 this.Text = "圣经字体";
