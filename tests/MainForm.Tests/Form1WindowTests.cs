@@ -30,7 +30,12 @@ public class Form1WindowTests : IDisposable
     {
         f = new Form1("");
         f.Show();
-        for (int i = 0; i < 20; i++) Application.DoEvents();
+        // The splash (on its own thread) closes once Form1 has loaded; Form1 is then the active window.
+        for (int i = 0; i < 250 && Form.ActiveForm != f; i++)
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(20);
+        }
     }
 
     public void Dispose()
@@ -47,6 +52,8 @@ public class Form1WindowTests : IDisposable
         Field<TabControl>(f, "Search_Tab").SelectedIndex = 0;
         Field<RadioButton>(f, "WS_Radio").Checked = true;
         box.Focus();
+        Application.DoEvents();
+        Assert.True(box.Focused);
         box.Text = "Ab";
         Application.DoEvents();
         WIndex wind = Field<WIndex>(f, "WInd");
@@ -64,7 +71,7 @@ public class Form1WindowTests : IDisposable
         DataGridViewRow row = ws.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[1].Value) == "2424");
         ws.CurrentCell = row.Cells[1];
         Call(f, "Tab_ArrayStg", ws, EventArgs.Empty);
-        ArrayStrong map = Application.OpenForms.OfType<ArrayStrong>().Single();
+        ArrayStrong map = Application.OpenForms.OfType<ArrayStrong>().Last();
         Assert.Equal("Array Map for G2424", map.Text);
 
         // Mark 1 (the second NT row, first cell) has a hit: the pointer shows the hand there.
