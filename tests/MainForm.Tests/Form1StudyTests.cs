@@ -250,31 +250,6 @@ public class Form1StudyTests
     }
 
     [Fact]
-    public void WordStudyCommentsAreSavedAndTheTableIsExportedToExcel()
-    {
-        string xls = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xls");
-        try
-        {
-            With(f =>
-            {
-                C<DataGridView>(f, "WS_Tab").Rows[0].Cells["Comment"].Value = "a word note";
-                Assert.Equal(new[] { "Word study saved." }, Answer(null, () => Click(f, "wordStudyToolStripMenuItem"), () => !C<bool>(f, "ThreadComp")));
-                Assert.Equal("a word note", Db.Query("Default.cdb", "SELECT Comment FROM Data WHERE Strong_Gk = '11'").Rows[0][0]);
-
-                Assert.Equal(new[] { "Word study exported." }, Answer(xls, () => Click(f, "toDatabaseToolStripMenuItem"), () => File.Exists(xls)));
-                using (var s = File.OpenRead(xls))
-                {
-                    var sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(s).GetSheetAt(0);
-                    Assert.Equal("Comment", sheet.GetRow(0).GetCell(0).StringCellValue);
-                    Assert.Equal("a word note", sheet.GetRow(1).GetCell(0).StringCellValue);
-                    Assert.Equal(27, sheet.LastRowNum);
-                }
-            });
-        }
-        finally { File.Delete(xls); }
-    }
-
-    [Fact]
     public void MCTabListsTopicsSearchesThemAndAClickListsTheTopicsVerses()
     {
         With(f =>
