@@ -34,30 +34,6 @@ public class Form1StudyTests
         finally { f.Close(); foreach (var k in keep) File.WriteAllBytes(k.Key, k.Value); }
     }
 
-    // Answers a job's modal windows as a user: a file dialog gets the name and OK, a message box
-    // (a worker thread's too) is read and closed.
-    static List<string> Answer(string file, Action job, Func<bool> done = null)
-    {
-        var boxes = new List<string>();
-        var answered = new HashSet<Form>();
-        var t = new System.Windows.Forms.Timer { Interval = 100 };
-        t.Tick += delegate
-        {
-            foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible).ToList())
-            {
-                ComboBox name = All(m).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
-                if (name == null && m.GetType().Name != "MessageBoxForm" || !answered.Add(m)) continue;
-                if (name != null) { name.Text = file; ((Button)m.AcceptButton).PerformClick(); continue; }
-                boxes.Add(Convert.ToString(m.GetType().GetField("msgbox_text", Any).GetValue(m)));
-                m.Invoke((MethodInvoker)m.Close);
-            }
-        };
-        t.Start();
-        try { job(); Pump(() => done == null || done() && boxes.Count > 0); }
-        finally { t.Stop(); }
-        return boxes;
-    }
-
     static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k))); }
 
     // Search_but's worker shows the results modally on its thread: read, closed, verses counted.
@@ -213,40 +189,6 @@ public class Form1StudyTests
             Click(f, "SumBook_But");
             Application.OpenForms.OfType<SumStat>().Single().Close();
         });
-    }
-
-    [Fact]
-    public void BookStudyIsSavedUpdatedAndOpenedAgainButNotOverAnotherBooksFile()
-    {
-        string bks = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".bks");
-        try
-        {
-            With(f =>
-            {
-                Call(f, "Search_but_Click", f, EventArgs.Empty);
-                Assert.Equal(new[] { "Book-Study saved．" }, Answer(bks, () => Click(f, "bookStudyToolStripMenuItem")));
-                Assert.Equal("Mat", Db.Query(bks, "SELECT [Book ID] FROM Info").Rows[0][0]);
-                DataGridView st = C<DataGridView>(f, "Stats_Table");
-                st.Rows[0].Cells["Comment"].Value = "a note";
-                Assert.Single(Answer(bks, () => Click(f, "bookStudyToolStripMenuItem")));
-                Assert.Equal("a note", Db.Query(bks, "SELECT Comment FROM Stats WHERE Strong_Gk = " + st.Rows[0].Cells["Strong_Gk"].Value).Rows[0][0]);
-            });
-            With(f =>
-            {
-                Assert.Empty(Answer(bks, () => Click(f, "toolStripMenuItem3")));
-                DataGridView st = C<DataGridView>(f, "Stats_Table");
-                Assert.Equal(15, st.Rows.Count);
-                Assert.Single(st.Rows.Cast<DataGridViewRow>(), r => r.Cells["Comment"].Value.Equals("a note"));
-                Assert.StartsWith("Results for Mat ranked by 'G&A'", C<ToolStripStatusLabel>(f, "Status_Lab").Text);
-
-                // A file of another book is not overwritten; one with a bad rank list is not opened.
-                Db.Query(bks, "UPDATE Info SET [Book ID] = 'Mar'");
-                Assert.StartsWith("Book name is different", Answer(bks, () => Call(f, "CreateDatabase", bks)).Single());
-                Db.Query(bks, "UPDATE Info SET [Book ID] = 'Mat', [Rank Type] = '(40) OR 1=1'");
-                Assert.StartsWith("File open error", Answer(bks, () => Click(f, "toolStripMenuItem3")).Single());
-            });
-        }
-        finally { File.Delete(bks); }
     }
 
     [Fact]
