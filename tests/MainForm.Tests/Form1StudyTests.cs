@@ -34,7 +34,6 @@ public class Form1StudyTests
         finally { f.Close(); foreach (var k in keep) File.WriteAllBytes(k.Key, k.Value); }
     }
 
-    static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k))); }
 
     // Search_but's worker shows the results modally on its thread: read, closed, verses counted.
     static int Search(Form1 f, string text, Action<SchResults> check = null)
