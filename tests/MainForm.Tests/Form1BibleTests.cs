@@ -38,8 +38,7 @@ public class Form1BibleTests
         Form1 f = new Form1("");
         f.Show();
         // The modal splash closes itself on its own thread.
-        for (int i = 0; i < 100 && Application.OpenForms.Cast<Form>().ToArray().OfType<SplashScreen>().Any(); i++)
-            System.Threading.Thread.Sleep(20);
+        OtherThread.Wait(() => OtherThread.Window<SplashScreen>() == null);
         Application.DoEvents();
         return f;
     }

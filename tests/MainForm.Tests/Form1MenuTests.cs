@@ -33,7 +33,8 @@ public class Form1MenuTests : IDisposable
         var f = new Form1("");
         f.Show();
         // The splash screen, modal on its own thread, keeps the window disabled until it has gone.
-        for (int i = 0; i < 100 && (!f.Enabled || Application.OpenForms.OfType<SplashScreen>().Any()); i++)
+        OtherThread.Wait(() => OtherThread.Window<SplashScreen>() == null);
+        for (int i = 0; i < 100 && !f.Enabled; i++)
         {
             Application.DoEvents();
             System.Threading.Thread.Sleep(50);

@@ -29,7 +29,7 @@ public class Form1StudyTests
         Cursor.Position = System.Drawing.Point.Empty;
         Form1 f = new Form1("");
         f.Show();
-        Pump(() => !Application.OpenForms.OfType<SplashScreen>().Any());
+        OtherThread.Wait(() => OtherThread.Window<SplashScreen>() == null);
         try { job(f); }
         finally { f.Close(); foreach (var k in keep) File.WriteAllBytes(k.Key, k.Value); }
     }
@@ -41,10 +41,11 @@ public class Form1StudyTests
         Text(f, "Word_SchBox", text);
         Call(f, "Search_but_Click", f, EventArgs.Empty);
         SchResults res = null;
-        Pump(() => (res = Application.OpenForms.OfType<SchResults>().FirstOrDefault(r => r.Visible)) != null);
+        OtherThread.Wait(() => (res = OtherThread.Window<SchResults>()) != null && res.Visible);
         check?.Invoke(res);
         res.Invoke((MethodInvoker)res.Close);
-        Pump(() => !Application.OpenForms.OfType<SchResults>().Any() && f.Enabled);
+        OtherThread.Wait(() => OtherThread.Window<SchResults>() == null);
+        Pump(() => f.Enabled);
         return C<DataTable>(f, "Foundlist").Rows.Count;
     }
 

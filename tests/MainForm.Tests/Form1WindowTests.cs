@@ -31,6 +31,7 @@ public class Form1WindowTests : IDisposable
         f = new Form1("");
         f.Show();
         // The splash (on its own thread) closes once Form1 has loaded; Form1 is then the active window.
+        OtherThread.Wait(() => OtherThread.Window<SplashScreen>() == null);
         for (int i = 0; i < 250 && Form.ActiveForm != f; i++)
         {
             Application.DoEvents();
