@@ -150,6 +150,99 @@ public class Form1StudyTests
         });
     }
 
+    // Saving the comments and exporting run on the threads the menu items start; each ends with
+    // a message box on its thread. The export's file is the one its save dialog gives.
+    [Fact]
+    public void WordStudyCommentsAreSavedAndTheTableIsExportedToExcel()
+    {
+        string xls = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xls");
+        try
+        {
+            With(f =>
+            {
+                C<DataGridView>(f, "WS_Tab").Rows[0].Cells["Comment"].Value = "a word note";
+                Click(f, "wordStudyToolStripMenuItem");
+                Assert.Equal("Word study saved.", OtherThread.MessageBox());
+                Assert.Equal("a word note", Db.Query("Default.cdb", "SELECT Comment FROM Data WHERE Strong_Gk = '11'").Rows[0][0]);
+
+                Form1.saveExcelFile = xls;
+                new Thread(() => Call(f, "ExportWordStudy")) { Name = "Export Excel" }.Start();
+                Assert.Equal("Word study exported.", OtherThread.MessageBox());
+                using (var s = File.OpenRead(xls))
+                {
+                    var sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(s).GetSheetAt(0);
+                    Assert.Equal("Comment", sheet.GetRow(0).GetCell(0).StringCellValue);
+                    Assert.Equal("a word note", sheet.GetRow(1).GetCell(0).StringCellValue);
+                    Assert.Equal(27, sheet.LastRowNum);
+                }
+            });
+        }
+        finally { File.Delete(xls); }
+    }
+
+    // Runs job; Form1's open-file dialog is given the file as a user types it and presses Open,
+    // and the text of each message box is read and the box closed.
+    static List<string> Answer(Form1 f, string file, Action job)
+    {
+        var boxes = new List<string>();
+        FileDialog open = C<OpenFileDialog>(f, "openFileDialog1");
+        Func<string, object> part = n => typeof(FileDialog).GetField(n, Any).GetValue(open);
+        using (var t = new System.Windows.Forms.Timer { Interval = 100 })
+        {
+            t.Tick += delegate
+            {
+                if (((Form)part("form"))?.Visible == true)
+                {
+                    ((ComboBox)part("fileNameComboBox")).Text = file;
+                    ((Button)part("openSaveButton")).PerformClick();
+                }
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(m => m.GetType().Name == "MessageBoxForm");
+                if (box == null) return;
+                boxes.Add((string)box.GetType().GetField("msgbox_text", Any).GetValue(box));
+                box.Close();
+            };
+            t.Start();
+            job();
+        }
+        return boxes;
+    }
+
+    // The first save asks for the file (here given as its dialog gives it), later ones reuse it.
+    [Fact]
+    public void BookStudyIsSavedUpdatedAndOpenedAgainButNotOverAnotherBooksFile()
+    {
+        string bks = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".bks");
+        try
+        {
+            With(f =>
+            {
+                Call(f, "Search_but_Click", f, EventArgs.Empty);
+                Form1.saveBookFile = bks;
+                Assert.Equal(new[] { "Book-Study saved．" }, Answer(f, null, () => Click(f, "bookStudyToolStripMenuItem")));
+                Assert.Equal("Mat", Db.Query(bks, "SELECT [Book ID] FROM Info").Rows[0][0]);
+                DataGridView st = C<DataGridView>(f, "Stats_Table");
+                st.Rows[0].Cells["Comment"].Value = "a note";
+                Assert.Equal(new[] { "Book-Study saved." }, Answer(f, null, () => Click(f, "bookStudyToolStripMenuItem")));
+                Assert.Equal("a note", Db.Query(bks, "SELECT Comment FROM Stats WHERE Strong_Gk = " + st.Rows[0].Cells["Strong_Gk"].Value).Rows[0][0]);
+            });
+            With(f =>
+            {
+                Assert.Empty(Answer(f, bks, () => Click(f, "toolStripMenuItem3")));
+                DataGridView st = C<DataGridView>(f, "Stats_Table");
+                Assert.Equal(15, st.Rows.Count);
+                Assert.Single(st.Rows.Cast<DataGridViewRow>(), r => r.Cells["Comment"].Value.Equals("a note"));
+                Assert.StartsWith("Results for Mat ranked by 'G&A'", C<ToolStripStatusLabel>(f, "Status_Lab").Text);
+
+                // A file of another book is not overwritten; one with a bad rank list is not opened.
+                Db.Query(bks, "UPDATE Info SET [Book ID] = 'Mar'");
+                Assert.StartsWith("Book name is different", Answer(f, null, () => Call(f, "CreateDatabase", bks)).Single());
+                Db.Query(bks, "UPDATE Info SET [Book ID] = 'Mat', [Rank Type] = '(40) OR 1=1'");
+                Assert.StartsWith("File open error", Answer(f, bks, () => Click(f, "toolStripMenuItem3")).Single());
+            });
+        }
+        finally { File.Delete(bks); }
+    }
+
     [Fact]
     public void BookStudyRanksTheBooksWordsAndItsToolbarFiltersAndShowsColumns()
     {

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -14,15 +15,31 @@ using Xunit;
 static class OtherThread
 {
     // The other thread adds and removes its window while the list is read.
-    public static T Window<T>() where T : Form
+    public static T Window<T>(Func<T, bool> which = null) where T : Form
     {
-        try { return Application.OpenForms.OfType<T>().FirstOrDefault(); }
-        catch (InvalidOperationException) { return Window<T>(); }
+        try { return Application.OpenForms.OfType<T>().FirstOrDefault(which ?? (f => true)); }
+        catch (InvalidOperationException) { return Window(which); }
     }
 
     public static void Wait(Func<bool> until)
     {
         for (int i = 0; i < 500 && !until(); i++) Thread.Sleep(20);
         Thread.Sleep(200);
+    }
+
+    // The text of the message box a worker thread shows, read and closed as a user does.
+    public static string MessageBox()
+    {
+        Form box = null;
+        Wait(() => (box = Window<Form>(IsMessageBox)) != null);
+        string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+        box.Invoke((MethodInvoker)box.Close);
+        Wait(() => Window<Form>(IsMessageBox) == null);
+        return text;
+    }
+
+    static bool IsMessageBox(Form f)
+    {
+        return f.GetType().Name == "MessageBoxForm";
     }
 }
