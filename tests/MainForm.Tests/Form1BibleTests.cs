@@ -35,6 +35,7 @@ public class Form1BibleTests
     {
         // Off the window: a button hint under the pointer makes Mono's DoEvents loop for ever.
         Cursor.Position = Point.Empty;
+        OtherThread.Collect();
         Form1 f = new Form1("");
         f.Show();
         // The modal splash closes itself on its own thread.

@@ -30,6 +30,7 @@ public class Form1MenuTests : IDisposable
         Form1.BibleFont.Clear();
         Form1.ParBibChoice = 0;
         Cursor.Position = System.Drawing.Point.Empty;
+        OtherThread.Collect();
         var f = new Form1("");
         f.Show();
         // The splash screen, modal on its own thread, keeps the window disabled until it has gone.

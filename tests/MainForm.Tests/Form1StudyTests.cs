@@ -27,6 +27,7 @@ public class Form1StudyTests
         var keep = new[] { "init.ini", "Bookmarks.ini", "Default.cdb" }.ToDictionary(k => k, File.ReadAllBytes);
         // A search-tab hint under Mono's pointer hides and shows itself without end.
         Cursor.Position = System.Drawing.Point.Empty;
+        OtherThread.Collect();
         Form1 f = new Form1("");
         f.Show();
         OtherThread.Wait(() => OtherThread.Window<SplashScreen>() == null);
@@ -39,6 +40,7 @@ public class Form1StudyTests
     static int Search(Form1 f, string text, Action<SchResults> check = null)
     {
         Text(f, "Word_SchBox", text);
+        OtherThread.Collect();
         Call(f, "Search_but_Click", f, EventArgs.Empty);
         SchResults res = null;
         OtherThread.Wait(() => (res = OtherThread.Window<SchResults>()) != null && res.Visible);
@@ -161,11 +163,13 @@ public class Form1StudyTests
             With(f =>
             {
                 C<DataGridView>(f, "WS_Tab").Rows[0].Cells["Comment"].Value = "a word note";
+                OtherThread.Collect();
                 Click(f, "wordStudyToolStripMenuItem");
                 Assert.Equal("Word study saved.", OtherThread.MessageBox());
                 Assert.Equal("a word note", Db.Query("Default.cdb", "SELECT Comment FROM Data WHERE Strong_Gk = '11'").Rows[0][0]);
 
                 Form1.saveExcelFile = xls;
+                OtherThread.Collect();
                 new Thread(() => Call(f, "ExportWordStudy")) { Name = "Export Excel" }.Start();
                 Assert.Equal("Word study exported.", OtherThread.MessageBox());
                 using (var s = File.OpenRead(xls))

@@ -28,6 +28,7 @@ public class Form1WindowTests : IDisposable
     // Form1 as Program starts it; its closing writes init.ini and Bookmarks.ini, put back after.
     public Form1WindowTests()
     {
+        OtherThread.Collect();
         f = new Form1("");
         f.Show();
         // The splash (on its own thread) closes once Form1 has loaded; Form1 is then the active window.

@@ -21,6 +21,14 @@ static class OtherThread
         catch (InvalidOperationException) { return Window(which); }
     }
 
+    // What closed windows left to the finalizer thread (fonts, drawing surfaces) is finalized
+    // before another thread starts drawing.
+    public static void Collect()
+    {
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
+    }
+
     public static void Wait(Func<bool> until)
     {
         for (int i = 0; i < 500 && !until(); i++) Thread.Sleep(20);
