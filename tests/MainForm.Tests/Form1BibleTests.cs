@@ -59,9 +59,9 @@ public class Form1BibleTests
         {
             t.Tick += delegate
             {
-                Form m = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "MessageBoxForm");
+                Form m = OtherThread.Window<Form>(OtherThread.IsMessageBox);
                 if (m == null) return;
-                text += F<string>(m, "msgbox_text") + "|";
+                text += OtherThread.TextOf(m) + "|";
                 m.Close();
             };
             t.Start();

@@ -200,9 +200,9 @@ public class Form1StudyTests
                     ((ComboBox)part("fileNameComboBox")).Text = file;
                     ((Button)part("openSaveButton")).PerformClick();
                 }
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(m => m.GetType().Name == "MessageBoxForm");
+                Form box = OtherThread.Window<Form>(OtherThread.IsMessageBox);
                 if (box == null) return;
-                boxes.Add((string)box.GetType().GetField("msgbox_text", Any).GetValue(box));
+                boxes.Add(OtherThread.TextOf(box));
                 box.Close();
             };
             t.Start();

@@ -40,14 +40,19 @@ static class OtherThread
     {
         Form box = null;
         Wait(() => (box = Window<Form>(IsMessageBox)) != null);
-        string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+        string text = TextOf(box);
         box.Invoke((MethodInvoker)box.Close);
         Wait(() => Window<Form>(IsMessageBox) == null);
         return text;
     }
 
-    static bool IsMessageBox(Form f)
+    public static bool IsMessageBox(Form f)
     {
         return f.GetType().Name == "MessageBoxForm";
+    }
+
+    public static string TextOf(Form messageBox)
+    {
+        return (string)messageBox.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(messageBox);
     }
 }
