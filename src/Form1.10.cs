@@ -145,8 +145,8 @@ namespace MainForm
         }
         /// <summary>
         /// Worker for WFSch_Click. Builds the RTF list, the book/chapter tree and per-chapter hit
-        /// counts, then shows the results dialog modally on this thread. Every exit clears
-        /// ThreadComp and CancelA.
+        /// counts, then shows the results dialog modally on the main window's thread. Every exit
+        /// clears ThreadComp and CancelA.
         /// </summary>
         private void Update_schres()
         {
@@ -413,9 +413,9 @@ namespace MainForm
                         {
                             search_res.Text = "\"" + wordorg + "\" 原文编号在 " + BibVerName + " 与 " + wordrange + " 的搜寻范围内的搜寻结果";
                         }
-                        // Modal on the worker thread; ThreadComp is cleared just before, so a new
-                        // search can start while this dialog is open.
-                        search_res.ShowDialog();
+                        // Modal on the main window's thread, where the windows it opens live too;
+                        // ThreadComp is cleared just before.
+                        this.Invoke(new System.Windows.Forms.MethodInvoker(delegate { search_res.ShowDialog(); }));
                        
                     }
                     else

@@ -7,8 +7,8 @@ namespace MainForm
 {
     /// <summary>
     /// Search results: Form1's Update_schres fills VerseTree (book nodes with "c:v" children),
-    /// Res_RTF, StrongRTF, NoStrongRTF, Status_Lab and ArrayType, then shows it modally on its
-    /// worker thread.
+    /// Res_RTF, StrongRTF, NoStrongRTF, Status_Lab and ArrayType on its worker thread, then shows
+    /// it modally on the main window's thread.
     /// </summary>
     public partial class SchResults : Form
     {

@@ -36,18 +36,29 @@ public class Form1StudyTests
     }
 
 
-    // Search_but's worker shows the results modally on its thread: read, closed, verses counted.
+    // Search_but's worker fills the results and shows them modally on Form1's thread, where a
+    // user scrolls them (issue 9): read, closed, verses counted.
     static int Search(Form1 f, string text, Action<SchResults> check = null)
     {
         Text(f, "Word_SchBox", text);
-        OtherThread.Collect();
-        Call(f, "Search_but_Click", f, EventArgs.Empty);
         SchResults res = null;
-        OtherThread.Wait(() => (res = OtherThread.Window<SchResults>()) != null && res.Visible);
+        bool onFormThread = false;
+        using (var t = new System.Windows.Forms.Timer { Interval = 100 })
+        {
+            t.Tick += delegate
+            {
+                SchResults shown = OtherThread.Window<SchResults>(r => r.Visible);
+                if (shown == null || res != null) return;
+                onFormThread = !shown.InvokeRequired;
+                res = shown;
+                shown.Invoke((MethodInvoker)shown.Close);
+            };
+            t.Start();
+            Call(f, "Search_but_Click", f, EventArgs.Empty);
+            Pump(() => res != null && OtherThread.Window<SchResults>() == null && f.Enabled);
+        }
+        Assert.True(onFormThread);
         check?.Invoke(res);
-        res.Invoke((MethodInvoker)res.Close);
-        OtherThread.Wait(() => OtherThread.Window<SchResults>() == null);
-        Pump(() => f.Enabled);
         return C<DataTable>(f, "Foundlist").Rows.Count;
     }
 

@@ -10,8 +10,8 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // Mono draws text through one font map that two threads must not use at once: while a window of
-// another thread (the splash, the search results) opens, closes or is drawn, the test thread only
-// waits and handles none of its own window's messages.
+// another thread (the splash, a worker's message box) opens, closes or is drawn, the test thread
+// only waits and handles none of its own window's messages.
 static class OtherThread
 {
     // The other thread adds and removes its window while the list is read.
