@@ -386,7 +386,9 @@ namespace MainForm
 		{
 			SplashScreen Welcome=new SplashScreen();
 			Welcome.TopMost=true;
-			Welcome.ShowDialog();
+			// Its own message loop, not a modal one: under Mono a modal window disables Form1 too, which
+			// then loses the keyboard, so a click in a Bible pane no longer gives it the hot key.
+			Application.Run(Welcome);
 		}
 		//比較章節文字游標點擊事件
 		private void ComRTF_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)

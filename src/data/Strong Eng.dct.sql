@@ -1,5 +1,5 @@
 -- Strong Eng.dct: Strong's dictionary, one entry per number in the sample Bibles (G<n> Greek, H<n> Hebrew),
--- plus a head-word (Abraham) and a Chinese RTF key for the hot-key pop-up dictionary (init.ini line 43 GenDict).
+-- plus head-words (Abraham, Isaac) and a Chinese RTF key for the hot-key pop-up dictionary (init.ini line 43 GenDict).
 -- Definition is an RTF fragment: Greek in \f1 (cp1253 escapes), Hebrew in \f2 (cp1255 escapes). ID runs in Topic order.
 BEGIN TRANSACTION;
 DROP TABLE IF EXISTS Details;
@@ -51,5 +51,6 @@ INSERT INTO Dictionary VALUES (41, 'H8064', '{\b {\f2 \''f9\''ee\''e9\''ed} sham
 INSERT INTO Dictionary VALUES (42, 'H8414', '{\b {\f2 \''fa\''e4\''e5} tohu}\par formlessness, waste');
 INSERT INTO Dictionary VALUES (43, 'H8415', '{\b {\f2 \''fa\''e4\''e5\''ed} tehom}\par the deep, abyss');
 INSERT INTO Dictionary VALUES (44, 'Abraham', 'Abraham, the patriarch, father of Isaac.\par See {\b G11}.');
-INSERT INTO Dictionary VALUES (45, '{\f7 \''d2\''ae\''f6\''d5}', '{\f7 \''d2\''ae\''f6\''d5} Jesus.\par See {\b G2424}.');
+INSERT INTO Dictionary VALUES (45, 'Isaac', 'Isaac, son of Abraham, father of Jacob.\par See {\b G2464}.');
+INSERT INTO Dictionary VALUES (46, '{\f7 \''d2\''ae\''f6\''d5}', '{\f7 \''d2\''ae\''f6\''d5} Jesus.\par See {\b G2424}.');
 COMMIT;

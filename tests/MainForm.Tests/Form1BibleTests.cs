@@ -38,7 +38,7 @@ public class Form1BibleTests
         OtherThread.Collect();
         Form1 f = new Form1("");
         f.Show();
-        // The modal splash closes itself on its own thread.
+        // The splash closes itself on its own thread.
         OtherThread.Wait(() => OtherThread.Window<SplashScreen>() == null);
         Application.DoEvents();
         return f;
@@ -185,6 +185,11 @@ public class Form1BibleTests
     public void Hover_shows_the_tip_the_hot_key_the_dictionary_and_the_search_box_the_word_index()
     {
         Form1 f = Open();
+        // The splash leaves the window the keys, so a click in a pane gives them to it (issue 10).
+        RichTextBox par = F<RichTextBox>(f, "BibleRTFPar");
+        typeof(Control).GetMethod("Select", Any, null, new[] { typeof(bool), typeof(bool) }, null).Invoke(par, new object[] { true, true });
+        Assert.True(par.Focused);
+
         Call(f, "BibleRTF_MouseMove", f.BibleRTF, At(f.BibleRTF, "976"));
         Call(f, "BibleLinkTimer_Tick", f, EventArgs.Empty);
         Assert.Equal("G976", Form1.TTcontent);
