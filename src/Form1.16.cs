@@ -13,11 +13,24 @@ namespace MainForm
         #region Form
 
         /// <summary>
-        /// Saves the settings in init.ini and the bookmarks in Bookmarks.ini, the two files
+        /// Offers to save a book study that has not been saved (Cancel keeps the program open),
+        /// then saves the settings in init.ini and the bookmarks in Bookmarks.ini, the two files
         /// Form1_Load reads back.
         /// </summary>
         private void Form1_Closing(object sender, FormClosingEventArgs e)
         {
+            if (!BSSaved && Stats_Table.Rows.Count != 0)
+            {
+                DialogResult SaveBS;
+                if (EngL) { SaveBS = MessageBox.Show("The book study has not been saved. Save it now?", "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question); }
+                else { SaveBS = MessageBox.Show("书卷查考尚未存档，现在存档吗？", "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question); }
+                if (SaveBS == DialogResult.Cancel)
+                {
+                    e.Cancel = true;
+                    return;
+                }
+                if (SaveBS == DialogResult.Yes) bookStudyToolStripMenuItem_Click(sender, e);
+            }
             Save_Init();
             // Bookmarks.ini is one comma-separated line, e.g. "Mat 1:1,Gen 1:1".
             StreamWriter sw = new StreamWriter(cur_dir + "\\Bookmarks.ini");

@@ -269,7 +269,7 @@ namespace MainForm
 			{TT.Close();}
 			catch
 			{}
-			running = "Close";
+			if (running != "Cancel") running = "Close";
 		}
 		
 		void AlignLeft_Click(object sender, EventArgs e)

@@ -33,7 +33,7 @@ public class Form1MenuTests : IDisposable
         OtherThread.Collect();
         var f = new Form1("");
         f.Show();
-        // The splash screen, modal on its own thread, keeps the window disabled until it has gone.
+        // The splash screen closes itself on its own thread.
         OtherThread.Wait(() => OtherThread.Window<SplashScreen>() == null);
         for (int i = 0; i < 100 && !f.Enabled; i++)
         {
@@ -89,15 +89,19 @@ public class Form1MenuTests : IDisposable
         list.SelectedIndex = 1;
         Assert.Equal("Abraham's line", notes.Text.Trim());
 
-        Click(f, "ExpandStudy");
-        var st = Get<StudyNotes>(f, "St");
-        Assert.True(st.Visible);
-        Assert.False(notes.Enabled);
-        st.StudyRTF.Text = "Expanded";
-        st.running = "Close";
-        Call(f, "timer2_Tick", f, EventArgs.Empty);
-        Assert.True(notes.Enabled);
-        Assert.Equal("Expanded", notes.Text.Trim());
+        // The expanded window's Cancel discards its text (issue 11), OK keeps it.
+        foreach (string button in new[] { "Cancel_But", "OK_But" })
+        {
+            Click(f, "ExpandStudy");
+            var st = Get<StudyNotes>(f, "St");
+            Assert.True(st.Visible);
+            Assert.False(notes.Enabled);
+            st.StudyRTF.Text = "Expanded";
+            Get<Button>(st, button).PerformClick();
+            Call(f, "timer2_Tick", f, EventArgs.Empty);
+            Assert.True(notes.Enabled);
+            Assert.Equal(button == "OK_But" ? "Expanded" : "Abraham's line", notes.Text.Trim());
+        }
     }
 
     [Fact]

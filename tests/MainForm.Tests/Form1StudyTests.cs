@@ -32,7 +32,8 @@ public class Form1StudyTests
         f.Show();
         OtherThread.Wait(() => OtherThread.Window<SplashScreen>() == null);
         try { job(f); }
-        finally { f.Close(); foreach (var k in keep) File.WriteAllBytes(k.Key, k.Value); }
+        // Closing asks to save a book study left unsaved; that question has a test of its own.
+        finally { f.BSSaved = true; f.Close(); foreach (var k in keep) File.WriteAllBytes(k.Key, k.Value); }
     }
 
 
@@ -196,8 +197,9 @@ public class Form1StudyTests
     }
 
     // Runs job; Form1's open-file dialog is given the file as a user types it and presses Open,
-    // and the text of each message box is read and the box closed.
-    static List<string> Answer(Form1 f, string file, Action job)
+    // and the text of each message box is read and the box closed, or a question answered with
+    // its button.
+    static List<string> Answer(Form1 f, string file, Action job, string button = null)
     {
         var boxes = new List<string>();
         FileDialog open = C<OpenFileDialog>(f, "openFileDialog1");
@@ -214,7 +216,8 @@ public class Form1StudyTests
                 Form box = OtherThread.Window<Form>(OtherThread.IsMessageBox);
                 if (box == null) return;
                 boxes.Add(OtherThread.TextOf(box));
-                box.Close();
+                Button answer = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == button);
+                if (answer != null) answer.PerformClick(); else box.Close();
             };
             t.Start();
             job();
@@ -253,6 +256,34 @@ public class Form1StudyTests
                 Assert.StartsWith("Book name is different", Answer(f, null, () => Call(f, "CreateDatabase", bks)).Single());
                 Db.Query(bks, "UPDATE Info SET [Book ID] = 'Mat', [Rank Type] = '(40) OR 1=1'");
                 Assert.StartsWith("File open error", Answer(f, bks, () => Click(f, "toolStripMenuItem3")).Single());
+            });
+        }
+        finally { File.Delete(bks); }
+    }
+
+    // Closing with a book study not saved asks (issue 11): Cancel keeps the window open, No closes
+    // without saving, Yes saves through File > Save Book Study.
+    [Fact]
+    public void ClosingWithAnUnsavedBookStudyAsksToSaveIt()
+    {
+        string bks = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".bks");
+        string ask = "The book study has not been saved. Save it now?";
+        try
+        {
+            With(f =>
+            {
+                Call(f, "Search_but_Click", f, EventArgs.Empty);
+                Assert.Equal(new[] { ask }, Answer(f, null, f.Close, "Cancel"));
+                Assert.False(f.IsDisposed);
+                Assert.Equal(new[] { ask }, Answer(f, null, f.Close, "No"));
+                Assert.True(f.IsDisposed && !File.Exists(bks));
+            });
+            With(f =>
+            {
+                Call(f, "Search_but_Click", f, EventArgs.Empty);
+                Form1.saveBookFile = bks;
+                Assert.Equal(new[] { ask, "Book-Study saved．" }, Answer(f, null, f.Close, "Yes"));
+                Assert.Equal("Mat", Db.Query(bks, "SELECT [Book ID] FROM Info").Rows[0][0]);
             });
         }
         finally { File.Delete(bks); }
