@@ -35,11 +35,6 @@ public class Form1MenuTests : IDisposable
         f.Show();
         // The splash screen closes itself on its own thread.
         OtherThread.Wait(() => OtherThread.Window<SplashScreen>() == null);
-        for (int i = 0; i < 100 && !f.Enabled; i++)
-        {
-            Application.DoEvents();
-            System.Threading.Thread.Sleep(50);
-        }
         return f;
     }
 
