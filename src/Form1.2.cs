@@ -117,9 +117,9 @@ namespace MainForm
                 }
             }
 
-            // init.ini is opened before the try. If the file is missing, the exception is not
-            // caught by the fallback block.
-            StreamReader objReader = new StreamReader(cur_dir + @"\init.ini");
+            // init.ini is opened before the try. A missing file is opened as a new empty one, so
+            // the first setting read fails and the fallback block applies the defaults.
+            StreamReader objReader = new StreamReader(new FileStream(cur_dir + @"\init.ini", FileMode.OpenOrCreate));
             InitializeContextMenu();
             string strIni;
             strIni = objReader.ReadToEnd();
@@ -363,7 +363,7 @@ namespace MainForm
                 HotKey_Txt.Text = Convert.ToChar(HKey).ToString();
 
                 //Load Bookmark File
-                objReader = new System.IO.StreamReader(cur_dir + @"\Bookmarks.ini");
+                objReader = new System.IO.StreamReader(new FileStream(cur_dir + @"\Bookmarks.ini", FileMode.OpenOrCreate));
                 // Only the first line of Bookmarks.ini is used. It is a comma-separated list, and
                 // blank items are dropped.
                 string sLine = objReader.ReadLine();
@@ -402,13 +402,13 @@ namespace MainForm
                 }
                 catch { }
 
-                objReader = new System.IO.StreamReader(cur_dir + @"\BibleVer.ini");
+                objReader = new System.IO.StreamReader(new FileStream(cur_dir + @"\BibleVer.ini", FileMode.OpenOrCreate));
                 string VerIni = objReader.ReadToEnd();
                 objReader.Close();
                 objReader.Dispose();
 
                 // The current pair of versions is written only when BibleVer.ini is empty. A
-                // missing file throws earlier and goes to the catch block.
+                // missing file is opened as a new empty one and written the same way.
                 if (VerIni == "")
                 {
                     string strT = "";
