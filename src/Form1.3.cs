@@ -143,6 +143,7 @@ namespace MainForm
 							{
 								DicLU=new Dictionary();
 								DicLU.Location=new System.Drawing.Point(PosX,PosY);
+								DicLU.Show();
 							}
 							//設定朗讀速度
 							TTSSpd=System.Convert.ToInt16(TTSSpeed_Box.SelectedItem.ToString());
@@ -236,6 +237,7 @@ namespace MainForm
 								{
 									DicLU=new Dictionary();
 									DicLU.Location=new System.Drawing.Point(PosX,PosY);
+									DicLU.Show();
 								}
 								//設置小辭典tree view
 								DicLU.DictTree.Nodes.Clear();
