@@ -47,7 +47,7 @@ namespace MainForm
                     // The table is rebuilt from the database only when the chosen book changed,
                     // the grid is empty, or the rank controls are still disabled. Otherwise the
                     // else branch re-ranks the rows already in SchTab.
-                    if (Book_Study != BookStudy_Box.SelectedIndex | Stats_Table.Rows.Count == 0 | RA_Sort.Enabled == false)
+                    if (Book_Study != BookStudy_Box.SelectedIndex + 39 | Stats_Table.Rows.Count == 0 | RA_Sort.Enabled == false)
                     {
                         saveBookFile = "";
                         // The 39 offset makes Book_Study the zero-based index of the book among
