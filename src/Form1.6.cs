@@ -346,10 +346,10 @@ namespace MainForm
                                 // same font table as the Bible text. This makes mm.Text come out
                                 // as the real character, in the matching charset, which Find can
                                 // then search for.
-                                mm.Rtf = @"{\rtf1\ansi\deff0{\fonttbl{\f0 " + BibleFont[0] + ";}{\f1\fcharset161 " + BibleFont[1] + ";}{\f2\fcharset177 " + BibleFont[2] + ";}{\f4\fcharset136 " + BibleFont[4] + ";}{\f5\fcharset238 " + BibleFont[5] + ";}{\f6\fcharset186 " + BibleFont[6] + ";}{\f7\fcharset134 " + BibleFont[7] + ";}{\f8\fcharset222 " + BibleFont[8] + ";}{\f9\fcharset129 " + BibleFont[9] + ";}{\f10\fcharset178 " + BibleFont[10] + ";}{\f11\fcharset162 " + BibleFont[11] + ";}{\f12\fcharset163 " + BibleFont[12] + ";}{\f13\fcharset128 " + BibleFont[13] + @";}}
-                            {\colortbl;\red0\green0\blue100;\red0\green0\blue255;\red0\green200\blue0;\red100\green100\blue0;
-                            \red200\green0\blue0;\red200\green100\blue0;\red255\green255\blue255;\red0\green0\blue50;
-                            \red0\green0\blue200;\red0\green100\blue0;\red0\green100\blue0;}" + sfarm + @" \'" + sp10[i] + @"\'" + sp10[i + 1] + "}";
+                                mm.Rtf = @"{\rtf1\ansi\deff0{\fonttbl{\f0 " + BibleFont[0] + @";}{\f1\fcharset161 " + BibleFont[1] + @";}{\f2\fcharset177 " + BibleFont[2] + @";}{\f4\fcharset136 " + BibleFont[4] + @";}{\f5\fcharset238 " + BibleFont[5] + @";}{\f6\fcharset186 " + BibleFont[6] + @";}{\f7\fcharset134 " + BibleFont[7] + @";}{\f8\fcharset222 " + BibleFont[8] + @";}{\f9\fcharset129 " + BibleFont[9] + @";}{\f10\fcharset178 " + BibleFont[10] + @";}{\f11\fcharset162 " + BibleFont[11] + @";}{\f12\fcharset163 " + BibleFont[12] + @";}{\f13\fcharset128 " + BibleFont[13] + @";}}
+{\colortbl;\red0\green0\blue100;\red0\green0\blue255;\red0\green200\blue0;\red100\green100\blue0;
+\red200\green0\blue0;\red200\green100\blue0;\red255\green255\blue255;\red0\green0\blue50;
+\red0\green0\blue200;\red0\green100\blue0;\red0\green100\blue0;}" + sfarm + @" \'" + sp10[i] + @"\'" + sp10[i + 1] + "}";
 
                                 int ss5 = Convert.ToInt32(where2[Convert.ToInt32(ss[2]) - 1]);
                                 int ss10;
@@ -393,10 +393,10 @@ namespace MainForm
 
                             for (int i = 0; i < sp10.Length; i++)
                             {
-                                mm.Rtf = @"{\rtf1\ansi\deff0{\fonttbl{\f0 " + BibleFont[0] + ";}{\f1\fcharset161 " + BibleFont[1] + ";}{\f2\fcharset177 " + BibleFont[2] + ";}{\f4\fcharset136 " + BibleFont[4] + ";}{\f5\fcharset238 " + BibleFont[5] + ";}{\f6\fcharset186 " + BibleFont[6] + ";}{\f7\fcharset134 " + BibleFont[7] + ";}{\f8\fcharset222 " + BibleFont[8] + ";}{\f9\fcharset129 " + BibleFont[9] + ";}{\f10\fcharset178 " + BibleFont[10] + ";}{\f11\fcharset162 " + BibleFont[11] + ";}{\f12\fcharset163 " + BibleFont[12] + ";}{\f13\fcharset128 " + BibleFont[13] + @";}}
-                            {\colortbl;\red0\green0\blue100;\red0\green0\blue255;\red0\green200\blue0;\red100\green100\blue0;
-                            \red200\green0\blue0;\red200\green100\blue0;\red255\green255\blue255;\red0\green0\blue50;
-                            \red0\green0\blue200;\red0\green100\blue0;\red0\green100\blue0;}" + sfarm + @" " + sp10[i] + "}}";
+                                mm.Rtf = @"{\rtf1\ansi\deff0{\fonttbl{\f0 " + BibleFont[0] + @";}{\f1\fcharset161 " + BibleFont[1] + @";}{\f2\fcharset177 " + BibleFont[2] + @";}{\f4\fcharset136 " + BibleFont[4] + @";}{\f5\fcharset238 " + BibleFont[5] + @";}{\f6\fcharset186 " + BibleFont[6] + @";}{\f7\fcharset134 " + BibleFont[7] + @";}{\f8\fcharset222 " + BibleFont[8] + @";}{\f9\fcharset129 " + BibleFont[9] + @";}{\f10\fcharset178 " + BibleFont[10] + @";}{\f11\fcharset162 " + BibleFont[11] + @";}{\f12\fcharset163 " + BibleFont[12] + @";}{\f13\fcharset128 " + BibleFont[13] + @";}}
+{\colortbl;\red0\green0\blue100;\red0\green0\blue255;\red0\green200\blue0;\red100\green100\blue0;
+\red200\green0\blue0;\red200\green100\blue0;\red255\green255\blue255;\red0\green0\blue50;
+\red0\green0\blue200;\red0\green100\blue0;\red0\green100\blue0;}" + sfarm + @" " + sp10[i] + "}}";
 
                                 int ss5 = Convert.ToInt32(where2[Convert.ToInt32(ss[2]) - 1]);
                                 int ss10;
