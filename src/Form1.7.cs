@@ -780,12 +780,12 @@ namespace MainForm
                     {
                         string[] tempindex = Bib1Index.Split(new char[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries);
                         double tempstart = 0;
-                        for (CurrBV = 0; CurrBV < tempindex.Length; CurrBV++)
+                        for (CurrBV = tempindex.Length - 1; CurrBV >= 0; CurrBV--)
                         {
-                            // Here ">=" is used, so a line starting exactly on a verse offset
-                            // selects that verse. CurrBV is left at that index for the audio
-                            // timer.
-                            if (System.Convert.ToInt32(tempindex[CurrBV]) >= BibleRTF.GetFirstCharIndexOfCurrentLine())
+                            // The last verse starting at or before the caret's line holds that
+                            // line (the first verse when none does). CurrBV is left at that index
+                            // for the audio timer.
+                            if (System.Convert.ToInt32(tempindex[CurrBV]) <= BibleRTF.GetFirstCharIndexOfCurrentLine() || CurrBV == 0)
                             {
                                 // PlayStartTime is in milliseconds and currentPosition is in
                                 // seconds, so 61500 becomes 61.5.
