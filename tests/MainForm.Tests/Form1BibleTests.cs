@@ -178,6 +178,17 @@ public class Form1BibleTests
         Assert.Equal("Mar", F<ComboBox>(f, "Book_Box1").Text);
         f.BibleRTF.Select(f.BibleRTF.Text.IndexOf("beginning"), 1);
         Assert.Equal(Color.Red.ToArgb(), f.BibleRTF.SelectionColor.ToArgb());
+
+        // In a version written without spaces (CUV) the searched characters (Isaac) are marked too.
+        F<ComboBox>(f, "BiblePar1").SelectedItem = "CUV";
+        typeof(Form1).GetField("Foundlist", Any).SetValue(f, Db.Query("CUV.bbl", "SELECT [Book ID], Chapter, Verse FROM Bible WHERE [Book ID] = 40 AND Verse = 2"));
+        Form1.WS_Sch = @"\'d2\'d4\'c8\'f6";
+        Form1.BibVerName = "CUV";
+        typeof(Form1).GetField("encod", Any).SetValue(f, "NoSpaceNonE");
+        Call(f, "WSTimer_Tick", f, EventArgs.Empty);
+        Call(f, "Sch_For_Click", f, EventArgs.Empty);
+        int v2 = Convert.ToInt32(Form1.Bib1Index.Split(',')[1]);
+        Assert.Contains(Enumerable.Range(v2, f.BibleRTF.TextLength - v2), i => { f.BibleRTF.Select(i, 1); return f.BibleRTF.SelectionColor.ToArgb() == Color.Red.ToArgb(); });
         Close(f);
     }
 
@@ -210,6 +221,15 @@ public class Form1BibleTests
         Assert.Contains("patriarch", dict.DictRTF.Text);
         Call(f, "Form1_KeyUp", f, new KeyEventArgs(Keys.Oemtilde));
         Assert.False(dict.Visible);
+
+        // Closed by the user, the dictionary is made again and shown by the next look-up.
+        Call(f, "Form1_KeyPress", f, new KeyPressEventArgs('`'));
+        dict.Close();
+        Call(f, "Form1_KeyPress", f, new KeyPressEventArgs('`'));
+        dict = F<Dictionary>(f, "DicLU");
+        Assert.True(dict.Visible);
+        Assert.Contains("patriarch", dict.DictRTF.Text);
+        Call(f, "Form1_KeyUp", f, new KeyEventArgs(Keys.Oemtilde));
 
         WIndex w = F<WIndex>(f, "WInd");
         F<ComboBox>(f, "Word_SchBox").Text = "be";
@@ -281,6 +301,20 @@ public class Form1BibleTests
         Assert.Equal("", Msg(() => Call(f, "Bib_ReadBib", f, EventArgs.Empty)));
         Assert.EndsWith("Audio\\CUV\\Mat.mp3", F<AxWMPLib.AxWindowsMediaPlayer>(f, "BibPlayer").URL);
         Assert.True(F<Timer>(f, "AudioTimer").Enabled);
+
+        // In large type the verses wrap: from a later line of verse 1 the audio starts at verse 1
+        // (0 s), from the last line of the last verse at verse 2 (6.9 s).
+        Form1.BibleFontS = 80;
+        Call(f, "Chap_Box1_SelectedIndexChanged", f, EventArgs.Empty);
+        int v2 = Convert.ToInt32(Form1.Bib1Index.Split(',')[1]);
+        foreach (int at in new[] { v2 - 2, f.BibleRTF.TextLength, 0 })
+        {
+            f.BibleRTF.Select(at, 0);
+            Assert.True(at == 0 || f.BibleRTF.GetFirstCharIndexOfCurrentLine() > (at < v2 ? 0 : v2));
+            Call(f, "Bib_ReadBib", f, EventArgs.Empty);
+            Assert.InRange(F<AxWMPLib.AxWindowsMediaPlayer>(f, "BibPlayer").Ctlcontrols.currentPosition, at < v2 ? 0 : 6.9, at < v2 ? 0.5 : 7.4);
+        }
+        Form1.BibleFontS = 22;
         Call(f, "Bib_StopBib", f, EventArgs.Empty);
         Close(f);
     }
@@ -294,6 +328,27 @@ public class Form1BibleTests
         Assert.Equal(new[] { "Mat", "1" }, new[] { F<ComboBox>(f, "Book_Box1").Text, F<ComboBox>(f, "Chap_Box1").Text });
         Assert.Contains("1:1", f.BibleRTF.Text);
         Assert.Equal("Mat 1:1", F<List<string>>(f, "HisBox")[0]);
+        Close(f);
+        Form1.EngL = true;
+    }
+
+    [Fact]
+    public void A_missing_init_ini_opens_with_the_defaults_and_a_missing_BibleVer_ini_keeps_the_settings()
+    {
+        byte[] ver = File.ReadAllBytes("BibleVer.ini");
+        File.Delete("BibleVer.ini");
+        Form1 f = Open();
+        try
+        {
+            Assert.Equal(new[] { "NASB", "CUV" }, new[] { F<ComboBox>(f, "BiblePar1").Text, F<ComboBox>(f, "BiblePar2").Text });
+            Assert.True(F<ToolStripButton>(f, "Par_Bib").Checked);
+            Assert.Equal("NASB\r\nCUV\r\n", File.ReadAllText("BibleVer.ini"));
+        }
+        finally { Close(f); File.WriteAllBytes("BibleVer.ini", ver); }
+
+        File.Delete("init.ini");
+        Assert.Equal("", Msg(() => f = Open()));
+        Assert.Equal(new[] { "Mat", "1" }, new[] { F<ComboBox>(f, "Book_Box1").Text, F<ComboBox>(f, "Chap_Box1").Text });
         Close(f);
         Form1.EngL = true;
     }

@@ -327,6 +327,11 @@ public class Form1StudyTests
 
             Click(f, "SumBook_But");
             Application.OpenForms.OfType<SumStat>().Single().Close();
+
+            // Searching again on the same book re-ranks the rows it holds: a comment typed stays.
+            st.Rows[0].Cells["Comment"].Value = "a note";
+            Call(f, "Search_but_Click", f, EventArgs.Empty);
+            Assert.Single(st.Rows.Cast<DataGridViewRow>(), r => r.Cells["Comment"].Value.Equals("a note"));
         });
     }
 
