@@ -168,6 +168,7 @@ namespace MainForm
 								}
 
 							}
+							Temp.Dispose();
 							//dtc儲存小辭典搜尋所得資料
 							DicLU.dt=dt;
 							//設置小辭典標題
@@ -272,10 +273,12 @@ namespace MainForm
 								DicLU.DicTitle.SelectionAlignment=HorizontalAlignment.Center;
 								DicLU.TopMost=true;
 								this.Focus();
+								TTemp.Dispose();
 								return;
 							}
 						}
 					}
+					TTemp.Dispose();
 				}
 			}
 		}

@@ -135,6 +135,7 @@ namespace MainForm
                         }
                         BibleRTFPar.Rtf = RESRv.Rtf;
                     }
+                    RESRv.Dispose();
 
                     #region parallel overlay
                     //-------------------parallel overlay--------------------//
@@ -183,8 +184,8 @@ namespace MainForm
                     try
                     {
                         // VerseScroll is a 1-based verse number set by the sync handlers. It is
-                        // cleared only after the caret is moved. If the index is out of range, the
-                        // inner catch leaves it unchanged.
+                        // cleared after the caret is moved, or by the inner catch when the index is
+                        // out of range.
                         if (VerseScroll != 0)
                         {
                             string[] arrSplit = Bib2Index.Split(new Char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
@@ -200,7 +201,7 @@ namespace MainForm
                         // view.
                         BibleRTFPar.ScrollToCaret();
                     }
-                    catch { }
+                    catch { VerseScroll = 0; }
                     scrolled = false;
                 }
                 else

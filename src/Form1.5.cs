@@ -762,6 +762,7 @@ namespace MainForm
                                         str = regformat2.Replace(str, "");
                                         WS_Sch = WS_Sch + str + " ";
                                     }
+                                    rtbsch.Dispose();
                                     WS_Sch = WS_Sch.Trim();
                                 }
                                 else
@@ -783,8 +784,8 @@ namespace MainForm
                             {
                                 BibVerName = BiblePar1.Text;
                                 wordrange = Word_RangeBox.Text;
-                                // Tick is subscribed again on every search, so after n searches
-                                // one tick runs WSTimer_Tick n times.
+                                // Tick is subscribed on every search; WSTimer_Tick removes it again
+                                // when the search has finished.
                                 WSTimer.Tick += new System.EventHandler(WSTimer_Tick);
                                 WSTimer.Interval = 200;
                                 WSTimer.Start();

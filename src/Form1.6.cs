@@ -811,6 +811,7 @@ namespace MainForm
                     {
 
                     }
+                    conn.Close();
 
                     // The colour is cleared on screen even if the delete failed.
                     BibleRTFPar.SelectionBackColor = Color.Transparent;

@@ -47,6 +47,7 @@ namespace MainForm
                         Com.ExecuteNonQuery();
                     }
                     catch { }
+                    Curr_con.Close();
 
                     BibleRTF.SelectionBackColor = System.Drawing.Color.Transparent;
                     BibleRTF.SelectionLength = 0;
