@@ -376,7 +376,7 @@ namespace MainForm
             // References are handed to the panes in order: the first match goes to pane 1, and so
             // on. Any match after the fourth is ignored, and a pane with no match keeps its book
             // and chapter but loses its shading.
-            if (OT_Pr)
+            if (OT_Pr && Synp_Box.SelectedIndex != -1)
             {
                 Bib1.Enabled = false;
                 Bib2.Enabled = false;
@@ -386,8 +386,6 @@ namespace MainForm
                 // Same shape as the FFG pattern, but the first character may be 1, 2 or 3 so that
                 // numbered books match, and ranges use a hyphen.
                 Regex rx = new Regex("[A-Z123][A-Za-z][a-z] [0-9]+:[\\s,\\-\\d]+");
-                // This reads Synp_Box.SelectedIndex without checking it against -1 as the FFG
-                // branch does, so this path expects an item to be selected.
                 MatchCollection OT_Ms = rx.Matches(Synp_Box.Items[Synp_Box.SelectedIndex].ToString());
                 if (OT_Ms.Count != 0)
                 {
@@ -618,7 +616,7 @@ namespace MainForm
             {
                 for (int j2 = 0; j2 < Synp_List.Nodes[i2].Nodes.Count; j2++)
                 {
-                    if (Synp_List.Nodes[i2].Nodes[j2].Text == Synp_Box.SelectedItem.ToString() && Synp_List.SelectedNode != Synp_List.Nodes[i2].Nodes[j2])
+                    if (Synp_Box.SelectedIndex != -1 && Synp_List.Nodes[i2].Nodes[j2].Text == Synp_Box.SelectedItem.ToString() && Synp_List.SelectedNode != Synp_List.Nodes[i2].Nodes[j2])
                     {
                         Synp_List.CollapseAll();
                         Synp_List.SelectedNode = Synp_List.Nodes[i2].Nodes[j2];

@@ -112,8 +112,8 @@ namespace MainForm
 			for (int j = 1; j < 67; j++) {
 				CopyVers.Book.Items.Add(Common.BookIDtoEng(Convert.ToString(j)));
 			}
-			// The chapter count is always taken from Bib1_Chap, whichever panel is being copied.
-			for (int j = 1; j <= Bib1_Chap.Items.Count; j++) {
+			// The chapter count is taken from the copied panel's own chapter list.
+			for (int j = 1; j <= TempChap.Items.Count; j++) {
 				CopyVers.Chap.Items.Add(j);
 			}
 
@@ -588,11 +588,11 @@ namespace MainForm
 
 					RichTextBox DR0 = new RichTextBox();
 					
-					// Tries substrings of 5 down to 0 characters starting at the point, longest
+					// Tries substrings of 5 down to 1 characters starting at the point, longest
 					// first. Each substring is turned into RTF and its font and paragraph control
 					// words are stripped. The result is the escaped form matched against Topic.
 					if (j <= TempRTF.Text.Length - 5) {
-						for (int i = 5; i >= 0; i--) {
+						for (int i = 5; i >= 1; i--) {
 							string whf;
 							whf = TempRTF.Text.Substring(j, i).Trim();
 							DR0.Text = whf;

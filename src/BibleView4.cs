@@ -16,10 +16,9 @@ namespace MainForm
         /// </summary>
         private int Display_BibPar(string BibV, int Book, string Chap, RichTextBox TempRTFBox, int ind, bool sync, int chapn)
         {
-            // Book is -1 when the book list has no selection (SelectedIndex -1 plus 1 gives 0, so
-            // callers actually pass 0 here), and an empty chapter or translation name skips all
-            // loading and returns 0.
-            bool flag = Book != -1 && Chap != "" && BibV != "";
+            // Book is 0 when the book list has no selection (SelectedIndex -1 plus 1), and that or
+            // an empty chapter or translation name skips all loading and returns 0.
+            bool flag = Book != 0 && Chap != "" && BibV != "";
             int result;
             if (flag)
             {
@@ -40,10 +39,9 @@ namespace MainForm
                 DataTable dataTable = new DataTable();
                 oleDbDataAdapter.Fill(dataTable);
                 string text = "";
-                // Rows[0] assumes the chapter has at least one verse. An empty result throws here
-                // rather than reaching the "not available" branch, which only handles a first row
-                // whose Scripture text is empty.
-                bool flag3 = dataTable.Rows[0]["Scripture"].ToString() != "";
+                // A chapter with no verses, like a first verse whose Scripture text is empty, goes
+                // to the "not available" branch.
+                bool flag3 = dataTable.Rows.Count != 0 && dataTable.Rows[0]["Scripture"].ToString() != "";
                 if (flag3)
                 {
                     // A \f2 control word near the start of the first verse marks this text as
@@ -120,8 +118,8 @@ namespace MainForm
                 }
                 else
                 {
-                    // A first verse with empty text means the translation lacks this passage, so a
-                    // centred notice is shown in place of the chapter.
+                    // No verses, or a first verse with empty text, means the translation lacks this
+                    // passage, so a centred notice is shown in place of the chapter.
                     TempRTFBox.Rtf = "{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 " + this.BibleFont[0] + ";}{\\f1\\fcharset161 " + this.BibleFont[1] + ";}{\\f2\\fcharset177 " + this.BibleFont[2] + ";}{\\f4\\fcharset136 " + this.BibleFont[4] + ";}{\\f5\\fcharset238 " + this.BibleFont[5] + ";}{\\f6\\fcharset186 " + this.BibleFont[6] + ";}{\\f7\\fcharset134 " + this.BibleFont[7] + ";}{\\f8\\fcharset222 " + this.BibleFont[8] + ";}{\\f9\\fcharset129 " + this.BibleFont[9] + ";}{\\f10\\fcharset178 " + this.BibleFont[10] + ";}{\\f11\\fcharset162 " + this.BibleFont[11] + ";}{\\f12\\fcharset163 " + this.BibleFont[12] + ";}{\\f13\\fcharset128 " + this.BibleFont[13] + ";}}\r\n{\\colortbl;\\red0\\green0\\blue100;\\red0\\green0\\blue255;\\red0\\green200\\blue0;\\red100\\green100\\blue0;\r\n\\red200\\green0\\blue0;\\red200\\green100\\blue0;\\red255\\green255\\blue255;\\red0\\green0\\blue50;\r\n\\red0\\green0\\blue200;\\red0\\green100\\blue0;\\red0\\green100\\blue0;}{\\fs" + Form1.BibleFontS.ToString() + "\\par\\b\\qc NOT AVAILABLE FOR THIS TRANSLATION}}";
                     this.scrolled = false;
                     result = 0;

@@ -125,6 +125,36 @@ namespace MainForm.Tests
         }
 
         [Fact]
+        public void No_book_loads_nothing_and_a_chapter_without_verses_shows_the_notice()
+        {
+            BibleView4 bv4 = Open();
+            RichTextBox b1 = F<RichTextBox>(bv4, "Bib1");
+            // A book list with no selection hands over SelectedIndex + 1 = 0.
+            typeof(BibleView4).GetMethod("Display_BibPar", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bv4, new object[] { "NASB", 0, "1", b1, 0, true, 1 });
+            Assert.StartsWith("1:1 The book", b1.Text);
+            F<ComboBox>(bv4, "Bib1_Chap").SelectedIndex = 1;
+            Assert.Contains("NOT AVAILABLE", b1.Text);
+            bv4.Close();
+        }
+
+        [Fact]
+        public void Clearing_the_synopsis_choice_leaves_the_panes()
+        {
+            BibleView4 bv4 = Open();
+            TreeView list = F<TreeView>(bv4, "Synp_List");
+            ComboBox box = F<ComboBox>(bv4, "Synp_Box");
+            Call(bv4, "toolStripSplitButton1_ButtonClick", bv4, EventArgs.Empty);
+            list.SelectedNode = list.Nodes[0].Nodes[1];
+            box.SelectedIndex = -1;
+            Call(bv4, "toolStripSplitButton2_ButtonClick", bv4, EventArgs.Empty);
+            list.SelectedNode = list.Nodes[0].Nodes[0];
+            box.SelectedIndex = -1;
+            Assert.StartsWith("1:1 In the beginning", F<RichTextBox>(bv4, "Bib1").Text);
+            Assert.True(F<RichTextBox>(bv4, "Bib1").Enabled);
+            bv4.Close();
+        }
+
+        [Fact]
         public void Typing_in_the_synopsis_search_selects_the_entry_after_a_pause()
         {
             BibleView4 bv4 = Open();
@@ -185,6 +215,30 @@ namespace MainForm.Tests
             }
             Assert.Equal("Mat 1:2", shown);
             Assert.Equal("NASB", Form1.BibVerName);
+            bv4.Close();
+        }
+
+        [Fact]
+        public void Copy_verses_lists_the_chapters_of_the_copied_pane()
+        {
+            BibleView4 bv4 = Open();
+            Call(bv4, "toolStripSplitButton1_ButtonClick", bv4, EventArgs.Empty);
+            RichTextBox b2 = F<RichTextBox>(bv4, "Bib2");
+            b2.Select(b2.Text.IndexOf("gospel"), 0);
+            int chapters = 0;
+            using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    t.Stop();
+                    CopyVerse cv = Application.OpenForms.OfType<CopyVerse>().First();
+                    chapters = cv.Chap.Items.Count;
+                    cv.Close();
+                };
+                t.Start();
+                b2.ContextMenuStrip.Items[5].PerformClick();
+            }
+            Assert.Equal(16, chapters);
             bv4.Close();
         }
 
