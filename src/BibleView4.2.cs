@@ -16,7 +16,7 @@ namespace MainForm
         {
             int CharInd = TempRTF.GetCharIndexFromPosition(new System.Drawing.Point(Mx, My));
             int StrongStI = CharInd;
-            int StrongEnI = StrongStI;
+            int StrongEnI = TempRTF.Text.Length;
             bool SetCursor = false;
 
             // With nothing selected, the single character under the mouse is selected so that
@@ -52,8 +52,8 @@ namespace MainForm
                     }
                 }
 
-                // Walks right to the first non-digit, which becomes the exclusive end. For
-                // example, clicking the 0 in "x3056 y" selects "3056".
+                // Walks right to the first non-digit, which becomes the exclusive end, or to the
+                // end of the text. For example, clicking the 0 in "x3056 y" selects "3056".
                 for (int i = CharInd; i < TempRTF.Text.Length; i++)
                 {
                     if (!re.IsMatch(TempRTF.Text[i].ToString()))

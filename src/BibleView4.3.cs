@@ -20,7 +20,7 @@ namespace MainForm
 			int j = TempRTF.GetCharIndexFromPosition(new Point(Mx, My));
 			int k;
 			int i = 0;
-			int l = 0;
+			int l = TempRTF.Text.Length;
 			if (TempRTF.SelectedText == "" || j < TempRTF.SelectionStart || j > TempRTF.SelectionStart + TempRTF.SelectionLength) {
 				if ("01234567890".Contains(TempRTF.Text[j].ToString())) {
 					Regex Reg_A = new Regex(@"[0-9]");
@@ -32,8 +32,8 @@ namespace MainForm
 							break;
 						}
 					}
-					// Scans right to the first character past the run. In "Gen 3:16 And", clicking
-					// the "6" gives i = 6 and l = 8, which selects "16".
+					// Scans right to the first character past the run, or the end of the text. In
+					// "Gen 3:16 And", clicking the "6" gives i = 6 and l = 8, which selects "16".
 					for (k = j; k < TempRTF.Text.Length; k++) {
 						if (!Reg_A.IsMatch(TempRTF.Text[k].ToString())) {
 							l = k;
@@ -104,9 +104,8 @@ namespace MainForm
 			CopyVerse CopyVers  = new CopyVerse();
 			
 			int chap_p = TempRTF.GetFirstCharIndexOfCurrentLine();
-			// This is the last selected character. With nothing selected it falls one before
-			// SelectionStart.
-			int bo_p = TempRTF.SelectionStart + TempRTF.SelectedText.Length - 1;
+			// This is the last selected character. With nothing selected it is SelectionStart.
+			int bo_p = TempRTF.SelectionStart + Math.Max(TempRTF.SelectedText.Length - 1, 0);
 			
 			// Fills the list with book IDs 1 through 66.
 			for (int j = 1; j < 67; j++) {
@@ -312,7 +311,7 @@ namespace MainForm
 			if (Sch_Tree.Text != "") {
 				try {
 					int i = 0;
-					int j0 = 0;
+					int j0 = -1;
 					if (Synp_List.SelectedNode != null) {
 						i = Synp_List.SelectedNode.Parent.Index;
 						j0 = Synp_List.SelectedNode.Index;
@@ -507,12 +506,13 @@ namespace MainForm
 						a1.Fill(dt);
 						
 						// Falls back in three steps. First exact, then a prefix with 1 to 3
-						// trailing characters dropped plus "%", then a contains match. For "loved"
-						// the tries are "love%", "lov%" and "lo%", then "%loved%".
+						// trailing characters dropped (at least one kept) plus "%", then a
+						// contains match. For "loved" the tries are "love%", "lov%" and "lo%",
+						// then "%loved%".
 						if (dt.Rows.Count == 0) {
 							for (int i = 1; i <= 3; i++) {
 								OleDbDataAdapter a0 = new OleDbDataAdapter{SelectCommand = new OleDbCommand("SELECT TOP 20 Definition, Topic " + "FROM [Dictionary] " + "WHERE Topic LIKE ?", new OleDbConnection(cnstr4))};
-								a0.SelectCommand.Parameters.AddWithValue("@Topic", whf.Replace("'", "_").Substring(0, whf.Length - i) + "%");
+								a0.SelectCommand.Parameters.AddWithValue("@Topic", whf.Replace("'", "_").Substring(0, Math.Max(whf.Length - i, 1)) + "%");
 								dt = new System.Data.DataTable();
 								a0.Fill(dt);
 								if (dt.Rows.Count != 0) {
@@ -545,6 +545,7 @@ namespace MainForm
 							catch {
 								DicLU = new Dictionary();
 								DicLU.Location = new Point(i1, i2);
+								DicLU.Show();
 							}
 
 							DicLU.DictTree.Nodes.Clear();
@@ -627,6 +628,7 @@ namespace MainForm
 								catch {
 									DicLU = new Dictionary();
 									DicLU.Location = new Point(i1, i2);
+									DicLU.Show();
 								}
 								DicLU.DictTree.Nodes.Clear();
 								if (dt.Rows.Count <= 20) {

@@ -675,16 +675,18 @@ namespace MainForm
                     timer1.Stop();
                     CurrBV = 1;
                     CurrBW = 0;
+                    return;
                 }
                 else
                 {
                     start = Goto_Verse(Bib1, CurrBV, B1Index, Bib1_Chap.SelectedIndex + 1);
                     CurrBW = 0;
+                    // The new row's offsets are read at the next tick.
+                    return;
                 }
             }
             // A character is highlighted once playback is 500 ms past its offset. Example: an
-            // offset of 1200 fires at a position of 1.7 s or later. After the rollover above,
-            // CurrBW is 0 and still indexes the old row's array.
+            // offset of 1200 fires at a position of 1.7 s or later.
             bool flag3 = BibPlayer.Ctlcontrols.currentPosition * 1000.0 >= Convert.ToDouble(array[CurrBW].ToString()) + 500.0;
             if (flag3)
             {
