@@ -554,7 +554,7 @@ namespace MainForm
                 string temp_str1 = "";
                 space_count = 0;
 
-                for (int tmrj = tmpRTF.GetFirstCharIndexFromLine(tmri); tmrj <= 9 + tmpRTF.GetFirstCharIndexFromLine(tmri) + tmpRTF.GetLineFromCharIndex(tmpRTF.GetCharIndexFromPosition(new Point(0, 0))).ToString().Length; tmrj++)
+                for (int tmrj = tmpRTF.GetFirstCharIndexFromLine(tmri); tmrj <= 9 + tmpRTF.GetFirstCharIndexFromLine(tmri) + tmpRTF.GetLineFromCharIndex(tmpRTF.GetCharIndexFromPosition(new Point(0, 0))).ToString().Length && tmrj < tmpRTF.TextLength; tmrj++)
                 {
                     if (tmpRTF.Text[tmrj] == ' ')
                     {
@@ -603,7 +603,7 @@ namespace MainForm
         {
             // The result goes to the static ws, not to a control. The copy handlers set
             // Form1.ParBibChoice to 4, this one sets it to 2.
-            ws = ProcessSelText(rtbBibleView1);
+            ws = ProcessSelText(rtbBibleView1, cbbBible1);
             Form1.ParBibChoice = 2;
         }
 
@@ -738,7 +738,8 @@ namespace MainForm
         /// Trim and modify selected text
         /// </summary>
         /// <param name="TempRTF">Bible OnPointer</param>
-        private String ProcessSelText(RichTextBox TempRTF)
+        /// <param name="TempBible">The Bible shown in TempRTF</param>
+        private String ProcessSelText(RichTextBox TempRTF, ComboBox TempBible)
         {
             // Turns a selection into search text. A selection starting with a digit becomes its
             // number runs: "3:16 For God" gives "3 16". Otherwise numbers and punctuation are
@@ -771,8 +772,8 @@ namespace MainForm
                     regex = new System.Text.RegularExpressions.Regex("[\":;,\\.\\?\\!\\-，。∶-、\\？\\！：“\\[\\]（）\\(\\)「」]");
                     ws = regex.Replace(ws, "");  // remove punctuation, also Chinese
 
-                    // The test is a substring search over the whole RTF, font table included.
-                    if (TempRTF.Rtf.Contains("fcharset134") || TempRTF.Rtf.Contains("fcharset136"))  // Chinese
+                    // A Bible name containing "CUV" marks a Chinese edition, as in Goto_Verse.
+                    if (TempBible.Text.Contains("CUV"))  // Chinese
                     {
                         regex = new System.Text.RegularExpressions.Regex(@"\s*");
                         ws = regex.Replace(ws, "");  // remove space for Chinese

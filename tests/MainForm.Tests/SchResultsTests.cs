@@ -122,6 +122,16 @@ public class SchResultsTests
         Assert.Equal(pv.rtbBibleView4.Text.IndexOf("Mar 1:"), pv.rtbBibleView4.SelectionStart);
         Assert.True(pv.rtbBibleView2.SelectionStart > 0);
         Assert.Equal("", map.ArrayItem);
+
+        // Copy to search box: Chinese words are joined, English ones keep one space between.
+        MethodInfo copy = typeof(ParallelView).GetMethod("Men_CopySchBib1", Any);
+        pv.rtbBibleView1.Select(0, pv.rtbBibleView1.TextLength);
+        copy.Invoke(pv, new object[] { pv, EventArgs.Empty });
+        Assert.DoesNotContain(" ", ParallelView.ws);
+        pv.cbbBible1.SelectedItem = "NASB";
+        pv.rtbBibleView1.Select(pv.rtbBibleView1.Text.IndexOf("Mat 1:1"), 16);
+        copy.Invoke(pv, new object[] { pv, EventArgs.Empty });
+        Assert.Equal("Mat The book", ParallelView.ws);
         res.Close();
     }
 }
