@@ -318,6 +318,8 @@ namespace MainForm
                         }
                     }
                     Resource_Box.SelectedItem = Form1.TTdctNT;
+                    // As in Load, a saved name no longer in the list selects and loads nothing.
+                    if (Resource_Box.SelectedItem == null) break;
                     string cnstr = "Provider=Microsoft.Jet.OLEDB.4.0; Jet OLEDB:Database Password=YOUR_DB_PASSWORD; Data Source=" + Form1.cur_dir + "\\" + Resource_Box.SelectedItem;
                     OleDbDataAdapter da = new OleDbDataAdapter("SELECT Definition FROM Dictionary WHERE Topic = ?", cnstr);
                     da.SelectCommand.Parameters.AddWithValue("@Topic", "" + Form1.TTcontent);
@@ -351,6 +353,7 @@ namespace MainForm
                     }
                     // TTbbl carries ".bbl", and the list items do not.
                     Resource_Box.SelectedItem = Form1.TTbbl.Replace(".bbl", "");                 
+                    if (Resource_Box.SelectedItem == null) break;
 
                     string[] TopicB = Form1.TTcontent.ToString().Split(' ', ':');
                     string[] vidx = TopicB[2].Split('-');
@@ -380,11 +383,14 @@ namespace MainForm
                     {
                         btext += @"{\b " + dr["Verse"] + @"} " + dr["Scripture"] + @"\par ";
                     }
-                    this.TTRTF.Rtf =
-                        @"{\rtf1\ansi\deff0{\fonttbl{\f0 " + Form1.TTFontN + @";}{\f1\fcharset161 " + BibleFont[1] +
-                        @";}{\f2\fcharset177 " + BibleFont[2] + @";}{\f4\fcharset136 " + BibleFont[4] + @";}{\f5\fcharset238 " + BibleFont[5] + @";}{\f6\fcharset186 " + BibleFont[6] + @";}{\f7\fcharset134 " + BibleFont[7] + @";}{\f8\fcharset222 " + BibleFont[8] + @";}{\f9\fcharset129 " + BibleFont[9] +
-                        @";}{\f10\fcharset178 " + BibleFont[10] + @";}{\f11\fcharset162 " + BibleFont[11] + @";}{\f12\fcharset163 " + BibleFont[12] + @";}{\f13\fcharset128 " + BibleFont[13] +
-                        @";}}
+                    // Selecting the Bible above ran the lookup in Resource_Box_SelectedIndexChanged,
+                    // which shows Hebrew text (\f2) reversed and right-aligned; that text stays.
+                    if (dt.Rows.Count == 0 || !(dt.Rows[0]["Scripture"] + "    ").Substring(1, 4).Contains(@"\f2"))
+                        this.TTRTF.Rtf =
+                            @"{\rtf1\ansi\deff0{\fonttbl{\f0 " + Form1.TTFontN + @";}{\f1\fcharset161 " + BibleFont[1] +
+                            @";}{\f2\fcharset177 " + BibleFont[2] + @";}{\f4\fcharset136 " + BibleFont[4] + @";}{\f5\fcharset238 " + BibleFont[5] + @";}{\f6\fcharset186 " + BibleFont[6] + @";}{\f7\fcharset134 " + BibleFont[7] + @";}{\f8\fcharset222 " + BibleFont[8] + @";}{\f9\fcharset129 " + BibleFont[9] +
+                            @";}{\f10\fcharset178 " + BibleFont[10] + @";}{\f11\fcharset162 " + BibleFont[11] + @";}{\f12\fcharset163 " + BibleFont[12] + @";}{\f13\fcharset128 " + BibleFont[13] +
+                            @";}}
 {\colortbl;\red0\green0\blue100;\red0\green0\blue255;\red0\green200\blue0;\red100\green100\blue0;
 \red200\green0\blue0;\red200\green0\blue0;\red255\green255\blue255;\red0\green0\blue50;
 \red0\green0\blue200;\red0\green100\blue0;\red0\green100\blue0;}{\fs" + Form1.TTFontS + " " + btext + "}}}";

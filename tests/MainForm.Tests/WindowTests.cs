@@ -118,7 +118,38 @@ public class WindowTests
         tt.Show();
         Assert.Equal("Tool-Tip: G1080", tt.Text);
         Assert.Contains("to beget", tt.TTRTF.Text);
+        // A refresh for a dictionary no longer listed loads nothing.
+        Form1.TTdctNT = "Gone.dct";
+        tt.Update_Tip();
+        Assert.Contains("to beget", tt.TTRTF.Text);
         tt.Close();
+    }
+
+    [Fact]
+    public void ToolTipRefreshKeepsHebrewReversedAndSkipsABibleNoLongerListed()
+    {
+        File.Copy("NASB.bbl", "HEB.bbl", true);
+        Db.Query("HEB.bbl", @"UPDATE Bible SET Scripture = '{\f2 alef bet gimel}' WHERE [Book ID] = 40");
+        Form1.EngL = true;
+        Form1.TTip = ".bbl";
+        Form1.TTcontent = "Mat 1:1";
+        Form1.AvailBib = "NASB,HEB,";
+        Form1.TTbbl = "HEB";
+        Form1.TTFontN = "Times New Roman";
+        Form1.TTFontS = 20;
+        var tt = new ToolT();
+        tt.Show();
+        Assert.StartsWith("gimel bet alef 1", tt.TTRTF.Text);
+        Form1.TTcontent = "Mat 1:2";
+        tt.Update_Tip();
+        Assert.StartsWith("gimel bet alef 2", tt.TTRTF.Text);
+
+        Form1.TTbbl = "Gone.bbl";
+        Form1.TTcontent = "Mat 1:1";
+        tt.Update_Tip();
+        Assert.StartsWith("gimel bet alef 2", tt.TTRTF.Text);
+        tt.Close();
+        File.Delete("HEB.bbl");
     }
 
     [Fact]
