@@ -714,6 +714,8 @@ namespace MainForm
             // the same spot.
             if (this.CX != e.X | this.CY != e.Y)
             {
+                // Off a counted chapter (outside the grid included) the cursor is the arrow.
+                ArrayPanel.Cursor = Cursors.Arrow;
                 switch (this.ArrayType)
                 {
                     case "OT":
@@ -741,11 +743,12 @@ namespace MainForm
                                 String s1 = "";
                                 try
                                 {
-                                    // Keeps the digits before the decimal point. A whole-number
-                                    // result has no '.', so IndexOf returns -1, Substring throws
-                                    // and the catch takes the whole string instead. Adding 1 below
+                                    // Keeps the digits before the decimal separator of the
+                                    // current culture. A whole-number result has none, so IndexOf
+                                    // returns -1, Substring throws and the catch takes the whole
+                                    // string instead. Adding 1 below
                                     // turns 3.26 into chapter 4.
-                                    s1 = this.ChapC.ToString().Substring(0, this.ChapC.ToString().IndexOf("."));
+                                    s1 = this.ChapC.ToString().Substring(0, this.ChapC.ToString().IndexOf(System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator));
                                 }
                                 catch
                                 {
@@ -792,7 +795,7 @@ namespace MainForm
                                 String s1 = "";
                                 try
                                 {
-                                    s1 = this.ChapC.ToString().Substring(0, this.ChapC.ToString().IndexOf("."));
+                                    s1 = this.ChapC.ToString().Substring(0, this.ChapC.ToString().IndexOf(System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator));
                                 }
                                 catch
                                 {
@@ -836,7 +839,7 @@ namespace MainForm
                                 String s1 = "";
                                 try
                                 {
-                                    s1 = this.ChapC.ToString().Substring(0, this.ChapC.ToString().IndexOf("."));
+                                    s1 = this.ChapC.ToString().Substring(0, this.ChapC.ToString().IndexOf(System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator));
                                 }
                                 catch
                                 {
@@ -891,7 +894,7 @@ namespace MainForm
                                 String s1 = "";
                                 try
                                 {
-                                    s1 = this.ChapC.ToString().Substring(0, this.ChapC.ToString().IndexOf("."));
+                                    s1 = this.ChapC.ToString().Substring(0, this.ChapC.ToString().IndexOf(System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator));
                                 }
                                 catch
                                 {
@@ -1019,11 +1022,12 @@ namespace MainForm
         /// <summary>
         /// Redraws the NT grid only (IDs 40 to 66), in line with the box being visible only in NT
         /// mode. Checked gives split rows as in InitializeSurface, and unchecked gives full-height
-        /// raw-count rows. There is no catch here, so MaxC and MaxRC must be nonzero when the box
-        /// is toggled.
+        /// raw-count rows. There is no catch here; with no occurrences MaxC is 0 and every cell
+        /// would divide by it, so the grid is left undrawn, as in Load.
         /// </summary>
         private void RCount_CheckedChanged(object sender, EventArgs e)
         {
+            if (this.MaxC == 0) return;
             if (RCount.Checked == true)
             {
                 Graphics Gr = Graphics.FromImage(BM);

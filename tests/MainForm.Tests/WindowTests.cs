@@ -191,6 +191,31 @@ public class WindowTests
     }
 
     [Fact]
+    public void ArrayMapWithoutOccurrencesTogglesAndReadsThePointerUnderACommaCulture()
+    {
+        Form1.EngL = true;
+        Form1.CoreDb = "Default.cdb";
+        var a = new ArrayStrong("9999", true) { ArrayType = "NT" };
+        a.Show();
+        Field<CheckBox>(a, "RCount").Checked = false;
+        a.Close();
+
+        var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+        try
+        {
+            a = new ArrayStrong("1080", true) { ArrayType = "NT" };
+            a.Show();
+            // Over Mat 1, the first of its 28 chapters.
+            Call(a, "ArrayPanel_MouseMove", a, new MouseEventArgs(MouseButtons.None, 0, 31, 52, 0));
+            Assert.Equal(1, a.ChapC);
+            Assert.Equal(Cursors.Hand, Field<Panel>(a, "ArrayPanel").Cursor);
+            a.Close();
+        }
+        finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+    }
+
+    [Fact]
     public void TutorialPlaysAPresentVideoAndAsksForTheFolderOfAMissingOne()
     {
         string dir = Path.Combine(Path.GetTempPath(), "tut-" + Guid.NewGuid().ToString("N"));
