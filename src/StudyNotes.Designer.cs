@@ -306,7 +306,7 @@ namespace MainForm
 			saveFileDialog1.Filter = "Rich Text File|*.rtf";
 			saveFileDialog1.DefaultExt = "rtf";
 			string filename = openFileDialog1.FileName;
-			if (filename != "")
+			if (filename == "")
 			{
 				if (saveFileDialog1.ShowDialog() == DialogResult.OK)
 				{
@@ -353,11 +353,11 @@ namespace MainForm
 			{
 				if (!StudyRTF.SelectionFont.Bold)
 				{
-					this.StudyRTF.SelectionFont = new System.Drawing.Font(StudyRTF.SelectionFont.FontFamily, StudyRTF.SelectionFont.Size, System.Drawing.FontStyle.Bold);
+					this.StudyRTF.SelectionFont = new System.Drawing.Font(StudyRTF.SelectionFont.FontFamily, StudyRTF.SelectionFont.Size, StudyRTF.SelectionFont.Style | System.Drawing.FontStyle.Bold);
 				}
 				else
 				{
-					this.StudyRTF.SelectionFont = new System.Drawing.Font(StudyRTF.SelectionFont.FontFamily, StudyRTF.SelectionFont.Size, System.Drawing.FontStyle.Regular);
+					this.StudyRTF.SelectionFont = new System.Drawing.Font(StudyRTF.SelectionFont.FontFamily, StudyRTF.SelectionFont.Size, StudyRTF.SelectionFont.Style & ~System.Drawing.FontStyle.Bold);
 				}
 			}
 			catch
@@ -370,11 +370,11 @@ namespace MainForm
 			{
 				if (!StudyRTF.SelectionFont.Italic)
 				{
-					this.StudyRTF.SelectionFont = new System.Drawing.Font(StudyRTF.SelectionFont.FontFamily, StudyRTF.SelectionFont.Size, System.Drawing.FontStyle.Italic);
+					this.StudyRTF.SelectionFont = new System.Drawing.Font(StudyRTF.SelectionFont.FontFamily, StudyRTF.SelectionFont.Size, StudyRTF.SelectionFont.Style | System.Drawing.FontStyle.Italic);
 				}
 				else
 				{
-					this.StudyRTF.SelectionFont = new System.Drawing.Font(StudyRTF.SelectionFont.FontFamily, StudyRTF.SelectionFont.Size, System.Drawing.FontStyle.Regular);
+					this.StudyRTF.SelectionFont = new System.Drawing.Font(StudyRTF.SelectionFont.FontFamily, StudyRTF.SelectionFont.Size, StudyRTF.SelectionFont.Style & ~System.Drawing.FontStyle.Italic);
 				}
 			}
 			catch
@@ -398,11 +398,11 @@ namespace MainForm
 			{
 				if (!StudyRTF.SelectionFont.Underline)
 				{
-					this.StudyRTF.SelectionFont = new System.Drawing.Font(StudyRTF.SelectionFont.FontFamily, StudyRTF.SelectionFont.Size, System.Drawing.FontStyle.Underline);
+					this.StudyRTF.SelectionFont = new System.Drawing.Font(StudyRTF.SelectionFont.FontFamily, StudyRTF.SelectionFont.Size, StudyRTF.SelectionFont.Style | System.Drawing.FontStyle.Underline);
 				}
 				else
 				{
-					this.StudyRTF.SelectionFont = new System.Drawing.Font(StudyRTF.SelectionFont.FontFamily, StudyRTF.SelectionFont.Size, System.Drawing.FontStyle.Regular);
+					this.StudyRTF.SelectionFont = new System.Drawing.Font(StudyRTF.SelectionFont.FontFamily, StudyRTF.SelectionFont.Size, StudyRTF.SelectionFont.Style & ~System.Drawing.FontStyle.Underline);
 				}
 			}
 			catch
@@ -812,7 +812,7 @@ namespace MainForm
 			// 
 			// openFileDialog1
 			// 
-			this.openFileDialog1.FileName = "openFileDialog1";
+			this.openFileDialog1.FileName = "";
 			// 
 			// StudyRTF
 			// 

@@ -174,6 +174,28 @@ public class WindowTests
     }
 
     [Fact]
+    public void StudyNotesExportAsksWhereToSaveWhenNoFileWasImported()
+    {
+        var st = new StudyNotes { BI = 40, CI = 1, VI = 2, running = "Open" };
+        st.Show();
+        int asked = 0;
+        var timer = new Timer { Interval = 300 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms)
+                if (f != st && f.Modal) { asked++; f.Close(); break; }
+        };
+        timer.Start();
+        // Export, then import cancelled, then export again: each asks, and is cancelled.
+        Call(st, "toolStripButton1_Click", st, EventArgs.Empty);
+        Call(st, "toolStripButton4_Click", st, EventArgs.Empty);
+        Call(st, "toolStripButton1_Click", st, EventArgs.Empty);
+        timer.Stop();
+        Assert.Equal(3, asked);
+        st.Close();
+    }
+
+    [Fact]
     public void ArrayMapCountsAStrongsNumberByChapterAndDrawsIt()
     {
         Form1.EngL = true;
