@@ -118,7 +118,38 @@ public class WindowTests
         tt.Show();
         Assert.Equal("Tool-Tip: G1080", tt.Text);
         Assert.Contains("to beget", tt.TTRTF.Text);
+        // A refresh for a dictionary no longer listed loads nothing.
+        Form1.TTdctNT = "Gone.dct";
+        tt.Update_Tip();
+        Assert.Contains("to beget", tt.TTRTF.Text);
         tt.Close();
+    }
+
+    [Fact]
+    public void ToolTipRefreshKeepsHebrewReversedAndSkipsABibleNoLongerListed()
+    {
+        File.Copy("NASB.bbl", "HEB.bbl", true);
+        Db.Query("HEB.bbl", @"UPDATE Bible SET Scripture = '{\f2 alef bet gimel}' WHERE [Book ID] = 40");
+        Form1.EngL = true;
+        Form1.TTip = ".bbl";
+        Form1.TTcontent = "Mat 1:1";
+        Form1.AvailBib = "NASB,HEB,";
+        Form1.TTbbl = "HEB";
+        Form1.TTFontN = "Times New Roman";
+        Form1.TTFontS = 20;
+        var tt = new ToolT();
+        tt.Show();
+        Assert.StartsWith("gimel bet alef 1", tt.TTRTF.Text);
+        Form1.TTcontent = "Mat 1:2";
+        tt.Update_Tip();
+        Assert.StartsWith("gimel bet alef 2", tt.TTRTF.Text);
+
+        Form1.TTbbl = "Gone.bbl";
+        Form1.TTcontent = "Mat 1:1";
+        tt.Update_Tip();
+        Assert.StartsWith("gimel bet alef 2", tt.TTRTF.Text);
+        tt.Close();
+        File.Delete("HEB.bbl");
     }
 
     [Fact]
@@ -143,6 +174,28 @@ public class WindowTests
     }
 
     [Fact]
+    public void StudyNotesExportAsksWhereToSaveWhenNoFileWasImported()
+    {
+        var st = new StudyNotes { BI = 40, CI = 1, VI = 2, running = "Open" };
+        st.Show();
+        int asked = 0;
+        var timer = new Timer { Interval = 300 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms)
+                if (f != st && f.Modal) { asked++; f.Close(); break; }
+        };
+        timer.Start();
+        // Export, then import cancelled, then export again: each asks, and is cancelled.
+        Call(st, "toolStripButton1_Click", st, EventArgs.Empty);
+        Call(st, "toolStripButton4_Click", st, EventArgs.Empty);
+        Call(st, "toolStripButton1_Click", st, EventArgs.Empty);
+        timer.Stop();
+        Assert.Equal(3, asked);
+        st.Close();
+    }
+
+    [Fact]
     public void ArrayMapCountsAStrongsNumberByChapterAndDrawsIt()
     {
         Form1.EngL = true;
@@ -157,6 +210,31 @@ public class WindowTests
         Assert.Equal(255, bm.GetPixel(1, 1).R);
         Assert.Equal(0, bm.GetPixel(1, bm.Height / 27 + 1).R);
         a.Close();
+    }
+
+    [Fact]
+    public void ArrayMapWithoutOccurrencesTogglesAndReadsThePointerUnderACommaCulture()
+    {
+        Form1.EngL = true;
+        Form1.CoreDb = "Default.cdb";
+        var a = new ArrayStrong("9999", true) { ArrayType = "NT" };
+        a.Show();
+        Field<CheckBox>(a, "RCount").Checked = false;
+        a.Close();
+
+        var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+        try
+        {
+            a = new ArrayStrong("1080", true) { ArrayType = "NT" };
+            a.Show();
+            // Over Mat 1, the first of its 28 chapters.
+            Call(a, "ArrayPanel_MouseMove", a, new MouseEventArgs(MouseButtons.None, 0, 31, 52, 0));
+            Assert.Equal(1, a.ChapC);
+            Assert.Equal(Cursors.Hand, Field<Panel>(a, "ArrayPanel").Cursor);
+            a.Close();
+        }
+        finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
     }
 
     [Fact]
