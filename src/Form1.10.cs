@@ -116,8 +116,7 @@ namespace MainForm
                     {
                         StatLab = "更新搜索...";
                     }
-                    // A handler is added on every click, so after several searches WSTimer_Tick
-                    // runs once per subscription on each tick.
+                    // A handler is added on every search; WSTimer_Tick removes it when the search ends.
                     WSTimer.Tick += new EventHandler(WSTimer_Tick);
                     WSTimer.Interval = 200;
                     WSTimer.Start();
@@ -129,8 +128,10 @@ namespace MainForm
                     SchResults.SchItem = WS_Sch.Replace(";", " ").Replace(",", " ");
 
                     encod="Strong";
-                    // Results are built on a worker thread; ThreadComp is set there and checked on
-                    // entry here so a second search does not start while one is running.
+                    // Results are built on a worker thread; ThreadComp is set here, before it
+                    // starts, and checked on entry so a second search does not start while one is
+                    // running.
+                    ThreadComp = true;
                     Thread Upsch = new Thread(new ThreadStart(Update_schres));
                     Upsch.Start();
 

@@ -88,6 +88,35 @@ public class Form1StudyTests
         });
     }
 
+    // Two quick clicks on Search Word Family start one search, not two sharing its results (issue 17).
+    [Fact]
+    public void WordFamilySearchStartsOnceForTwoQuickClicks()
+    {
+        With(f =>
+        {
+            C<TabControl>(f, "Ref_Tab").SelectedIndex = 1;
+            TreeView tree = C<TreeView>(f, "Com_Tree");
+            tree.Nodes.Clear();
+            tree.Nodes.Add("Family").Nodes.Add("G1080 γεννάω");
+            var shown = new List<SchResults>();
+            using (var t = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                t.Tick += delegate
+                {
+                    SchResults r = OtherThread.Window<SchResults>(x => x.Visible && !shown.Contains(x));
+                    if (r != null) { shown.Add(r); r.Close(); }
+                };
+                t.Start();
+                Call(f, "WFSch_Click", f, EventArgs.Empty);
+                Call(f, "WFSch_Click", f, EventArgs.Empty);
+                Pump(() => shown.Count > 0 && !C<bool>(f, "ThreadComp"));
+                for (int i = 0; i < 100 && shown.Count < 2; i++) { Application.DoEvents(); Thread.Sleep(20); }
+            }
+            Assert.Single(shown);
+            Assert.Equal("Total number of verses:1", shown[0].Status_Lab.Text);
+        });
+    }
+
     [Fact]
     public void WordStudyTableSortsSearchesAndShowsOrHidesItsColumns()
     {
