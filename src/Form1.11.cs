@@ -413,13 +413,11 @@ namespace MainForm
                 if (Bib_His_Ind < (HisBox.Count - 1))
                 {
                     Bib_His_Nav = true;
+                    // The current verse, if not the entry at the index, goes in after it, before
+                    // the forward entries, so going back returns here.
                     if (HisBox[Bib_His_Ind].ToString() != CurBook + " " + CurChap + ":" + CurVerse)
                     {
-                        for (int i = (HisBox.Count - 1); i > Bib_His_Ind; i--)
-                        {
-                            HisBox.RemoveAt(i);
-                        }
-                        HisBox.Add(CurBook + " " + CurChap + ":" + CurVerse);
+                        HisBox.Insert(Bib_His_Ind + 1, CurBook + " " + CurChap + ":" + CurVerse);
                         Bib_His_Ind++;
                     }
                     Bib_His_Ind++;
@@ -518,11 +516,7 @@ namespace MainForm
                 string[] split = e.ClickedItem.ToString().Split(new Char[] { ' ', ':' }, StringSplitOptions.RemoveEmptyEntries);
                 if (HisBox[Bib_His_Ind].ToString() != CurBook + " " + CurChap + ":" + CurVerse)
                 {
-                    for (int i = (HisBox.Count - 1); i > Bib_His_Ind; i--)
-                    {
-                        HisBox.RemoveAt(i);
-                    }
-                    HisBox.Add(CurBook + " " + CurChap + ":" + CurVerse);
+                    HisBox.Insert(Bib_His_Ind + 1, CurBook + " " + CurChap + ":" + CurVerse);
                     Bib_His_Ind++;
                 }
                 BibUp = false;

@@ -133,6 +133,13 @@ public class Form1BibleTests
             Assert.Equal(b, book1.Text);
         }
         Assert.Equal(3, F<List<string>>(f, "HisBox").Count);
+        // Forward from a verse scrolled to off the history keeps the forward entries (issue 17).
+        Call(f, "His_Back_ButtonClick", f, EventArgs.Empty);
+        Call(f, "His_Back_ButtonClick", f, EventArgs.Empty);
+        f.CurVerse = 2;
+        Call(f, "His_For_ButtonClick", f, EventArgs.Empty);
+        Assert.Equal("Gen", book1.Text);
+        Assert.Equal(new[] { "Mat 1:1", "Mat 1:2", "Gen 1:1", "Mar 1:1" }, F<List<string>>(f, "HisBox"));
         Close(f);
     }
 
