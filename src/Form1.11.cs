@@ -545,10 +545,11 @@ namespace MainForm
                 {
                     if (CurrBibPos >= 0)
                     {
-                        // The search starts at the end of the last match. Once nothing more is
-                        // found the position goes back to 0, so the next key press starts again
-                        // from the top.
-                        CurrBibPos = BibleRTF.Find(SchBible_Box.Text, CurrBibPos, RichTextBoxFinds.None);
+                        // The search starts at the end of the last match while it is still
+                        // selected; while the text is typed it starts at the match itself, where
+                        // the longer text is found. Once nothing more is found the position goes
+                        // back to 0, so the next key press starts again from the top.
+                        CurrBibPos = BibleRTF.Find(SchBible_Box.Text, BibleRTF.SelectedText.Equals(SchBible_Box.Text, StringComparison.CurrentCultureIgnoreCase) ? CurrBibPos + SchBible_Box.Text.Length : CurrBibPos, RichTextBoxFinds.None);
                         if (CurrBibPos >= 0)
                         {
                             BibleRTF.Select(CurrBibPos, SchBible_Box.Text.Length);

@@ -171,6 +171,10 @@ public class Form1BibleTests
         Call(f, "Sch_Bib_But_Click", f, EventArgs.Empty);
         Assert.Equal("begat", f.BibleRTF.SelectedText);
         Assert.True(f.BibleRTF.SelectionStart > first);
+        // A key pressed again in the find box moves on from the selected match too (issue 17).
+        int second = f.BibleRTF.SelectionStart;
+        Call(f, "SchBible_Box_KeyDown", f, new KeyEventArgs(Keys.Enter));
+        Assert.True(f.BibleRTF.SelectionStart > second);
 
         // A finished word search lists its verses in the results box.
         typeof(Form1).GetField("Foundlist", Any).SetValue(f, Db.Query("NASB.bbl", "SELECT [Book ID], Chapter, Verse FROM Bible WHERE Scripture LIKE '%beginning%' AND [Book ID] IN (41, 43)"));
