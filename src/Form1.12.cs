@@ -463,7 +463,7 @@ namespace MainForm
             initStrings = initStrings + splitContainer2.SplitterDistance + "\r\n";
             initStrings = initStrings + splitContainer3.SplitterDistance + "\r\n";
             initStrings = initStrings + splitContainer4.SplitterDistance + "\r\n";
-            initStrings = initStrings + Convert.ToDecimal(splitContainer7.SplitterDistance / splitContainer7.Width) + "\r\n";
+            initStrings = initStrings + Convert.ToDecimal(splitContainer7.SplitterDistance) / splitContainer7.Width + "\r\n";
             initStrings = initStrings + splitContainer8.SplitterDistance + "\r\n";
             initStrings = initStrings + Par_Bib.Checked.ToString() + "\r\n";
             initStrings = initStrings + (Tools_WA_I2.Image == null).ToString() + "\r\n";

@@ -169,6 +169,9 @@ public class Form1MenuTests : IDisposable
         WhenShown<Form15>(d => { d.Font_Size.Value = 15; d.DialogResult = DialogResult.OK; });
         Click(f, "bibleToolStripMenuItem");
         Assert.Equal("30", Ini()[14]);
+        // The parallel panes' splitter ratio is saved as a fraction, not cut to 0 (issue 17).
+        var sc7 = Get<SplitContainer>(f, "splitContainer7");
+        Assert.Equal((decimal)sc7.SplitterDistance / sc7.Width, decimal.Parse(Ini()[32]));
         f.Close();
         Open();
         Assert.Equal(30, Form1.BibleFontS);
