@@ -624,26 +624,38 @@ namespace MainForm
 
             DataTable dtsb = new DataTable();
             da1.Fill(dtsb);
+            // With no verse chosen (an empty verse list) there is no note to save.
+            if (dtsb.Rows.Count == 0) return;
             OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Jet OLEDB:Database Password=YOUR_DB_PASSWORD; Data Source=" + cur_dir + "\\Study.Not");
-            conn.Open();
-            OleDbCommand cmd = conn.CreateCommand();
-
-            // Empty text stores an empty string rather than empty RTF, so a cleared note loads
-            // back as empty.
-            if (StudyNotesRTF.Text != "")
+            try
             {
-                cmd.CommandText = "UPDATE [Verse Notes] SET Comments = ? " +
-                    "WHERE ID=" + dtsb.Rows[0]["ID"];
-                // Apostrophes are stored as "ZYX" and turned back on load in
-                // Verse_Notes_Box_SelectedIndexChanged; both sides must change together.
-                cmd.Parameters.AddWithValue("@Comments", StudyNotesRTF.Rtf.Replace("'", "ZYX"));
+                conn.Open();
+                OleDbCommand cmd = conn.CreateCommand();
+
+                // Empty text stores an empty string rather than empty RTF, so a cleared note loads
+                // back as empty.
+                if (StudyNotesRTF.Text != "")
+                {
+                    cmd.CommandText = "UPDATE [Verse Notes] SET Comments = ? " +
+                        "WHERE ID=" + dtsb.Rows[0]["ID"];
+                    // Apostrophes are stored as "ZYX" and turned back on load in
+                    // Verse_Notes_Box_SelectedIndexChanged; both sides must change together.
+                    cmd.Parameters.AddWithValue("@Comments", StudyNotesRTF.Rtf.Replace("'", "ZYX"));
+                }
+                else
+                    cmd.CommandText = "UPDATE [Verse Notes] SET Comments = '' WHERE ID=" + dtsb.Rows[0]["ID"];
+
+                cmd.ExecuteNonQuery();
             }
-            else
-                cmd.CommandText = "UPDATE [Verse Notes] SET Comments = '' WHERE ID=" + dtsb.Rows[0]["ID"];
-
-            cmd.ExecuteNonQuery();
-
-            conn.Close();
+            catch
+            {
+                if (EngL) { MessageBox.Show("Notes not saved. Please try again.", "", MessageBoxButtons.OK, MessageBoxIcon.Information); }
+                else { MessageBox.Show("笔记储存失败，请再试.", "", MessageBoxButtons.OK, MessageBoxIcon.Information); }
+            }
+            finally
+            {
+                conn.Close();
+            }
         }
 
 

@@ -97,6 +97,9 @@ public class Form1MenuTests : IDisposable
             Assert.True(notes.Enabled);
             Assert.Equal(button == "OK_But" ? "Expanded" : "Abraham's line", notes.Text.Trim());
         }
+        // With no verse in the list, leaving the notes saves nothing and does not throw (issue 17).
+        Get<ComboBox>(f, "Verse_Notes_Box").Items.Clear();
+        Call(f, "StudyNotesRTF_MouseLeave", notes, EventArgs.Empty);
     }
 
     [Fact]
