@@ -402,9 +402,8 @@ namespace MainForm {
             Sch_Res_Box.MouseEnter += new System.EventHandler
                 (Sch_Res_Box_MouseEnter);
             Sort_Sch_WS_Box.TextChanged += new System.EventHandler(Sort_Sch_WS_Box_TextChanged);
-            // This uses MainTab.TabIndexChanged, which is raised when the control's TabIndex
-            // property changes, not when the selected tab changes.
-            MainTab.TabIndexChanged += new EventHandler(MainTab_TabIndexChanged);
+            // Raised when the selected tab changes.
+            MainTab.SelectedIndexChanged += new EventHandler(MainTab_TabIndexChanged);
 
             #endregion
 
