@@ -574,8 +574,7 @@ namespace MainForm
         }
 
         /// <summary>
-        /// Copies rows from Default.cdb into WH+nv.cdb when the target has not exactly one row for
-        /// that number, so a number already present twice is inserted again.
+        /// Copies rows from Default.cdb into WH+nv.cdb for the numbers the target has no row for.
         /// </summary>
         private void add_strong2()
         {
@@ -598,7 +597,7 @@ namespace MainForm
                 DataTable dtT = new DataTable();
                 da.Fill(dtT);
                 da.Dispose();
-                if (dtT.Rows.Count != 1)
+                if (dtT.Rows.Count == 0)
                 {
                     cmd.CommandText = "INSERT INTO Data  ([Strong_Gk], Greek, Description, Root, Mood) VALUES (?, ?, ?, ?, ?)";
                     cmd.Parameters.Clear();

@@ -634,6 +634,7 @@ namespace MainForm
                  rtb.Rtf=@"{\rtf1\ansi\deff0{\fonttbl{\f0;}{\f1\fcharset161;}{\f2\fcharset177;}{\f4\fcharset136;}{\f5\fcharset238;}{\f6\fcharset186;}{\f7\fcharset134;}{\f8\fcharset222;}{\f9\fcharset129;}{\f10\fcharset178;}{\f11\fcharset162;}{\f12\fcharset163;}{\f13\fcharset128;}}" + Scrip;
 		        Regex regexObj1 = new Regex(@"[\w\-]+");
 	            MatchCollection zz = regexObj1.Matches(rtb.Text);
+	            rtb.Dispose();
 	            Scrip = "";
 	            // With "NoSpaceNonE" the words are joined without spaces; every other non-empty
 	            // encod value joins them with a single space.

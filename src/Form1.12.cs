@@ -71,7 +71,7 @@ namespace MainForm
                 // in the list.
                 if (!Sort_Sch_WS_Box.Items.Contains(Sort_Sch_WS_Box.Text.Trim()))
                 {
-                    Sort_Sch_WS_Box.Items.Insert(0, Sort_Sch_WS_Box.Text);
+                    Sort_Sch_WS_Box.Items.Insert(0, Sort_Sch_WS_Box.Text.Trim());
                 }
 
                 // DataView throws on an invalid sort expression. The empty catch keeps the
@@ -102,7 +102,7 @@ namespace MainForm
                 found = false;
                 if (!Sort_Sch_WS_Box.Items.Contains(Sort_Sch_WS_Box.Text.Trim()))
                 {
-                    Sort_Sch_WS_Box.Items.Insert(0, Sort_Sch_WS_Box.Text);
+                    Sort_Sch_WS_Box.Items.Insert(0, Sort_Sch_WS_Box.Text.Trim());
                 }
 
                 // Only a selected current cell moves the start point. From the next row in the
@@ -818,6 +818,7 @@ namespace MainForm
                     CurrBV = 0;
                     CurrBW = 0;
                 }
+                Ptime = BP.Rows[CurrBV]["PlayTime"].ToString().Split(new Char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             }
             // currentPosition is in seconds, so it is scaled to milliseconds. The highlight is
             // held back by 500 ms: an offset of 1200 is highlighted once playback reaches 1.7 s.

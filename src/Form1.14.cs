@@ -202,7 +202,7 @@ namespace MainForm
 							}
 							else
 							{
-								OldVerse="";
+								OldVerse=VL_All.Nodes[k1-1].LastNode.Text;
 								if (OldVerse!=dt.Rows[i]["Chapter"]+":"+dt.Rows[i]["Verse"])
 								{
 									OldVerse=dt.Rows[i]["Chapter"]+":"+dt.Rows[i]["Verse"];

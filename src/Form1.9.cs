@@ -13,8 +13,8 @@ namespace MainForm
 		{
 			//lock up Strong concordance number
 			int c = TempRTF.GetCharIndexFromPosition(new System.Drawing.Point(Mx, My));
-			int b1 = c;
-			int b2 = b1;
+			int b1 = 0;
+			int b2 = TempRTF.Text.Length;
 			bool text_from_select = false;
 			//check for an already highted Strong so don't cancel it
 			if (TempRTF.SelectedText == "")
@@ -40,7 +40,7 @@ namespace MainForm
 				{
 					// Scanning back from the hovered character, b1 lands one past the first
 					// non-digit. If the digits reach index 0 the loop ends without a break and b1
-					// keeps the value c, so only part of the number is selected.
+					// stays 0.
 					if (!r.IsMatch(TempRTF.Text[i].ToString()))
 					{
 						b1 = i + 1;
@@ -50,8 +50,7 @@ namespace MainForm
 				//go forward to find the next non-digit
 				for (int i = c; i < TempRTF.Text.Length; i++)
 				{
-					// If the digits run to the end of the text, b2 is never set past c, so the
-					// selection stops at the hovered character.
+					// If the digits run to the end of the text, b2 stays at the text's length.
 					if (!r.IsMatch(TempRTF.Text[i].ToString()))
 					{
 						b2 = i;
@@ -107,7 +106,7 @@ namespace MainForm
 			//Chart TT
 			int c = TempRTF.GetCharIndexFromPosition(new System.Drawing.Point(Mx, My));
 			int b1 = 0;
-			int b2 = 0;
+			int b2 = TempRTF.Text.Length;
 
 			// The tooltip is skipped only when the mouse is inside a selection that already
 			// exists.
