@@ -116,8 +116,7 @@ namespace MainForm
                     {
                         StatLab = "更新搜索...";
                     }
-                    // A handler is added on every click, so after several searches WSTimer_Tick
-                    // runs once per subscription on each tick.
+                    // A handler is added on every search; WSTimer_Tick removes it when the search ends.
                     WSTimer.Tick += new EventHandler(WSTimer_Tick);
                     WSTimer.Interval = 200;
                     WSTimer.Start();
@@ -129,8 +128,10 @@ namespace MainForm
                     SchResults.SchItem = WS_Sch.Replace(";", " ").Replace(",", " ");
 
                     encod="Strong";
-                    // Results are built on a worker thread; ThreadComp is set there and checked on
-                    // entry here so a second search does not start while one is running.
+                    // Results are built on a worker thread; ThreadComp is set here, before it
+                    // starts, and checked on entry so a second search does not start while one is
+                    // running.
+                    ThreadComp = true;
                     Thread Upsch = new Thread(new ThreadStart(Update_schres));
                     Upsch.Start();
 
@@ -573,8 +574,7 @@ namespace MainForm
         }
 
         /// <summary>
-        /// Copies rows from Default.cdb into WH+nv.cdb when the target has not exactly one row for
-        /// that number, so a number already present twice is inserted again.
+        /// Copies rows from Default.cdb into WH+nv.cdb for the numbers the target has no row for.
         /// </summary>
         private void add_strong2()
         {
@@ -597,7 +597,7 @@ namespace MainForm
                 DataTable dtT = new DataTable();
                 da.Fill(dtT);
                 da.Dispose();
-                if (dtT.Rows.Count != 1)
+                if (dtT.Rows.Count == 0)
                 {
                     cmd.CommandText = "INSERT INTO Data  ([Strong_Gk], Greek, Description, Root, Mood) VALUES (?, ?, ?, ?, ?)";
                     cmd.Parameters.Clear();
@@ -623,26 +623,38 @@ namespace MainForm
 
             DataTable dtsb = new DataTable();
             da1.Fill(dtsb);
+            // With no verse chosen (an empty verse list) there is no note to save.
+            if (dtsb.Rows.Count == 0) return;
             OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Jet OLEDB:Database Password=YOUR_DB_PASSWORD; Data Source=" + cur_dir + "\\Study.Not");
-            conn.Open();
-            OleDbCommand cmd = conn.CreateCommand();
-
-            // Empty text stores an empty string rather than empty RTF, so a cleared note loads
-            // back as empty.
-            if (StudyNotesRTF.Text != "")
+            try
             {
-                cmd.CommandText = "UPDATE [Verse Notes] SET Comments = ? " +
-                    "WHERE ID=" + dtsb.Rows[0]["ID"];
-                // Apostrophes are stored as "ZYX" and turned back on load in
-                // Verse_Notes_Box_SelectedIndexChanged; both sides must change together.
-                cmd.Parameters.AddWithValue("@Comments", StudyNotesRTF.Rtf.Replace("'", "ZYX"));
+                conn.Open();
+                OleDbCommand cmd = conn.CreateCommand();
+
+                // Empty text stores an empty string rather than empty RTF, so a cleared note loads
+                // back as empty.
+                if (StudyNotesRTF.Text != "")
+                {
+                    cmd.CommandText = "UPDATE [Verse Notes] SET Comments = ? " +
+                        "WHERE ID=" + dtsb.Rows[0]["ID"];
+                    // Apostrophes are stored as "ZYX" and turned back on load in
+                    // Verse_Notes_Box_SelectedIndexChanged; both sides must change together.
+                    cmd.Parameters.AddWithValue("@Comments", StudyNotesRTF.Rtf.Replace("'", "ZYX"));
+                }
+                else
+                    cmd.CommandText = "UPDATE [Verse Notes] SET Comments = '' WHERE ID=" + dtsb.Rows[0]["ID"];
+
+                cmd.ExecuteNonQuery();
             }
-            else
-                cmd.CommandText = "UPDATE [Verse Notes] SET Comments = '' WHERE ID=" + dtsb.Rows[0]["ID"];
-
-            cmd.ExecuteNonQuery();
-
-            conn.Close();
+            catch
+            {
+                if (EngL) { MessageBox.Show("Notes not saved. Please try again.", "", MessageBoxButtons.OK, MessageBoxIcon.Information); }
+                else { MessageBox.Show("笔记储存失败，请再试.", "", MessageBoxButtons.OK, MessageBoxIcon.Information); }
+            }
+            finally
+            {
+                conn.Close();
+            }
         }
 
 

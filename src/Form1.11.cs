@@ -413,13 +413,11 @@ namespace MainForm
                 if (Bib_His_Ind < (HisBox.Count - 1))
                 {
                     Bib_His_Nav = true;
+                    // The current verse, if not the entry at the index, goes in after it, before
+                    // the forward entries, so going back returns here.
                     if (HisBox[Bib_His_Ind].ToString() != CurBook + " " + CurChap + ":" + CurVerse)
                     {
-                        for (int i = (HisBox.Count - 1); i > Bib_His_Ind; i--)
-                        {
-                            HisBox.RemoveAt(i);
-                        }
-                        HisBox.Add(CurBook + " " + CurChap + ":" + CurVerse);
+                        HisBox.Insert(Bib_His_Ind + 1, CurBook + " " + CurChap + ":" + CurVerse);
                         Bib_His_Ind++;
                     }
                     Bib_His_Ind++;
@@ -518,11 +516,7 @@ namespace MainForm
                 string[] split = e.ClickedItem.ToString().Split(new Char[] { ' ', ':' }, StringSplitOptions.RemoveEmptyEntries);
                 if (HisBox[Bib_His_Ind].ToString() != CurBook + " " + CurChap + ":" + CurVerse)
                 {
-                    for (int i = (HisBox.Count - 1); i > Bib_His_Ind; i--)
-                    {
-                        HisBox.RemoveAt(i);
-                    }
-                    HisBox.Add(CurBook + " " + CurChap + ":" + CurVerse);
+                    HisBox.Insert(Bib_His_Ind + 1, CurBook + " " + CurChap + ":" + CurVerse);
                     Bib_His_Ind++;
                 }
                 BibUp = false;
@@ -551,10 +545,11 @@ namespace MainForm
                 {
                     if (CurrBibPos >= 0)
                     {
-                        // The search starts at the end of the last match. Once nothing more is
-                        // found the position goes back to 0, so the next key press starts again
-                        // from the top.
-                        CurrBibPos = BibleRTF.Find(SchBible_Box.Text, CurrBibPos, RichTextBoxFinds.None);
+                        // The search starts at the end of the last match while it is still
+                        // selected; while the text is typed it starts at the match itself, where
+                        // the longer text is found. Once nothing more is found the position goes
+                        // back to 0, so the next key press starts again from the top.
+                        CurrBibPos = BibleRTF.Find(SchBible_Box.Text, BibleRTF.SelectedText.Equals(SchBible_Box.Text, StringComparison.CurrentCultureIgnoreCase) ? CurrBibPos + SchBible_Box.Text.Length : CurrBibPos, RichTextBoxFinds.None);
                         if (CurrBibPos >= 0)
                         {
                             BibleRTF.Select(CurrBibPos, SchBible_Box.Text.Length);
@@ -639,6 +634,7 @@ namespace MainForm
                  rtb.Rtf=@"{\rtf1\ansi\deff0{\fonttbl{\f0;}{\f1\fcharset161;}{\f2\fcharset177;}{\f4\fcharset136;}{\f5\fcharset238;}{\f6\fcharset186;}{\f7\fcharset134;}{\f8\fcharset222;}{\f9\fcharset129;}{\f10\fcharset178;}{\f11\fcharset162;}{\f12\fcharset163;}{\f13\fcharset128;}}" + Scrip;
 		        Regex regexObj1 = new Regex(@"[\w\-]+");
 	            MatchCollection zz = regexObj1.Matches(rtb.Text);
+	            rtb.Dispose();
 	            Scrip = "";
 	            // With "NoSpaceNonE" the words are joined without spaces; every other non-empty
 	            // encod value joins them with a single space.

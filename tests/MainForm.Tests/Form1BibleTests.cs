@@ -133,6 +133,13 @@ public class Form1BibleTests
             Assert.Equal(b, book1.Text);
         }
         Assert.Equal(3, F<List<string>>(f, "HisBox").Count);
+        // Forward from a verse scrolled to off the history keeps the forward entries (issue 17).
+        Call(f, "His_Back_ButtonClick", f, EventArgs.Empty);
+        Call(f, "His_Back_ButtonClick", f, EventArgs.Empty);
+        f.CurVerse = 2;
+        Call(f, "His_For_ButtonClick", f, EventArgs.Empty);
+        Assert.Equal("Gen", book1.Text);
+        Assert.Equal(new[] { "Mat 1:1", "Mat 1:2", "Gen 1:1", "Mar 1:1" }, F<List<string>>(f, "HisBox"));
         Close(f);
     }
 
@@ -164,6 +171,10 @@ public class Form1BibleTests
         Call(f, "Sch_Bib_But_Click", f, EventArgs.Empty);
         Assert.Equal("begat", f.BibleRTF.SelectedText);
         Assert.True(f.BibleRTF.SelectionStart > first);
+        // A key pressed again in the find box moves on from the selected match too (issue 17).
+        int second = f.BibleRTF.SelectionStart;
+        Call(f, "SchBible_Box_KeyDown", f, new KeyEventArgs(Keys.Enter));
+        Assert.True(f.BibleRTF.SelectionStart > second);
 
         // A finished word search lists its verses in the results box.
         typeof(Form1).GetField("Foundlist", Any).SetValue(f, Db.Query("NASB.bbl", "SELECT [Book ID], Chapter, Verse FROM Bible WHERE Scripture LIKE '%beginning%' AND [Book ID] IN (41, 43)"));

@@ -97,6 +97,9 @@ public class Form1MenuTests : IDisposable
             Assert.True(notes.Enabled);
             Assert.Equal(button == "OK_But" ? "Expanded" : "Abraham's line", notes.Text.Trim());
         }
+        // With no verse in the list, leaving the notes saves nothing and does not throw (issue 17).
+        Get<ComboBox>(f, "Verse_Notes_Box").Items.Clear();
+        Call(f, "StudyNotesRTF_MouseLeave", notes, EventArgs.Empty);
     }
 
     [Fact]
@@ -169,6 +172,9 @@ public class Form1MenuTests : IDisposable
         WhenShown<Form15>(d => { d.Font_Size.Value = 15; d.DialogResult = DialogResult.OK; });
         Click(f, "bibleToolStripMenuItem");
         Assert.Equal("30", Ini()[14]);
+        // The parallel panes' splitter ratio is saved as a fraction, not cut to 0 (issue 17).
+        var sc7 = Get<SplitContainer>(f, "splitContainer7");
+        Assert.Equal((decimal)sc7.SplitterDistance / sc7.Width, decimal.Parse(Ini()[32]));
         f.Close();
         Open();
         Assert.Equal(30, Form1.BibleFontS);
