@@ -798,6 +798,8 @@ namespace MainForm
                                 // alive until the search ends.
                                 Thread workerThread = new Thread(process_schres);
 
+                                // Busy before the worker starts, so a second quick click starts no second one.
+                                ThreadComp = true;
                                 workerThread.Start();
                             }
                             else
@@ -813,6 +815,7 @@ namespace MainForm
                                 WSTimer.Start();
                                 StatLab = "Searching....";
                                 Thread workerThread = new Thread(Coll_Sch);
+                                ThreadComp = true;
                                 workerThread.Start();
                             }
                         }
