@@ -34,6 +34,8 @@ namespace MainForm {
 		private CheckBox OT_Check;
 		private System.Windows.Forms.Timer timer1;
 		public bool working;
+		// What the worker leaves for the timer to set as DialogResult on the dialog's thread.
+		private DialogResult result;
 
 		public CreateCore() {
 			InitializeComponent();
@@ -63,6 +65,7 @@ namespace MainForm {
 			} else {
 				Status.Text = "";
 				timer1.Stop();
+				DialogResult = result;
 			}
 		}
 
@@ -95,16 +98,16 @@ namespace MainForm {
 					if ( DbQ != DialogResult.Cancel ) {
 						if ( DbQ == DialogResult.Yes ) {
 							// The catch also covers CreateDb, so any failure during the build
-							// shows the delete message and clears working.
+							// shows the replace message and clears working.
 							try {
 								File.Delete(DbFile);
 								CreateDb();
 							} catch {
 								if ( Form1.EngL ) {
 									MessageBox.Show(
-										"Unable to delete database. Please try again later");
+										"Unable to replace database. Please try again later");
 								} else {
-									MessageBox.Show("删除数据库失败，请稍候再试。");
+									MessageBox.Show("替换数据库失败，请稍候再试。");
 								}
 								working = false;
 							}
@@ -115,7 +118,17 @@ namespace MainForm {
 						working = false;
 					}
 				} else {
-					CreateDb();
+					try {
+						CreateDb();
+					} catch {
+						if ( Form1.EngL ) {
+							MessageBox.Show(
+								"Unable to create database. Please try again later");
+						} else {
+							MessageBox.Show("创建数据库失败，请稍候再试。");
+						}
+						working = false;
+					}
 				}
 			}
 		}
@@ -575,15 +588,14 @@ namespace MainForm {
 
 				//Summary statistic   
 				SumStat(DbFile);
-				working = false;
-				timer1.Stop();
 				con.Close();
-				DialogResult = DialogResult.OK;
+				// The timer's next tick stops it and sets the result on the dialog's thread.
+				result = DialogResult.OK;
+				working = false;
 			} else {
-				working = false;
-				timer1.Stop();
 				con.Close();
-				DialogResult = DialogResult.Cancel;
+				result = DialogResult.Cancel;
+				working = false;
 			}
 		}
 
@@ -633,7 +645,7 @@ namespace MainForm {
 
 				// Book 40, chapter 1, verse 1 is probed first. The build starts only if that verse
 				// has text and the parser finds numbers in it.
-				if ( DtC.Rows[0]["Scripture"].ToString().Trim() != "" ) {
+				if ( (DtC.Rows.Count != 0) && (DtC.Rows[0]["Scripture"].ToString().Trim() != "") ) {
 					string TagLess = "";
 
 					if ( Font == "DEFAULT" ) {
@@ -646,7 +658,9 @@ namespace MainForm {
 
 					if ( TagLess.Trim() != "" ) {
 						// The timer is started here on the UI thread. Its ticks show the status
-						// while working is true and stop it once working is false.
+						// while working is true and stop it once working is false. working is set
+						// here too, so a second click cannot start a second build.
+						working = true;
 						timer1.Start();
 						new Thread(CreateNewDb) {Name = "Create New Core Database"}.Start();
 					} else {
@@ -832,16 +846,17 @@ namespace MainForm {
 				                  "[Book name], [Total words]," +
 				                  "[Total distinct Greek words],[Mean word occurrence], " +
 				                  "[Relative Ranking Ratio(Gospel of Luke)], [Number of words in R(A) 1-2], [Number of words in R(R) 1-2] )" +
-				                  " VALUES (" + dt.Rows[i]["ID"] + ",'" +
-				                  dt.Rows[i]["Book name"] + "'," +
-				                  dt.Rows[i]["Total words"] + "," +
-				                  dt.Rows[i]["Total distinct Greek words"] +
-				                  "," +
-				                  dt.Rows[i]["Mean word occurrence"] + "," +
-				                  dt.Rows[i]["Relative Ranking Ratio(Gospel of Luke)"] +
-				                  "," +
-				                  dt.Rows[i]["Number of words in R(A) 1-2"] + "," +
-				                  dt.Rows[i]["Number of words in R(R) 1-2"] + ")";
+				                  " VALUES (?, ?, ?, ?, ?, ?, ?, ?)";
+				// dt holds the decimals as text in the current culture; they go in as numbers.
+				com.Parameters.AddWithValue("@ID", dt.Rows[i]["ID"]);
+				com.Parameters.AddWithValue("@Name", dt.Rows[i]["Book name"]);
+				com.Parameters.AddWithValue("@Total", dt.Rows[i]["Total words"]);
+				com.Parameters.AddWithValue("@Distinct", dt.Rows[i]["Total distinct Greek words"]);
+				com.Parameters.AddWithValue("@Mean", Convert.ToDouble(dt.Rows[i]["Mean word occurrence"]));
+				com.Parameters.AddWithValue("@Ratio",
+				                            Convert.ToDouble(dt.Rows[i]["Relative Ranking Ratio(Gospel of Luke)"]));
+				com.Parameters.AddWithValue("@RA", dt.Rows[i]["Number of words in R(A) 1-2"]);
+				com.Parameters.AddWithValue("@RR", dt.Rows[i]["Number of words in R(R) 1-2"]);
 				com.ExecuteNonQuery();
 			}
 			con.Close();

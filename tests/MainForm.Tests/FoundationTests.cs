@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -61,13 +62,23 @@ public class FoundationTests
         cc.Bib_Trans.Items.Add("NASB");
         cc.Bib_Trans.SelectedIndex = 0;
         Field<TextBox>(cc, "Name_Trans").Text = name;
-        Call(cc, "Create_But_Click", cc, EventArgs.Empty);
-        for (int i = 0; i < 600 && (cc.working || cc.DialogResult != DialogResult.OK); i++)
+        // Shown modally as Form1 shows it, under a culture that writes decimals with a comma; the
+        // dialog must close on its own thread. A failed build leaves it open behind a message box,
+        // which the watchdog reads and closes.
+        int closedOn = 0;
+        string failure = null;
+        cc.Shown += (s, e) => Call(cc, "Create_But_Click", cc, EventArgs.Empty);
+        cc.FormClosing += (s, e) => closedOn = Thread.CurrentThread.ManagedThreadId;
+        var watchdog = new System.Threading.Timer(_ =>
         {
-            Application.DoEvents();
-            Thread.Sleep(100);
-        }
+            if (OtherThread.Window<Form>(OtherThread.IsMessageBox) != null) failure = OtherThread.MessageBox();
+            cc.BeginInvoke((MethodInvoker)cc.Close);
+        }, null, 60000, Timeout.Infinite);
+        CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
+        try { cc.ShowDialog(); } finally { CultureInfo.DefaultThreadCurrentCulture = null; watchdog.Dispose(); }
+        Assert.Null(failure);
         Assert.Equal(DialogResult.OK, cc.DialogResult);
+        Assert.Equal(Thread.CurrentThread.ManagedThreadId, closedOn);
 
         string file = name + ".cdb";
         var data = Db.Query(file, "SELECT Strong_Gk, NT, Mat FROM Data WHERE Strong_Gk = '1080'");
@@ -76,6 +87,24 @@ public class FoundationTests
         Assert.Equal(14, Db.Query(file, "SELECT * FROM [Main Search] WHERE [Book ID] = 40 AND Chapter = 1 AND Verse = 2").Rows.Count);
         var sum = Db.Query(file, "SELECT * FROM [SumStat]");
         Assert.Equal(27, sum.Rows.Count);
+        Assert.Equal(1.5, Convert.ToDouble(sum.Rows[0]["Mean word occurrence"], CultureInfo.InvariantCulture));
+    }
+
+    [Fact]
+    public void CreateCoreTellsWhenTheBibleLacksMatthew1v1()
+    {
+        File.Copy(Path.Combine(Form1.cur_dir, "NASB.bbl"), Path.Combine(Form1.cur_dir, "NoMat.bbl"), true);
+        Db.Query("NoMat.bbl", "DELETE FROM Bible WHERE [Book ID] = 40 AND Chapter = 1 AND Verse = 1");
+        Form1.EngL = true;
+        var cc = new CreateCore();
+        cc.Bib_Trans.Items.Add("NoMat");
+        cc.Bib_Trans.SelectedIndex = 0;
+        Exception error = null;
+        var click = new Thread(() => { try { Call(cc, "Create_But_Click", cc, EventArgs.Empty); } catch (Exception e) { error = e; } });
+        click.Start();
+        Assert.Contains("does not contain any NT texts", OtherThread.MessageBox());
+        click.Join();
+        Assert.Null(error);
     }
 
     [Fact]
