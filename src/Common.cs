@@ -57,11 +57,17 @@ public static class Common
         dbAdapter.SelectCommand = new OleDbCommand(tmpstrSql,dbConnection);
         DataTable dbTable = new DataTable();
 
-        // The connection is opened explicitly and closed right after Fill, so no open connection
-        // outlives this call.
+        // The connection is opened explicitly and closed after Fill, even when Fill throws, so no
+        // open connection outlives this call.
         dbConnection.Open();
-        dbAdapter.Fill(dbTable);
-        dbConnection.Close();
+        try
+        {
+            dbAdapter.Fill(dbTable);
+        }
+        finally
+        {
+            dbConnection.Close();
+        }
         
         return(dbTable);
     }

@@ -157,7 +157,10 @@ namespace MainForm
 
         private void OK_But_Click(object sender, EventArgs e)
         {
-            // CoreDb is set only here; Cancel leaves it unchanged and the result not OK.
+            // CoreDb is set only here; Cancel, or OK with no database chosen, leaves it unchanged
+            // and the result not OK.
+            if (CDB_Box.SelectedItem == null)
+                return;
             CoreDb = CDB_Box.SelectedItem.ToString();
             this.DialogResult = DialogResult.OK;
             this.Close();
@@ -270,6 +273,7 @@ namespace MainForm
                 }
             }
 
+            passage = "";
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 if (i == 0)

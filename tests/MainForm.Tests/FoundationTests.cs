@@ -102,8 +102,8 @@ public class FoundationTests
         Exception error = null;
         var click = new Thread(() => { try { Call(cc, "Create_But_Click", cc, EventArgs.Empty); } catch (Exception e) { error = e; } });
         click.Start();
-        Assert.Contains("does not contain any NT texts", OtherThread.MessageBox());
-        click.Join();
+        try { Assert.Contains("does not contain any NT texts", OtherThread.MessageBox()); }
+        finally { click.Join(); File.Delete(Path.Combine(Form1.cur_dir, "NoMat.bbl")); }
         Assert.Null(error);
     }
 

@@ -91,6 +91,17 @@ public class WindowTests
         Call(sc, "OK_But_Click", sc, EventArgs.Empty);
         Assert.Equal("Default.cdb", sc.CoreDb);
         Assert.Equal(DialogResult.OK, sc.DialogResult);
+
+        // A current core database named in another case is not among the items: OK with nothing
+        // chosen keeps the dialog open.
+        Form1.CoreDb = "default.cdb";
+        sc = new SelectCore();
+        sc.Show();
+        Call(sc, "OK_But_Click", sc, EventArgs.Empty);
+        Assert.Null(sc.CoreDb);
+        Assert.Equal(DialogResult.None, sc.DialogResult);
+        sc.Close();
+        Form1.CoreDb = "Default.cdb";
     }
 
     [Fact]
