@@ -200,20 +200,7 @@ namespace MainForm.Tests
             BibleView4 bv4 = Open();
             RichTextBox b1 = F<RichTextBox>(bv4, "Bib1");
             b1.Select(b1.Text.IndexOf("begat"), 0);
-            string shown = null;
-            using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 300 })
-            {
-                t.Tick += (s, e) =>
-                {
-                    t.Stop();
-                    CopyVerse cv = Application.OpenForms.OfType<CopyVerse>().First();
-                    shown = cv.Book.Text + " " + cv.Chap.Text + ":" + cv.BV.Text;
-                    cv.Close();
-                };
-                t.Start();
-                b1.ContextMenuStrip.Items[5].PerformClick();
-            }
-            Assert.Equal("Mat 1:2", shown);
+            Assert.Equal("Mat 1:2", FromCopyVerse(b1, cv => cv.Book.Text + " " + cv.Chap.Text + ":" + cv.BV.Text));
             Assert.Equal("NASB", Form1.BibVerName);
             bv4.Close();
         }
@@ -225,21 +212,27 @@ namespace MainForm.Tests
             Call(bv4, "toolStripSplitButton1_ButtonClick", bv4, EventArgs.Empty);
             RichTextBox b2 = F<RichTextBox>(bv4, "Bib2");
             b2.Select(b2.Text.IndexOf("gospel"), 0);
-            int chapters = 0;
+            Assert.Equal(16, FromCopyVerse(b2, cv => cv.Chap.Items.Count));
+            bv4.Close();
+        }
+
+        // Copy Verse(s) from the pane's context menu; what read takes from the window it shows.
+        static T FromCopyVerse<T>(RichTextBox pane, Func<CopyVerse, T> read)
+        {
+            T value = default(T);
             using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 300 })
             {
                 t.Tick += (s, e) =>
                 {
                     t.Stop();
                     CopyVerse cv = Application.OpenForms.OfType<CopyVerse>().First();
-                    chapters = cv.Chap.Items.Count;
+                    value = read(cv);
                     cv.Close();
                 };
                 t.Start();
-                b2.ContextMenuStrip.Items[5].PerformClick();
+                pane.ContextMenuStrip.Items[5].PerformClick();
             }
-            Assert.Equal(16, chapters);
-            bv4.Close();
+            return value;
         }
 
         [Fact]

@@ -121,6 +121,27 @@ public class WindowTests
         Assert.Contains("2 Abraham 11 begat", tt.TTRTF.Text);
         tt.Close();
 
+        // A refresh keeps a Hebrew Bible's verses reversed, and one for a Bible no longer listed
+        // loads nothing.
+        File.Copy("NASB.bbl", "HEB.bbl", true);
+        Db.Query("HEB.bbl", @"UPDATE Bible SET Scripture = '{\f2 alef bet gimel}' WHERE [Book ID] = 40");
+        Form1.TTcontent = "Mat 1:1";
+        Form1.AvailBib = "NASB,HEB,";
+        Form1.TTbbl = "HEB";
+        tt = new ToolT();
+        tt.Show();
+        Assert.StartsWith("gimel bet alef 1", tt.TTRTF.Text);
+        Form1.TTcontent = "Mat 1:2";
+        tt.Update_Tip();
+        Assert.StartsWith("gimel bet alef 2", tt.TTRTF.Text);
+
+        Form1.TTbbl = "Gone.bbl";
+        Form1.TTcontent = "Mat 1:1";
+        tt.Update_Tip();
+        Assert.StartsWith("gimel bet alef 2", tt.TTRTF.Text);
+        tt.Close();
+        File.Delete("HEB.bbl");
+
         Form1.TTip = ".dct";
         Form1.TTcontent = "G1080";
         Form1.TabList = "VerseListTab,WordListTab,Strong Eng.dct,Sample Commentary.cmt,";
@@ -134,33 +155,6 @@ public class WindowTests
         tt.Update_Tip();
         Assert.Contains("to beget", tt.TTRTF.Text);
         tt.Close();
-    }
-
-    [Fact]
-    public void ToolTipRefreshKeepsHebrewReversedAndSkipsABibleNoLongerListed()
-    {
-        File.Copy("NASB.bbl", "HEB.bbl", true);
-        Db.Query("HEB.bbl", @"UPDATE Bible SET Scripture = '{\f2 alef bet gimel}' WHERE [Book ID] = 40");
-        Form1.EngL = true;
-        Form1.TTip = ".bbl";
-        Form1.TTcontent = "Mat 1:1";
-        Form1.AvailBib = "NASB,HEB,";
-        Form1.TTbbl = "HEB";
-        Form1.TTFontN = "Times New Roman";
-        Form1.TTFontS = 20;
-        var tt = new ToolT();
-        tt.Show();
-        Assert.StartsWith("gimel bet alef 1", tt.TTRTF.Text);
-        Form1.TTcontent = "Mat 1:2";
-        tt.Update_Tip();
-        Assert.StartsWith("gimel bet alef 2", tt.TTRTF.Text);
-
-        Form1.TTbbl = "Gone.bbl";
-        Form1.TTcontent = "Mat 1:1";
-        tt.Update_Tip();
-        Assert.StartsWith("gimel bet alef 2", tt.TTRTF.Text);
-        tt.Close();
-        File.Delete("HEB.bbl");
     }
 
     [Fact]
