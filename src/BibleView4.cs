@@ -18,9 +18,8 @@ namespace MainForm
         {
             // Book is 0 when the book list has no selection (SelectedIndex -1 plus 1), and that or
             // an empty chapter or translation name skips all loading and returns 0.
-            bool flag = Book != 0 && Chap != "" && BibV != "";
             int result;
-            if (flag)
+            if (Book != 0 && Chap != "" && BibV != "")
             {
                 // scrolled is raised first so that the VScroll handlers, fired while the box is
                 // refilled and scrolled, do not start another round of syncing the other panels.
@@ -41,14 +40,12 @@ namespace MainForm
                 string text = "";
                 // A chapter with no verses, like a first verse whose Scripture text is empty, goes
                 // to the "not available" branch.
-                bool flag3 = dataTable.Rows.Count != 0 && dataTable.Rows[0]["Scripture"].ToString() != "";
-                if (flag3)
+                if (dataTable.Rows.Count != 0 && dataTable.Rows[0]["Scripture"].ToString() != "")
                 {
                     // A \f2 control word near the start of the first verse marks this text as
                     // right-to-left. Substring(1, 4) needs at least five characters, so a shorter
                     // first verse throws.
-                    bool flag4 = dataTable.Rows[0]["Scripture"].ToString().Substring(1, 4).Contains("\\f2");
-                    if (flag4)
+                    if (dataTable.Rows[0]["Scripture"].ToString().Substring(1, 4).Contains("\\f2"))
                     {
                         foreach (DataRow dataRow in dataTable.Rows)
                         {
@@ -99,14 +96,12 @@ namespace MainForm
                     }
                     // With sync on, or when FFG_Pr is set, the new text is scrolled to the shared
                     // current verse CurrV. Otherwise it opens at the top.
-                    bool flag5 = sync | this.FFG_Pr;
-                    if (flag5)
+                    if (sync | this.FFG_Pr)
                     {
                         // scrolled is cleared only after Goto_Verse has moved the box, so the
                         // scroll it causes is not echoed back to the other panels.
-                        int num = this.Goto_Verse(TempRTFBox, this.CurrV, ind, chapn);
+                        result = this.Goto_Verse(TempRTFBox, this.CurrV, ind, chapn);
                         this.scrolled = false;
-                        result = num;
                     }
                     else
                     {
@@ -134,8 +129,7 @@ namespace MainForm
 
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
-            bool @checked = this.BV2_But.Checked;
-            if (@checked)
+            if (this.BV2_But.Checked)
             {
                 this.splitContainer3.Panel2Collapsed = false;
                 this.Adjust_Split();
@@ -149,14 +143,12 @@ namespace MainForm
 
         private void toolStripButton3_Click(object sender, EventArgs e)
         {
-            bool @checked = this.BV3_But.Checked;
-            if (@checked)
+            if (this.BV3_But.Checked)
             {
                 this.splitContainer2.Panel2Collapsed = false;
                 this.splitContainer4.Panel1Collapsed = false;
                 this.Adjust_Split();
-                bool flag = !this.BV4_But.Checked;
-                if (flag)
+                if (!this.BV4_But.Checked)
                 {
                     this.splitContainer4.Panel2Collapsed = true;
                     this.Adjust_Split();
@@ -164,8 +156,7 @@ namespace MainForm
             }
             else
             {
-                bool @checked2 = this.BV4_But.Checked;
-                if (@checked2)
+                if (this.BV4_But.Checked)
                 {
                     this.splitContainer4.Panel1Collapsed = true;
                     this.Adjust_Split();
@@ -180,14 +171,12 @@ namespace MainForm
 
         private void toolStripButton4_Click(object sender, EventArgs e)
         {
-            bool @checked = this.BV4_But.Checked;
-            if (@checked)
+            if (this.BV4_But.Checked)
             {
                 this.splitContainer2.Panel2Collapsed = false;
                 this.splitContainer4.Panel2Collapsed = false;
                 this.Adjust_Split();
-                bool flag = !this.BV3_But.Checked;
-                if (flag)
+                if (!this.BV3_But.Checked)
                 {
                     this.splitContainer4.Panel1Collapsed = true;
                     this.Adjust_Split();
@@ -195,8 +184,7 @@ namespace MainForm
             }
             else
             {
-                bool @checked2 = this.BV3_But.Checked;
-                if (@checked2)
+                if (this.BV3_But.Checked)
                 {
                     this.splitContainer4.Panel2Collapsed = true;
                     this.Adjust_Split();
@@ -235,29 +223,24 @@ namespace MainForm
         {
             // Panel 1 drives the others when any of them is synced. The scrolled flag stops the
             // scrolls caused by Goto_Verse from starting the sync again.
-            bool flag = !this.scrolled && (Sync2_But.Checked | Sync3_But.Checked | Sync4_But.Checked);
-            if (flag)
+            if (!this.scrolled && (Sync2_But.Checked | Sync3_But.Checked | Sync4_But.Checked))
             {
                 this.scrolled = true;
                 int num = Find_Verse(Bib1, Bib1_Chap.SelectedIndex + 1);
                 // Other panels move only when the top verse actually changes, so small scrolls
                 // within one verse cost nothing.
-                bool flag2 = num != this.CurrV;
-                if (flag2)
+                if (num != this.CurrV)
                 {
                     this.CurrV = num;
-                    bool @checked = Sync2_But.Checked;
-                    if (@checked)
+                    if (Sync2_But.Checked)
                     {
                         B2Index = Goto_Verse(Bib2, this.CurrV, B2Index, Bib2_Chap.SelectedIndex + 1);
                     }
-                    bool checked2 = Sync3_But.Checked;
-                    if (checked2)
+                    if (Sync3_But.Checked)
                     {
                         B3Index = Goto_Verse(Bib3, this.CurrV, B3Index, Bib3_Chap.SelectedIndex + 1);
                     }
-                    bool checked3 = Sync4_But.Checked;
-                    if (checked3)
+                    if (Sync4_But.Checked)
                     {
                         B4Index = Goto_Verse(Bib4, this.CurrV, B4Index, Bib4_Chap.SelectedIndex + 1);
                     }
@@ -270,23 +253,19 @@ namespace MainForm
         {
             // A synced secondary panel also moves panel 1 without checking, since panel 1 is
             // always the reference panel.
-            bool flag = !this.scrolled && Sync2_But.Checked;
-            if (flag)
+            if (!this.scrolled && Sync2_But.Checked)
             {
                 this.scrolled = true;
                 int num = Find_Verse(Bib2, Bib2_Chap.SelectedIndex + 1);
-                bool flag2 = num != this.CurrV;
-                if (flag2)
+                if (num != this.CurrV)
                 {
                     this.CurrV = num;
                     B1Index = Goto_Verse(Bib1, this.CurrV, B1Index, Bib1_Chap.SelectedIndex + 1);
-                    bool @checked = Sync3_But.Checked;
-                    if (@checked)
+                    if (Sync3_But.Checked)
                     {
                         B3Index = Goto_Verse(Bib3, this.CurrV, B3Index, Bib3_Chap.SelectedIndex + 1);
                     }
-                    bool checked2 = Sync4_But.Checked;
-                    if (checked2)
+                    if (Sync4_But.Checked)
                     {
                         B4Index = Goto_Verse(Bib4, this.CurrV, B4Index, Bib4_Chap.SelectedIndex + 1);
                     }
@@ -297,23 +276,19 @@ namespace MainForm
 
         private void Bib3_VScroll(object sender, EventArgs e)
         {
-            bool flag = !this.scrolled && Sync3_But.Checked;
-            if (flag)
+            if (!this.scrolled && Sync3_But.Checked)
             {
                 this.scrolled = true;
                 int num = Find_Verse(Bib3, Bib3_Chap.SelectedIndex + 1);
-                bool flag2 = num != this.CurrV;
-                if (flag2)
+                if (num != this.CurrV)
                 {
                     this.CurrV = num;
                     B1Index = Goto_Verse(Bib1, this.CurrV, B1Index, Bib1_Chap.SelectedIndex + 1);
-                    bool @checked = Sync2_But.Checked;
-                    if (@checked)
+                    if (Sync2_But.Checked)
                     {
                         B2Index = Goto_Verse(Bib2, this.CurrV, B2Index, Bib2_Chap.SelectedIndex + 1);
                     }
-                    bool checked2 = Sync4_But.Checked;
-                    if (checked2)
+                    if (Sync4_But.Checked)
                     {
                         B4Index = Goto_Verse(Bib4, this.CurrV, B4Index, Bib4_Chap.SelectedIndex + 1);
                     }
@@ -324,23 +299,19 @@ namespace MainForm
 
         private void Bib4_VScroll(object sender, EventArgs e)
         {
-            bool flag = !this.scrolled && Sync4_But.Checked;
-            if (flag)
+            if (!this.scrolled && Sync4_But.Checked)
             {
                 this.scrolled = true;
                 int num = Find_Verse(Bib4, Bib4_Chap.SelectedIndex + 1);
-                bool flag2 = num != this.CurrV;
-                if (flag2)
+                if (num != this.CurrV)
                 {
                     this.CurrV = num;
                     B1Index = Goto_Verse(Bib1, this.CurrV, B1Index, Bib1_Chap.SelectedIndex + 1);
-                    bool @checked = Sync2_But.Checked;
-                    if (@checked)
+                    if (Sync2_But.Checked)
                     {
                         B2Index = Goto_Verse(Bib2, this.CurrV, B2Index, Bib2_Chap.SelectedIndex + 1);
                     }
-                    bool checked2 = Sync3_But.Checked;
-                    if (checked2)
+                    if (Sync3_But.Checked)
                     {
                         B3Index = Goto_Verse(Bib3, this.CurrV, B3Index, Bib3_Chap.SelectedIndex + 1);
                     }
@@ -353,16 +324,14 @@ namespace MainForm
         {
             // splitContainer4.Panel1Collapsed is tested twice and Panel2Collapsed never, so this
             // condition holds whenever panels 2 and 3 are both open.
-            bool flag = !this.splitContainer3.Panel2Collapsed && !this.splitContainer4.Panel1Collapsed && !this.splitContainer4.Panel1Collapsed;
-            if (flag)
+            if (!this.splitContainer3.Panel2Collapsed && !this.splitContainer4.Panel1Collapsed && !this.splitContainer4.Panel1Collapsed)
             {
                 // Example: for a 1000 px wide splitContainer2, the first condition puts the
                 // splitter at 500 and the second at 600. When both hold, the later 3/5 setting
                 // wins.
                 this.splitContainer2.SplitterDistance = Convert.ToInt32(this.splitContainer2.Width / 2);
             }
-            bool flag2 = !this.splitContainer3.Panel2Collapsed && (this.splitContainer4.Panel1Collapsed | this.splitContainer4.Panel2Collapsed);
-            if (flag2)
+            if (!this.splitContainer3.Panel2Collapsed && (this.splitContainer4.Panel1Collapsed | this.splitContainer4.Panel2Collapsed))
             {
                 this.splitContainer2.SplitterDistance = Convert.ToInt32(this.splitContainer2.Width * 3 / 5);
             }
@@ -370,8 +339,7 @@ namespace MainForm
 
         private void toolStripButton5_Click(object sender, EventArgs e)
         {
-            bool @checked = this.toolStripButton5.Checked;
-            if (@checked)
+            if (this.toolStripButton5.Checked)
             {
                 this.Opacity = 0.9;
             }
@@ -388,14 +356,12 @@ namespace MainForm
             // For the charsets 136 and 134, which the font table maps to Chinese, only digits are
             // inspected, because words there have no spaces to find their edges by. All characters
             // are inspected for other texts.
-            bool flag = !tempRTF.Rtf.Contains("\\fcharset136") && !tempRTF.Rtf.Contains("\\fcharset134") || "0123456789".Contains(tempRTF.Text[charIndexFromPosition].ToString());
-            if (flag)
+            if (!tempRTF.Rtf.Contains("\\fcharset136") && !tempRTF.Rtf.Contains("\\fcharset134") || "0123456789".Contains(tempRTF.Text[charIndexFromPosition].ToString()))
             {
                 tempRTF.Select(charIndexFromPosition, 1);
                 // Coloured digits are taken as lexicon numbers. Black and Blue text go to the
                 // branches below, which are the dictionary lookup and plain word selection.
-                bool flag2 = tempRTF.SelectionColor.ToArgb() != Color.Black.ToArgb() && tempRTF.SelectionColor.ToArgb() != Color.Blue.ToArgb();
-                if (flag2)
+                if (tempRTF.SelectionColor.ToArgb() != Color.Black.ToArgb() && tempRTF.SelectionColor.ToArgb() != Color.Blue.ToArgb())
                 {
                     Regex regex = new Regex("[1234567890]");
                     int i;
@@ -403,8 +369,7 @@ namespace MainForm
                     // scan reaches index 0 without finding one, num stays 0.
                     for (i = charIndexFromPosition; i >= 0; i--)
                     {
-                        bool flag4 = !regex.IsMatch(tempRTF.Text[i].ToString());
-                        if (flag4)
+                        if (!regex.IsMatch(tempRTF.Text[i].ToString()))
                         {
                             num = i + 1;
                             break;
@@ -417,8 +382,7 @@ namespace MainForm
                     // stgno.
                     for (j = charIndexFromPosition + 1; j < tempRTF.Text.Length; j++)
                     {
-                        bool flag5 = !regex.IsMatch(tempRTF.Text[j].ToString());
-                        if (flag5)
+                        if (!regex.IsMatch(tempRTF.Text[j].ToString()))
                         {
                             num2 = j - 1;
                             this.stgno = "";
@@ -435,19 +399,16 @@ namespace MainForm
                     tempRTF.Select(num, num2 - num + 1);
                     // Only dark green digits open a lexicon tip. The prefix is H by default, or G
                     // when the book bk is listed in AllNTBooks.
-                    bool flag6 = tempRTF.SelectionColor.ToArgb() == Color.DarkGreen.ToArgb() && regex.IsMatch(tempRTF.SelectedText);
-                    if (flag6)
+                    if (tempRTF.SelectionColor.ToArgb() == Color.DarkGreen.ToArgb() && regex.IsMatch(tempRTF.SelectedText))
                     {
                         string text = "H";
-                        bool flag7 = Form1.AllNTBooks.Contains(bk);
-                        if (flag7)
+                        if (Form1.AllNTBooks.Contains(bk))
                         {
                             text = "G";
                         }
                         // When the tip window is not pinned by Move_But, it is closed and reopened
                         // at the new content. When it is pinned, the content is updated in place.
-                        bool flag8 = !this.TT.Move_But.Checked;
-                        if (flag8)
+                        if (!this.TT.Move_But.Checked)
                         {
                             this.TT.Close();
                             // TTip and TTcontent are static fields shared with the tip window, so
@@ -467,16 +428,14 @@ namespace MainForm
                 }
                 else
                 {
-                    bool flag9 = tempRTF.SelectionColor.ToArgb() == Color.Blue.ToArgb();
-                    if (flag9)
+                    if (tempRTF.SelectionColor.ToArgb() == Color.Blue.ToArgb())
                     {
                         Regex regex2 = new Regex("\\s");
                         // For Blue text the word is bounded by whitespace. At index 0 with no
                         // space before it, num stays 0.
                         for (int l = charIndexFromPosition; l >= 0; l--)
                         {
-                            bool flag10 = regex2.IsMatch(tempRTF.Text[l].ToString());
-                            if (flag10)
+                            if (regex2.IsMatch(tempRTF.Text[l].ToString()))
                             {
                                 num = l + 1;
                                 break;
@@ -486,8 +445,7 @@ namespace MainForm
                         int m;
                         for (m = charIndexFromPosition + 1; m < tempRTF.Text.Length; m++)
                         {
-                            bool flag11 = regex2.IsMatch(tempRTF.Text[m].ToString());
-                            if (flag11)
+                            if (regex2.IsMatch(tempRTF.Text[m].ToString()))
                             {
                                 num3 = m - 1;
                                 this.stgno = "";
@@ -503,8 +461,7 @@ namespace MainForm
                         }
                         // When the hover is on the last character, the forward scan never runs, so
                         // the end of the word is set to the last index by hand.
-                        bool flag12 = charIndexFromPosition + 1 == tempRTF.Text.Length;
-                        if (flag12)
+                        if (charIndexFromPosition + 1 == tempRTF.Text.Length)
                         {
                             num3 = tempRTF.Text.Length - 1;
                         }
@@ -517,8 +474,7 @@ namespace MainForm
                         oleDbDataAdapter.SelectCommand.Parameters.AddWithValue("@Topic", tempRTF.SelectedText);
                         DataTable dataTable = new DataTable();
                         oleDbDataAdapter.Fill(dataTable);
-                        bool flag13 = dataTable.Rows.Count != 0;
-                        if (flag13)
+                        if (dataTable.Rows.Count != 0)
                         {
                             text2 = dataTable.Rows[0]["Definition"].ToString();
                         }
@@ -527,16 +483,14 @@ namespace MainForm
                     }
                     else
                     {
-                        bool flag14 = !tempRTF.Rtf.Contains("\\fcharset136") && !tempRTF.Rtf.Contains("\\fcharset134");
-                        if (flag14)
+                        if (!tempRTF.Rtf.Contains("\\fcharset136") && !tempRTF.Rtf.Contains("\\fcharset134"))
                         {
                             // Plain words are bounded by spaces, brackets, punctuation, digits and
                             // quotes. Here the word is only selected and no tip is shown.
                             Regex regex3 = new Regex("[ ()/.;,/!/?:0-9\"]");
                             for (int num4 = charIndexFromPosition; num4 >= 0; num4--)
                             {
-                                bool flag15 = regex3.IsMatch(tempRTF.Text[num4].ToString());
-                                if (flag15)
+                                if (regex3.IsMatch(tempRTF.Text[num4].ToString()))
                                 {
                                     num = num4 + 1;
                                     break;
@@ -546,8 +500,7 @@ namespace MainForm
                             int num2;
                             for (num2 = charIndexFromPosition + 1; num2 < tempRTF.Text.Length; num2++)
                             {
-                                bool flag16 = regex3.IsMatch(tempRTF.Text[num2].ToString());
-                                if (flag16)
+                                if (regex3.IsMatch(tempRTF.Text[num2].ToString()))
                                 {
                                     num5 = num2 - 1;
                                     this.stgno = "";
@@ -662,14 +615,12 @@ namespace MainForm
             // PlayTime holds one millisecond offset per character of the verse's Scripture text,
             // separated by spaces. CurrBW indexes both lists in step.
             string[] array = this.BP.Rows[CurrBV]["PlayTime"].ToString().Split(new char[]{' '}, StringSplitOptions.RemoveEmptyEntries);
-            bool flag = CurrBW > array.Length - 1;
-            if (flag)
+            if (CurrBW > array.Length - 1)
             {
                 // After the last character the timer moves to the next verse row. Past the final
                 // row it stops and resets to row 1, not row 0.
                 this.CurrBV++;
-                bool flag2 = CurrBV >= BP.Rows.Count;
-                if (flag2)
+                if (CurrBV >= BP.Rows.Count)
                 {
                     BibPlayer.Ctlcontrols.stop();
                     timer1.Stop();
@@ -687,19 +638,16 @@ namespace MainForm
             }
             // A character is highlighted once playback is 500 ms past its offset. Example: an
             // offset of 1200 fires at a position of 1.7 s or later.
-            bool flag3 = BibPlayer.Ctlcontrols.currentPosition * 1000.0 >= Convert.ToDouble(array[CurrBW].ToString()) + 500.0;
-            if (flag3)
+            if (BibPlayer.Ctlcontrols.currentPosition * 1000.0 >= Convert.ToDouble(array[CurrBW].ToString()) + 500.0)
             {
                 // Punctuation and spaces are skipped for highlighting but still advance CurrBW, so
                 // the offsets stay aligned with the characters.
-                bool flag4 = !"「」（）─！？、；：。“”， ".Contains(this.BP.Rows[CurrBV]["Scripture"].ToString()[CurrBW].ToString());
-                if (flag4)
+                if (!"「」（）─！？、；：。“”， ".Contains(this.BP.Rows[CurrBV]["Scripture"].ToString()[CurrBW].ToString()))
                 {
                     // The search runs forward from the last match over a window the length of the
                     // verse, so repeated characters are found in reading order.
                     int num = this.Bib1.Find(BP.Rows[CurrBV]["Scripture"].ToString()[CurrBW].ToString(), this.start, this.start + BP.Rows[CurrBV]["Scripture"].ToString().Length, RichTextBoxFinds.None);
-                    bool flag5 = num != -1;
-                    if (flag5)
+                    if (num != -1)
                     {
                         this.Bib1.Select(num, 1);
                         this.start = num;
@@ -717,8 +665,7 @@ namespace MainForm
 
         private void tsStayOnTop_Click(object sender, EventArgs e)
         {
-            bool @checked = this.tsStayOnTop.Checked;
-            if (@checked)
+            if (this.tsStayOnTop.Checked)
             {
                 TopMost = true;
             }
