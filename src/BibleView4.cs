@@ -53,18 +53,18 @@ namespace MainForm
                             // around the number are swapped for XYZ so the number stays glued to
                             // its control words through the split on spaces below.
                             Regex regex = new Regex("\\\\f0\\\\cf11\\\\super\\s([0-9]+)\\s", RegexOptions.IgnoreCase);
-                            string[] array = regex.Replace(dataRow["Scripture"].ToString(), "\\f0\\cf11\\superXYZ$1XYZ").Split(new char[]{' '}, StringSplitOptions.RemoveEmptyEntries);
+                            string[] words = regex.Replace(dataRow["Scripture"].ToString(), "\\f0\\cf11\\superXYZ$1XYZ").Split(new char[]{' '}, StringSplitOptions.RemoveEmptyEntries);
                             // The first token, which holds the leading RTF control words, stays in
                             // front. The remaining tokens are then appended in reverse order so
                             // the words read right to left.
-                            text += array[0] + " ";
+                            text += words[0] + " ";
                             // The verse's closing "}}" on the last token is cut to "}", because
                             // reversing moves that token to the front of the word run and its
                             // extra brace would otherwise close a group too early.
-                            array[array.Length - 1] = array[array.Length - 1].Replace("}}", "}");
-                            for (int i = array.Length - 1; i > 0; i--)
+                            words[words.Length - 1] = words[words.Length - 1].Replace("}}", "}");
+                            for (int i = words.Length - 1; i > 0; i--)
                             {
-                                text = text + array[i] + " ";
+                                text = text + words[i] + " ";
                             }
                             // The chapter:verse label is placed after the reversed words, so in
                             // right-aligned text it lands on the reading start side.
@@ -86,11 +86,11 @@ namespace MainForm
                     }
                     else
                     {
-                        foreach (DataRow dataRow2 in dataTable.Rows)
+                        foreach (DataRow dataRow in dataTable.Rows)
                         {
                             // Left-to-right text keeps each verse's stored RTF as it is, with a
                             // bold chapter:verse label in front and one paragraph per verse.
-                            text = text + "{\\pard{\\b " + Chap + ":" + dataRow2["Verse"].ToString() + "} " + dataRow2["Scripture"].ToString() + "\\par }";
+                            text = text + "{\\pard{\\b " + Chap + ":" + dataRow["Verse"].ToString() + "} " + dataRow["Scripture"].ToString() + "\\par }";
                         }
                         TempRTFBox.Rtf = "{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 " + this.BibleFont[0] + ";}{\\f1\\fcharset161 " + this.BibleFont[1] + ";}{\\f2\\fcharset177 " + this.BibleFont[2] + ";}{\\f4\\fcharset136 " + this.BibleFont[4] + ";}{\\f5\\fcharset238 " + this.BibleFont[5] + ";}{\\f6\\fcharset186 " + this.BibleFont[6] + ";}{\\f7\\fcharset134 " + this.BibleFont[7] + ";}{\\f8\\fcharset222 " + this.BibleFont[8] + ";}{\\f9\\fcharset129 " + this.BibleFont[9] + ";}{\\f10\\fcharset178 " + this.BibleFont[10] + ";}{\\f11\\fcharset162 " + this.BibleFont[11] + ";}{\\f12\\fcharset163 " + this.BibleFont[12] + ";}{\\f13\\fcharset128 " + this.BibleFont[13] + ";}}\r\n{\\colortbl;\\red0\\green0\\blue100;\\red0\\green0\\blue255;\\red0\\green200\\blue0;\\red100\\green100\\blue0;\r\n\\red200\\green0\\blue0;\\red200\\green100\\blue0;\\red255\\green255\\blue255;\\red0\\green0\\blue50;\r\n\\red0\\green0\\blue200;\\red0\\green100\\blue0;\\red0\\green100\\blue0;}{\\fs" + Form1.BibleFontS.ToString() + text + "}}";
                     }
@@ -226,12 +226,12 @@ namespace MainForm
             if (!this.scrolled && (Sync2_But.Checked | Sync3_But.Checked | Sync4_But.Checked))
             {
                 this.scrolled = true;
-                int num = Find_Verse(Bib1, Bib1_Chap.SelectedIndex + 1);
+                int topVerse = Find_Verse(Bib1, Bib1_Chap.SelectedIndex + 1);
                 // Other panels move only when the top verse actually changes, so small scrolls
                 // within one verse cost nothing.
-                if (num != this.CurrV)
+                if (topVerse != this.CurrV)
                 {
-                    this.CurrV = num;
+                    this.CurrV = topVerse;
                     if (Sync2_But.Checked)
                     {
                         B2Index = Goto_Verse(Bib2, this.CurrV, B2Index, Bib2_Chap.SelectedIndex + 1);
@@ -256,10 +256,10 @@ namespace MainForm
             if (!this.scrolled && Sync2_But.Checked)
             {
                 this.scrolled = true;
-                int num = Find_Verse(Bib2, Bib2_Chap.SelectedIndex + 1);
-                if (num != this.CurrV)
+                int topVerse = Find_Verse(Bib2, Bib2_Chap.SelectedIndex + 1);
+                if (topVerse != this.CurrV)
                 {
-                    this.CurrV = num;
+                    this.CurrV = topVerse;
                     B1Index = Goto_Verse(Bib1, this.CurrV, B1Index, Bib1_Chap.SelectedIndex + 1);
                     if (Sync3_But.Checked)
                     {
@@ -279,10 +279,10 @@ namespace MainForm
             if (!this.scrolled && Sync3_But.Checked)
             {
                 this.scrolled = true;
-                int num = Find_Verse(Bib3, Bib3_Chap.SelectedIndex + 1);
-                if (num != this.CurrV)
+                int topVerse = Find_Verse(Bib3, Bib3_Chap.SelectedIndex + 1);
+                if (topVerse != this.CurrV)
                 {
-                    this.CurrV = num;
+                    this.CurrV = topVerse;
                     B1Index = Goto_Verse(Bib1, this.CurrV, B1Index, Bib1_Chap.SelectedIndex + 1);
                     if (Sync2_But.Checked)
                     {
@@ -302,10 +302,10 @@ namespace MainForm
             if (!this.scrolled && Sync4_But.Checked)
             {
                 this.scrolled = true;
-                int num = Find_Verse(Bib4, Bib4_Chap.SelectedIndex + 1);
-                if (num != this.CurrV)
+                int topVerse = Find_Verse(Bib4, Bib4_Chap.SelectedIndex + 1);
+                if (topVerse != this.CurrV)
                 {
-                    this.CurrV = num;
+                    this.CurrV = topVerse;
                     B1Index = Goto_Verse(Bib1, this.CurrV, B1Index, Bib1_Chap.SelectedIndex + 1);
                     if (Sync2_But.Checked)
                     {
@@ -351,7 +351,7 @@ namespace MainForm
 
         public void BibToolTip(RichTextBox tempRTF, string bk, int mmx, int mmy)
         {
-            int num = 0;
+            int wordStart = 0;
             int charIndexFromPosition = tempRTF.GetCharIndexFromPosition(new Point(mmx, mmy));
             // For the charsets 136 and 134, which the font table maps to Chinese, only digits are
             // inspected, because words there have no spaces to find their edges by. All characters
@@ -366,16 +366,16 @@ namespace MainForm
                     Regex regex = new Regex("[1234567890]");
                     int i;
                     // Walks back to the first non-digit to find where the number starts. If the
-                    // scan reaches index 0 without finding one, num stays 0.
+                    // scan reaches index 0 without finding one, wordStart stays 0.
                     for (i = charIndexFromPosition; i >= 0; i--)
                     {
                         if (!regex.IsMatch(tempRTF.Text[i].ToString()))
                         {
-                            num = i + 1;
+                            wordStart = i + 1;
                             break;
                         }
                     }
-                    int num2 = 0;
+                    int wordEnd = 0;
                     int j;
                     // Walks forward to the last digit. stgno is rebuilt only when a non-digit is
                     // found, so a number that runs to the end of the text keeps the previous
@@ -384,27 +384,27 @@ namespace MainForm
                     {
                         if (!regex.IsMatch(tempRTF.Text[j].ToString()))
                         {
-                            num2 = j - 1;
+                            wordEnd = j - 1;
                             this.stgno = "";
-                            int k = num;
-                            while (k <= num2)
+                            int k = wordStart;
+                            while (k <= wordEnd)
                             {
                                 this.stgno += tempRTF.Text[k].ToString();
                                 k++;
                             }
                             break;
                         }
-                        num2 = j - 1;
+                        wordEnd = j - 1;
                     }
-                    tempRTF.Select(num, num2 - num + 1);
+                    tempRTF.Select(wordStart, wordEnd - wordStart + 1);
                     // Only dark green digits open a lexicon tip. The prefix is H by default, or G
                     // when the book bk is listed in AllNTBooks.
                     if (tempRTF.SelectionColor.ToArgb() == Color.DarkGreen.ToArgb() && regex.IsMatch(tempRTF.SelectedText))
                     {
-                        string text = "H";
+                        string prefix = "H";
                         if (Form1.AllNTBooks.Contains(bk))
                         {
-                            text = "G";
+                            prefix = "G";
                         }
                         // When the tip window is not pinned by Move_But, it is closed and reopened
                         // at the new content. When it is pinned, the content is updated in place.
@@ -414,14 +414,14 @@ namespace MainForm
                             // TTip and TTcontent are static fields shared with the tip window, so
                             // they must be set before ToolT is created or Update_Tip is called.
                             Form1.TTip = ".dct";
-                            Form1.TTcontent = text + this.stgno;
+                            Form1.TTcontent = prefix + this.stgno;
                             this.TT = new ToolT();
                             this.TT.Show();
                         }
                         else
                         {
                             Form1.TTip = ".dct";
-                            Form1.TTcontent = text + this.stgno;
+                            Form1.TTcontent = prefix + this.stgno;
                             this.TT.Update_Tip();
                         }
                     }
@@ -432,41 +432,41 @@ namespace MainForm
                     {
                         Regex regex2 = new Regex("\\s");
                         // For Blue text the word is bounded by whitespace. At index 0 with no
-                        // space before it, num stays 0.
+                        // space before it, wordStart stays 0.
                         for (int l = charIndexFromPosition; l >= 0; l--)
                         {
                             if (regex2.IsMatch(tempRTF.Text[l].ToString()))
                             {
-                                num = l + 1;
+                                wordStart = l + 1;
                                 break;
                             }
                         }
-                        int num3 = 0;
+                        int wordEnd = 0;
                         int m;
                         for (m = charIndexFromPosition + 1; m < tempRTF.Text.Length; m++)
                         {
                             if (regex2.IsMatch(tempRTF.Text[m].ToString()))
                             {
-                                num3 = m - 1;
+                                wordEnd = m - 1;
                                 this.stgno = "";
-                                int n = num;
-                                while (n <= num3)
+                                int n = wordStart;
+                                while (n <= wordEnd)
                                 {
                                     this.stgno += tempRTF.Text[n].ToString();
                                     n++;
                                 }
                                 break;
                             }
-                            num3 = m;
+                            wordEnd = m;
                         }
                         // When the hover is on the last character, the forward scan never runs, so
                         // the end of the word is set to the last index by hand.
                         if (charIndexFromPosition + 1 == tempRTF.Text.Length)
                         {
-                            num3 = tempRTF.Text.Length - 1;
+                            wordEnd = tempRTF.Text.Length - 1;
                         }
-                        tempRTF.Select(num, num3 - num + 1);
-                        string text2 = "";
+                        tempRTF.Select(wordStart, wordEnd - wordStart + 1);
+                        string definition = "";
                         string connectionString = "Provider=Microsoft.Jet.OLEDB.4.0; Jet OLEDB:Database Password=YOUR_DB_PASSWORD; Data Source=" + Form1.cur_dir + "\\Parsing.mdb";
                         OleDbDataAdapter oleDbDataAdapter = new OleDbDataAdapter("SELECT Definition FROM [Dictionary] WHERE Topic=?", connectionString);
                         // The selected word is matched exactly against Topic. A word with no match
@@ -476,10 +476,10 @@ namespace MainForm
                         oleDbDataAdapter.Fill(dataTable);
                         if (dataTable.Rows.Count != 0)
                         {
-                            text2 = dataTable.Rows[0]["Definition"].ToString();
+                            definition = dataTable.Rows[0]["Definition"].ToString();
                         }
                         // The tip is drawn 20 px above the pointer and closes after 5 seconds.
-                        new ToolTip().Show(text2, tempRTF, new Point(mmx, mmy - 20), 5000);
+                        new ToolTip().Show(definition, tempRTF, new Point(mmx, mmy - 20), 5000);
                     }
                     else
                     {
@@ -488,33 +488,33 @@ namespace MainForm
                             // Plain words are bounded by spaces, brackets, punctuation, digits and
                             // quotes. Here the word is only selected and no tip is shown.
                             Regex regex3 = new Regex("[ ()/.;,/!/?:0-9\"]");
-                            for (int num4 = charIndexFromPosition; num4 >= 0; num4--)
+                            for (int l = charIndexFromPosition; l >= 0; l--)
                             {
-                                if (regex3.IsMatch(tempRTF.Text[num4].ToString()))
+                                if (regex3.IsMatch(tempRTF.Text[l].ToString()))
                                 {
-                                    num = num4 + 1;
+                                    wordStart = l + 1;
                                     break;
                                 }
                             }
-                            int num5 = tempRTF.Text.Length - 1;
-                            int num2;
-                            for (num2 = charIndexFromPosition + 1; num2 < tempRTF.Text.Length; num2++)
+                            int wordEnd = tempRTF.Text.Length - 1;
+                            int m;
+                            for (m = charIndexFromPosition + 1; m < tempRTF.Text.Length; m++)
                             {
-                                if (regex3.IsMatch(tempRTF.Text[num2].ToString()))
+                                if (regex3.IsMatch(tempRTF.Text[m].ToString()))
                                 {
-                                    num5 = num2 - 1;
+                                    wordEnd = m - 1;
                                     this.stgno = "";
-                                    int num6 = num;
-                                    while (num6 <= num5)
+                                    int n = wordStart;
+                                    while (n <= wordEnd)
                                     {
-                                        this.stgno += tempRTF.Text[num6].ToString();
-                                        num6++;
+                                        this.stgno += tempRTF.Text[n].ToString();
+                                        n++;
                                     }
                                     break;
                                 }
-                                num5 = num2;
+                                wordEnd = m;
                             }
-                            tempRTF.Select(num, num5 - num + 1);
+                            tempRTF.Select(wordStart, wordEnd - wordStart + 1);
                         }
                     }
                 }
@@ -614,8 +614,8 @@ namespace MainForm
         {
             // PlayTime holds one millisecond offset per character of the verse's Scripture text,
             // separated by spaces. CurrBW indexes both lists in step.
-            string[] array = this.BP.Rows[CurrBV]["PlayTime"].ToString().Split(new char[]{' '}, StringSplitOptions.RemoveEmptyEntries);
-            if (CurrBW > array.Length - 1)
+            string[] offsets = this.BP.Rows[CurrBV]["PlayTime"].ToString().Split(new char[]{' '}, StringSplitOptions.RemoveEmptyEntries);
+            if (CurrBW > offsets.Length - 1)
             {
                 // After the last character the timer moves to the next verse row. Past the final
                 // row it stops and resets to row 1, not row 0.
@@ -638,7 +638,7 @@ namespace MainForm
             }
             // A character is highlighted once playback is 500 ms past its offset. Example: an
             // offset of 1200 fires at a position of 1.7 s or later.
-            if (BibPlayer.Ctlcontrols.currentPosition * 1000.0 >= Convert.ToDouble(array[CurrBW].ToString()) + 500.0)
+            if (BibPlayer.Ctlcontrols.currentPosition * 1000.0 >= Convert.ToDouble(offsets[CurrBW].ToString()) + 500.0)
             {
                 // Punctuation and spaces are skipped for highlighting but still advance CurrBW, so
                 // the offsets stay aligned with the characters.
@@ -646,11 +646,11 @@ namespace MainForm
                 {
                     // The search runs forward from the last match over a window the length of the
                     // verse, so repeated characters are found in reading order.
-                    int num = this.Bib1.Find(BP.Rows[CurrBV]["Scripture"].ToString()[CurrBW].ToString(), this.start, this.start + BP.Rows[CurrBV]["Scripture"].ToString().Length, RichTextBoxFinds.None);
-                    if (num != -1)
+                    int found = this.Bib1.Find(BP.Rows[CurrBV]["Scripture"].ToString()[CurrBW].ToString(), this.start, this.start + BP.Rows[CurrBV]["Scripture"].ToString().Length, RichTextBoxFinds.None);
+                    if (found != -1)
                     {
-                        this.Bib1.Select(num, 1);
-                        this.start = num;
+                        this.Bib1.Select(found, 1);
+                        this.start = found;
                     }
                     else
                     {
