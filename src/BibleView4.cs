@@ -329,11 +329,11 @@ namespace MainForm
                 // Example: for a 1000 px wide splitContainer2, the first condition puts the
                 // splitter at 500 and the second at 600. When both hold, the later 3/5 setting
                 // wins.
-                this.splitContainer2.SplitterDistance = Convert.ToInt32(this.splitContainer2.Width / 2);
+                this.splitContainer2.SplitterDistance = this.splitContainer2.Width / 2;
             }
             if (!this.splitContainer3.Panel2Collapsed && (this.splitContainer4.Panel1Collapsed | this.splitContainer4.Panel2Collapsed))
             {
-                this.splitContainer2.SplitterDistance = Convert.ToInt32(this.splitContainer2.Width * 3 / 5);
+                this.splitContainer2.SplitterDistance = this.splitContainer2.Width * 3 / 5;
             }
         }
 
@@ -638,7 +638,7 @@ namespace MainForm
             }
             // A character is highlighted once playback is 500 ms past its offset. Example: an
             // offset of 1200 fires at a position of 1.7 s or later.
-            if (BibPlayer.Ctlcontrols.currentPosition * 1000.0 >= Convert.ToDouble(offsets[CurrBW].ToString()) + 500.0)
+            if (BibPlayer.Ctlcontrols.currentPosition * 1000.0 >= Convert.ToDouble(offsets[CurrBW]) + 500.0)
             {
                 // Punctuation and spaces are skipped for highlighting but still advance CurrBW, so
                 // the offsets stay aligned with the characters.
