@@ -32,8 +32,8 @@ namespace MainForm
                 string connectionString = "Provider=Microsoft.Jet.OLEDB.4.0; Jet OLEDB:Database Password=YOUR_DB_PASSWORD; Data Source=" + Form1.cur_dir + "\\" + BibV + ".bbl";
                 // Book is joined into the SQL text, while Chapter goes in as a positional OleDb
                 // parameter. OleDb binds by position, so the name "@Chapter" is only a label.
-                OleDbDataAdapter oleDbDataAdapter = new OleDbDataAdapter(string.Concat(new object[]{"SELECT Verse, Scripture FROM Bible WHERE [Book ID] = ", Book,
-                    " AND Chapter = ? ORDER BY Verse"}), connectionString);
+                OleDbDataAdapter oleDbDataAdapter = new OleDbDataAdapter("SELECT Verse, Scripture FROM Bible WHERE [Book ID] = " + Book +
+                    " AND Chapter = ? ORDER BY Verse", connectionString);
                 oleDbDataAdapter.SelectCommand.Parameters.AddWithValue("@Chapter", Chap);
                 DataTable dataTable = new DataTable();
                 oleDbDataAdapter.Fill(dataTable);
