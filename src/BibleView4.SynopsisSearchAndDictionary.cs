@@ -69,12 +69,12 @@ namespace MainForm
 		/// examined because the loop stops at i1 &gt; 0.
 		/// </summary>
 		public int Find_VerseFromI(RichTextBox TempRTF, int Ind, int chapn) {
-			int num_temp = 1;
+			int FoundVerse = 1;
 			
 			Regex Reg_V = new Regex(":[0-9]+");
 			
 			for (int i1 = TempRTF.GetLineFromCharIndex(Ind); i1 > 0; i1 --) {
-				string temp0 = "";
+				string Strr = "";
 				int i2 = 0;
 				
 				// The prefix length allows for the chapter digits, one ":" and the line-number
@@ -85,16 +85,16 @@ namespace MainForm
 					if (TempRTF.Text.Length <= TempRTF.GetFirstCharIndexFromLine(i1) + i2) {
 						break;
 					}
-					temp0 = temp0 + TempRTF.Text[TempRTF.GetFirstCharIndexFromLine(i1) + i2].ToString();
+					Strr = Strr + TempRTF.Text[TempRTF.GetFirstCharIndexFromLine(i1) + i2].ToString();
 					i2 ++;
 				}
-				if (Reg_V.IsMatch(temp0)) {
-					num_temp = Convert.ToInt32((Reg_V.Match(temp0).ToString()).Replace(":", ""));
+				if (Reg_V.IsMatch(Strr)) {
+					FoundVerse = Convert.ToInt32((Reg_V.Match(Strr).ToString()).Replace(":", ""));
 					break;
 				}
 			}
 			
-			return num_temp;
+			return FoundVerse;
 		}
 		/// <summary>
 		/// Opens the CopyVerse dialog prefilled with this panel's translation, book and chapter.
