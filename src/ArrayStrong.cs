@@ -173,7 +173,7 @@ namespace MainForm
                 case "OT":
                     TopMost = true;
                     BM = new Bitmap(this.ArrayPanel.Width - 40, this.ArrayPanel.Height - 50);
-                    Label l1 = new Label();
+                    Label l1;
                     double B1 = 50;
                     for (int a = 1; a <= 39; a++)
                     {
@@ -213,7 +213,7 @@ namespace MainForm
                 case "NT":
                     TopMost = true;
                     this.BM = new Bitmap(this.ArrayPanel.Width - 40, this.ArrayPanel.Height - 50);
-                    Label l2 = new Label();
+                    Label l2;
                     double B2 = 50;
                     for (int a = 1; a < 28; a++)
                     {
@@ -275,7 +275,7 @@ namespace MainForm
                     this.Height = 640;
                     TopMost = true;
                     this.BM = new Bitmap(this.ArrayPanel.Width - 40, this.ArrayPanel.Height - 40);
-                    Label l3 = new Label();
+                    Label l3;
                     double B3 = 50;
                     for (int a = 1; a < 67; a++)
                     {
@@ -309,7 +309,7 @@ namespace MainForm
                 default:
                     TopMost = true;
                     this.BM = new Bitmap(this.ArrayPanel.Width - 40, this.ArrayPanel.Height - 50);
-                    Label l4 = new Label();
+                    Label l4;
                     double B4 = 50;
                     for (int a = 1; a < 28; a++)
                     {
