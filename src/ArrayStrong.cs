@@ -618,8 +618,6 @@ namespace MainForm
             {
                 Graphics Gr = Graphics.FromImage(BM);
                 Gr.Clear( SystemColors.Control );
-                Rectangle rc = new Rectangle(0, 0, BM.Width, BM.Height);
-                rc.Inflate( -1, -1 );
                 double H = 0;
                 double W = 0;
                 switch (this.ArrayType)
@@ -721,7 +719,6 @@ namespace MainForm
                     case "OT":
                         this.CX = e.X;
                         this.CY = e.Y;
-                        Point P = this.PointToScreen(new Point(e.X, e.Y));
                         // Row under the pointer is an integer division by the integer row height,
                         // counted from 1. With a 450-px bitmap each OT row is 450 / 39 = 11 px, so
                         // e.Y = 83 gives 33 / 11 + 1 = book 4.
@@ -781,7 +778,6 @@ namespace MainForm
                     case "NT":
                         this.CX = e.X;
                         this.CY = e.Y;
-                        P = this.PointToScreen(new Point(e.X, e.Y));
                         this.BookC = (e.Y - 50) / (BM.Height / 27) + 1;
                         if (this.BookC > 0 && this.BookC <= 27)
                         {
@@ -825,7 +821,6 @@ namespace MainForm
                     case "All":
                         this.CX = e.X;
                         this.CY = e.Y;
-                        P = this.PointToScreen(new System.Drawing.Point(e.X, e.Y));
                         this.BookC = (e.Y - 50) / (BM.Height / 66) + 1;
                         if (this.BookC > 0 && this.BookC <= 66)
                         {
@@ -880,7 +875,6 @@ namespace MainForm
                     default:
                         this.CX = e.X;
                         this.CY = e.Y;
-                        P = this.PointToScreen(new System.Drawing.Point(e.X, e.Y));
                         this.BookC = (e.Y - 50) / (BM.Height / 27) + 1;
                         if (this.BookC > 0 && this.BookC <= 27)
                         {
@@ -1032,8 +1026,6 @@ namespace MainForm
             {
                 Graphics Gr = Graphics.FromImage(BM);
                 Gr.Clear( SystemColors.Control );
-                Rectangle rc = new Rectangle(0, 0, BM.Width, BM.Height);
-                rc.Inflate( -1, -1 );
                 double H = 0;
                 double W = 0;
                 for (int a = 40; a <= 66; a++)
@@ -1061,8 +1053,6 @@ namespace MainForm
             {
                 Graphics Gr = Graphics.FromImage(BM);
                 Gr.Clear( SystemColors.Control );
-                Rectangle rc = new Rectangle(0, 0, BM.Width, BM.Height);
-                rc.Inflate( -1, -1 );
                 double H = 0;
                 double W = 0;
                 for (int a = 40; a <= 66; a++)
