@@ -634,7 +634,7 @@ namespace MainForm
                                 // rounded to 64. If MaxC is 0 the division gives NaN,
                                 // Convert.ToInt16 throws, and the catch below ends drawing with
                                 // the bitmap cleared but not refreshed.
-                                SolidBrush B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(Convert.ToDouble(this.OL[a, b] / this.MaxC) * 255), 0, 0));
+                                SolidBrush B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(this.OL[a, b] / this.MaxC * 255), 0, 0));
                                 // Width is rounded up by one pixel so cells at fractional
                                 // positions overlap instead of leaving gaps. For example, 460 / 50
                                 // = 9.2 gives 10-px cells stepped 9.2 px apart. Row height uses
@@ -642,7 +642,7 @@ namespace MainForm
                                 Gr.FillRectangle(B1, Convert.ToInt16(W), Convert.ToInt16(H), Convert.ToInt16(BM.Width / Ch + 1), BM.Height / 39);
                                 W += (BM.Width / Ch);
                             }
-                            H += Convert.ToDouble(BM.Height / 39);
+                            H += BM.Height / 39;
                         }
                         break;
                     case "NT":
@@ -651,17 +651,17 @@ namespace MainForm
                             W = 0;
                             double Ch = Convert.ToInt16(Chap_Num(Common.BookIDtoEng(Convert.ToString(a)))); for (int b = 1; b <= Ch; b++)
                             {
-                                SolidBrush B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(Convert.ToDouble(this.OL[a, b] / this.MaxC) * 255), 0, 0));
+                                SolidBrush B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(this.OL[a, b] / this.MaxC * 255), 0, 0));
                                 // NT rows are split in two. The top half shows raw counts against
                                 // MaxC and the bottom half weighted counts against MaxRC. This
                                 // matches RCount starting checked; RCount_CheckedChanged redraws
                                 // when it changes.
                                 Gr.FillRectangle(B1, Convert.ToInt16(W), Convert.ToInt16(H), Convert.ToInt16(BM.Width / Ch + 1), BM.Height / 27 / 2);
-                                B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(Convert.ToDouble(this.RL[a, b] / this.MaxRC) * 255), 0, 0));
+                                B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(this.RL[a, b] / this.MaxRC * 255), 0, 0));
                                 Gr.FillRectangle(B1, Convert.ToInt16(W), Convert.ToInt16(H + BM.Height / 27 / 2), Convert.ToInt16(BM.Width / Ch + 1), BM.Height / 27 / 2);
                                 W += (BM.Width / Ch);
                             }
-                            H += Convert.ToDouble(BM.Height / 27);
+                            H += BM.Height / 27;
                         }
                         break;
                     case "All":
@@ -671,11 +671,11 @@ namespace MainForm
                             double Ch = Convert.ToInt16(Chap_Num(Common.BookIDtoEng(Convert.ToString(a))));
                             for (int b = 1; b <= Ch; b++)
                             {
-                                SolidBrush B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(Convert.ToDouble(this.OL[a, b] / this.MaxC) * 255), 0, 0));
+                                SolidBrush B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(this.OL[a, b] / this.MaxC * 255), 0, 0));
                                 Gr.FillRectangle(B1, Convert.ToInt16(W), Convert.ToInt16(H), Convert.ToInt16(BM.Width / Ch + 1), BM.Height / 66);
                                 W += (BM.Width / Ch);
                             }
-                            H += Convert.ToDouble(BM.Height / 66);
+                            H += BM.Height / 66;
                         }
                         break;
                     default:
@@ -685,13 +685,13 @@ namespace MainForm
                             double Ch = Convert.ToInt16(Chap_Num(Common.BookIDtoEng(Convert.ToString(a))));
                             for (int b = 1; b <= Ch; b++)
                             {
-                                SolidBrush B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(Convert.ToDouble(this.OL[a, b] / this.MaxC) * 255), 0, 0));
+                                SolidBrush B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(this.OL[a, b] / this.MaxC * 255), 0, 0));
                                 Gr.FillRectangle(B1, Convert.ToInt16(W), Convert.ToInt16(H), Convert.ToInt16(BM.Width / Ch + 1), BM.Height / 27 / 2);
-                                B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(Convert.ToDouble(this.RL[a, b] / this.MaxRC) * 255), 0, 0));
+                                B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(this.RL[a, b] / this.MaxRC * 255), 0, 0));
                                 Gr.FillRectangle(B1, Convert.ToInt16(W), Convert.ToInt16(H + BM.Height / 27 / 2), Convert.ToInt16(BM.Width / Ch + 1), BM.Height / 27 / 2);
                                 W += (BM.Width / Ch);
                             }
-                            H += Convert.ToDouble(BM.Height / 27);
+                            H += BM.Height / 27;
                         }
                         break;
                 }
@@ -1034,15 +1034,15 @@ namespace MainForm
                     double Ch = Convert.ToInt16(Chap_Num(Common.BookIDtoEng(Convert.ToString(a))));
                     for (int b = 1; b <= Ch; b++)
                     {
-                        double c = Convert.ToDouble(this.OL[a, b] / this.MaxC) * 255;
-                        double d = Convert.ToDouble(this.RL[a, b] / this.MaxRC) * 255;
+                        double c = this.OL[a, b] / this.MaxC * 255;
+                        double d = this.RL[a, b] / this.MaxRC * 255;
                         SolidBrush B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(c), 0, 0));
                         Gr.FillRectangle(B1, Convert.ToInt16(W), Convert.ToInt16(H), Convert.ToInt16(BM.Width / Ch + 1), BM.Height / 27 / 2);
                         B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(d), 0, 0));
                         Gr.FillRectangle(B1, Convert.ToInt16(W), Convert.ToInt16(H + BM.Height / 27 / 2), Convert.ToInt16(BM.Width / Ch + 1), BM.Height / 27 / 2);
                         W += (BM.Width / Ch);
                     }
-                    H += Convert.ToDouble(BM.Height / 27);
+                    H += BM.Height / 27;
                 }
                 SolidBrush B2 = new SolidBrush(Color.Black);
                 Gr.FillRectangle(B2, 0, Convert.ToInt16(H), BM.Width, BM.Height);
@@ -1061,12 +1061,12 @@ namespace MainForm
                     double Ch = Convert.ToInt16(Chap_Num(Common.BookIDtoEng(Convert.ToString(a))));
                     for (int b = 1; b <= Ch; b++)
                     {
-                        double c = Convert.ToDouble(this.OL[a, b] / this.MaxC) * 255;
+                        double c = this.OL[a, b] / this.MaxC * 255;
                         SolidBrush B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(c), 0, 0));
                         Gr.FillRectangle(B1, Convert.ToInt16(W), Convert.ToInt16(H), Convert.ToInt16(BM.Width / Ch + 1), BM.Height / 27);
                         W += (BM.Width / Ch);
                     }
-                    H += Convert.ToDouble(BM.Height / 27);
+                    H += BM.Height / 27;
                 }
                 SolidBrush B2 = new SolidBrush(Color.Black);
                 Gr.FillRectangle(B2, 0, Convert.ToInt16(H), BM.Width, BM.Height);
