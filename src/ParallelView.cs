@@ -228,25 +228,25 @@ namespace MainForm
         {
             if (splitContainer3.Panel2Collapsed == false && splitContainer4.Panel1Collapsed == false && splitContainer4.Panel2Collapsed == false)
             {
-                splitContainer2.SplitterDistance = System.Convert.ToInt32(splitContainer2.Width / 2);
+                splitContainer2.SplitterDistance = splitContainer2.Width / 2;
 
             }
 
             else if (splitContainer3.Panel2Collapsed == false && (splitContainer4.Panel1Collapsed == true || splitContainer4.Panel2Collapsed == true))
             {
-                splitContainer2.SplitterDistance = System.Convert.ToInt32(splitContainer2.Width / 3 * 2);
+                splitContainer2.SplitterDistance = splitContainer2.Width / 3 * 2;
 
             }
 
             else if ((splitContainer3.Panel2Collapsed == true && splitContainer4.Panel1Collapsed == false && splitContainer4.Panel2Collapsed == false))
             {
-                splitContainer2.SplitterDistance = System.Convert.ToInt32(splitContainer2.Width / 3);
+                splitContainer2.SplitterDistance = splitContainer2.Width / 3;
 
             }
 
             else if ((splitContainer3.Panel2Collapsed == true && (splitContainer4.Panel1Collapsed == true || splitContainer4.Panel2Collapsed == true)))
             {
-                splitContainer2.SplitterDistance = System.Convert.ToInt32(splitContainer2.Width / 2);
+                splitContainer2.SplitterDistance = splitContainer2.Width / 2;
 
             }
 
