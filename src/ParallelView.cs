@@ -364,8 +364,6 @@ namespace MainForm
         {
             if (Array_But.Checked)
             {
-                System.Text.RegularExpressions.Regex regex_HG = new System.Text.RegularExpressions.Regex("^[HhGg][0-9]{1,4}?");
-
                 ArrayTimer.Start();
                 try
                 {
