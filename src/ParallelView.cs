@@ -71,13 +71,13 @@ namespace MainForm
             // Form1.EngL false switches the UI text to Chinese.
             if (!Form1.EngL)
             {
-                string[] stipu = new string[] { "视窗置顶", "", "圣经2", "圣经3", "圣经4", "", "显示阵列图表" };
-                // stipu is indexed by position, so it must hold exactly one entry per toolStrip1
+                string[] chnText = new string[] { "视窗置顶", "", "圣经2", "圣经3", "圣经4", "", "显示阵列图表" };
+                // chnText is indexed by position, so it must hold exactly one entry per toolStrip1
                 // item, separators included as "". Adding a toolbar item without an entry here
                 // throws IndexOutOfRangeException.
                 for (int i = 0; i < toolStrip1.Items.Count; i++)
                 {
-                    toolStrip1.Items[i].ToolTipText = stipu[i];
+                    toolStrip1.Items[i].ToolTipText = chnText[i];
                 }
 
                 tsTitle1.Text = "  圣经1";
@@ -85,15 +85,15 @@ namespace MainForm
                 tsTitle3.Text = "  圣经3";
                 tsTitle4.Text = "  圣经4";
 
-                stipu = new string[] { "添加标签", "", "搜索参考资料", "", "全选", "拷贝至搜索栏", "复制经文", "", "跳至相关笔记", "", "搜索平行经文" };
+                chnText = new string[] { "添加标签", "", "搜索参考资料", "", "全选", "拷贝至搜索栏", "复制经文", "", "跳至相关笔记", "", "搜索平行经文" };
                 // All four context menus are indexed by cmsBibleView1's count, so they must keep
                 // the same 11-item order.
                 for (int i = 0; i < cmsBibleView1.Items.Count; i++)
                 {
-                    cmsBibleView1.Items[i].Text = stipu[i];
-                    cmsBibleView2.Items[i].Text = stipu[i];
-                    cmsBibleView3.Items[i].Text = stipu[i];
-                    cmsBibleView4.Items[i].Text = stipu[i];
+                    cmsBibleView1.Items[i].Text = chnText[i];
+                    cmsBibleView2.Items[i].Text = chnText[i];
+                    cmsBibleView3.Items[i].Text = chnText[i];
+                    cmsBibleView4.Items[i].Text = chnText[i];
                 }
             }
         }
@@ -540,40 +540,40 @@ namespace MainForm
 
         private string Find_Verse(RichTextBox tmpRTF)
         {
-            string temp_str = "";
+            string verseRef = "";
             int space_count = 0;
             System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(":[0-9]+");
 
             Point tempPoint = tmpRTF.GetPositionFromCharIndex(tmpRTF.GetFirstCharIndexFromLine(2));
             double LineSpace = tmpRTF.GetPositionFromCharIndex(tmpRTF.GetFirstCharIndexFromLine(1)).Y;
 
-            for (int tmri = tmpRTF.GetLineFromCharIndex(tmpRTF.GetCharIndexFromPosition(new Point(0, 0))); tmri >= 0; tmri--)
+            for (int line = tmpRTF.GetLineFromCharIndex(tmpRTF.GetCharIndexFromPosition(new Point(0, 0))); line >= 0; line--)
             {
-                string temp_str1 = "";
+                string chunk = "";
                 space_count = 0;
 
-                for (int tmrj = tmpRTF.GetFirstCharIndexFromLine(tmri); tmrj <= 9 + tmpRTF.GetFirstCharIndexFromLine(tmri) + tmpRTF.GetLineFromCharIndex(tmpRTF.GetCharIndexFromPosition(new Point(0, 0))).ToString().Length && tmrj < tmpRTF.TextLength; tmrj++)
+                for (int pos = tmpRTF.GetFirstCharIndexFromLine(line); pos <= 9 + tmpRTF.GetFirstCharIndexFromLine(line) + tmpRTF.GetLineFromCharIndex(tmpRTF.GetCharIndexFromPosition(new Point(0, 0))).ToString().Length && pos < tmpRTF.TextLength; pos++)
                 {
-                    if (tmpRTF.Text[tmrj] == ' ')
+                    if (tmpRTF.Text[pos] == ' ')
                     {
                         space_count++;
 
                         if (space_count == 2) { break; }
                     }
 
-                    temp_str1 += tmpRTF.Text[tmrj].ToString();
+                    chunk += tmpRTF.Text[pos].ToString();
                 }
 
                 // A chunk counts as a reference only if it holds a colon followed by digits. A
                 // chunk without one moves the search up one line.
-                if (regex.IsMatch(temp_str1))
+                if (regex.IsMatch(chunk))
                 {
-                    temp_str = temp_str1;
+                    verseRef = chunk;
                     break;
                 }
             }
 
-            return temp_str;
+            return verseRef;
         }
 
         #region Context Menu Options
