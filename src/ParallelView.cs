@@ -544,6 +544,8 @@ namespace MainForm
             int space_count = 0;
             System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(":[0-9]+");
 
+            // Neither value is read, but under Mono GetPositionFromCharIndex(-1) throws, so on a
+            // pane of fewer than three lines these two look-ups end Find_Verse with an exception.
             Point tempPoint = tmpRTF.GetPositionFromCharIndex(tmpRTF.GetFirstCharIndexFromLine(2));
             double LineSpace = tmpRTF.GetPositionFromCharIndex(tmpRTF.GetFirstCharIndexFromLine(1)).Y;
 
