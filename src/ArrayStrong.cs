@@ -173,7 +173,7 @@ namespace MainForm
                 case "OT":
                     TopMost = true;
                     BM = new Bitmap(this.ArrayPanel.Width - 40, this.ArrayPanel.Height - 50);
-                    Label l1 = new Label();
+                    Label l1;
                     double B1 = 50;
                     for (int a = 1; a <= 39; a++)
                     {
@@ -213,7 +213,7 @@ namespace MainForm
                 case "NT":
                     TopMost = true;
                     this.BM = new Bitmap(this.ArrayPanel.Width - 40, this.ArrayPanel.Height - 50);
-                    Label l2 = new Label();
+                    Label l2;
                     double B2 = 50;
                     for (int a = 1; a < 28; a++)
                     {
@@ -275,7 +275,7 @@ namespace MainForm
                     this.Height = 640;
                     TopMost = true;
                     this.BM = new Bitmap(this.ArrayPanel.Width - 40, this.ArrayPanel.Height - 40);
-                    Label l3 = new Label();
+                    Label l3;
                     double B3 = 50;
                     for (int a = 1; a < 67; a++)
                     {
@@ -309,7 +309,7 @@ namespace MainForm
                 default:
                     TopMost = true;
                     this.BM = new Bitmap(this.ArrayPanel.Width - 40, this.ArrayPanel.Height - 50);
-                    Label l4 = new Label();
+                    Label l4;
                     double B4 = 50;
                     for (int a = 1; a < 28; a++)
                     {
@@ -618,8 +618,6 @@ namespace MainForm
             {
                 Graphics Gr = Graphics.FromImage(BM);
                 Gr.Clear( SystemColors.Control );
-                Rectangle rc = new Rectangle(0, 0, BM.Width, BM.Height);
-                rc.Inflate( -1, -1 );
                 double H = 0;
                 double W = 0;
                 switch (this.ArrayType)
@@ -636,7 +634,7 @@ namespace MainForm
                                 // rounded to 64. If MaxC is 0 the division gives NaN,
                                 // Convert.ToInt16 throws, and the catch below ends drawing with
                                 // the bitmap cleared but not refreshed.
-                                SolidBrush B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(Convert.ToDouble(this.OL[a, b] / this.MaxC) * 255), 0, 0));
+                                SolidBrush B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(this.OL[a, b] / this.MaxC * 255), 0, 0));
                                 // Width is rounded up by one pixel so cells at fractional
                                 // positions overlap instead of leaving gaps. For example, 460 / 50
                                 // = 9.2 gives 10-px cells stepped 9.2 px apart. Row height uses
@@ -644,7 +642,7 @@ namespace MainForm
                                 Gr.FillRectangle(B1, Convert.ToInt16(W), Convert.ToInt16(H), Convert.ToInt16(BM.Width / Ch + 1), BM.Height / 39);
                                 W += (BM.Width / Ch);
                             }
-                            H += Convert.ToDouble(BM.Height / 39);
+                            H += BM.Height / 39;
                         }
                         break;
                     case "NT":
@@ -653,17 +651,17 @@ namespace MainForm
                             W = 0;
                             double Ch = Convert.ToInt16(Chap_Num(Common.BookIDtoEng(Convert.ToString(a)))); for (int b = 1; b <= Ch; b++)
                             {
-                                SolidBrush B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(Convert.ToDouble(this.OL[a, b] / this.MaxC) * 255), 0, 0));
+                                SolidBrush B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(this.OL[a, b] / this.MaxC * 255), 0, 0));
                                 // NT rows are split in two. The top half shows raw counts against
                                 // MaxC and the bottom half weighted counts against MaxRC. This
                                 // matches RCount starting checked; RCount_CheckedChanged redraws
                                 // when it changes.
                                 Gr.FillRectangle(B1, Convert.ToInt16(W), Convert.ToInt16(H), Convert.ToInt16(BM.Width / Ch + 1), BM.Height / 27 / 2);
-                                B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(Convert.ToDouble(this.RL[a, b] / this.MaxRC) * 255), 0, 0));
+                                B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(this.RL[a, b] / this.MaxRC * 255), 0, 0));
                                 Gr.FillRectangle(B1, Convert.ToInt16(W), Convert.ToInt16(H + BM.Height / 27 / 2), Convert.ToInt16(BM.Width / Ch + 1), BM.Height / 27 / 2);
                                 W += (BM.Width / Ch);
                             }
-                            H += Convert.ToDouble(BM.Height / 27);
+                            H += BM.Height / 27;
                         }
                         break;
                     case "All":
@@ -673,11 +671,11 @@ namespace MainForm
                             double Ch = Convert.ToInt16(Chap_Num(Common.BookIDtoEng(Convert.ToString(a))));
                             for (int b = 1; b <= Ch; b++)
                             {
-                                SolidBrush B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(Convert.ToDouble(this.OL[a, b] / this.MaxC) * 255), 0, 0));
+                                SolidBrush B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(this.OL[a, b] / this.MaxC * 255), 0, 0));
                                 Gr.FillRectangle(B1, Convert.ToInt16(W), Convert.ToInt16(H), Convert.ToInt16(BM.Width / Ch + 1), BM.Height / 66);
                                 W += (BM.Width / Ch);
                             }
-                            H += Convert.ToDouble(BM.Height / 66);
+                            H += BM.Height / 66;
                         }
                         break;
                     default:
@@ -687,13 +685,13 @@ namespace MainForm
                             double Ch = Convert.ToInt16(Chap_Num(Common.BookIDtoEng(Convert.ToString(a))));
                             for (int b = 1; b <= Ch; b++)
                             {
-                                SolidBrush B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(Convert.ToDouble(this.OL[a, b] / this.MaxC) * 255), 0, 0));
+                                SolidBrush B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(this.OL[a, b] / this.MaxC * 255), 0, 0));
                                 Gr.FillRectangle(B1, Convert.ToInt16(W), Convert.ToInt16(H), Convert.ToInt16(BM.Width / Ch + 1), BM.Height / 27 / 2);
-                                B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(Convert.ToDouble(this.RL[a, b] / this.MaxRC) * 255), 0, 0));
+                                B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(this.RL[a, b] / this.MaxRC * 255), 0, 0));
                                 Gr.FillRectangle(B1, Convert.ToInt16(W), Convert.ToInt16(H + BM.Height / 27 / 2), Convert.ToInt16(BM.Width / Ch + 1), BM.Height / 27 / 2);
                                 W += (BM.Width / Ch);
                             }
-                            H += Convert.ToDouble(BM.Height / 27);
+                            H += BM.Height / 27;
                         }
                         break;
                 }
@@ -721,7 +719,6 @@ namespace MainForm
                     case "OT":
                         this.CX = e.X;
                         this.CY = e.Y;
-                        Point P = this.PointToScreen(new Point(e.X, e.Y));
                         // Row under the pointer is an integer division by the integer row height,
                         // counted from 1. With a 450-px bitmap each OT row is 450 / 39 = 11 px, so
                         // e.Y = 83 gives 33 / 11 + 1 = book 4.
@@ -781,7 +778,6 @@ namespace MainForm
                     case "NT":
                         this.CX = e.X;
                         this.CY = e.Y;
-                        P = this.PointToScreen(new Point(e.X, e.Y));
                         this.BookC = (e.Y - 50) / (BM.Height / 27) + 1;
                         if (this.BookC > 0 && this.BookC <= 27)
                         {
@@ -825,7 +821,6 @@ namespace MainForm
                     case "All":
                         this.CX = e.X;
                         this.CY = e.Y;
-                        P = this.PointToScreen(new System.Drawing.Point(e.X, e.Y));
                         this.BookC = (e.Y - 50) / (BM.Height / 66) + 1;
                         if (this.BookC > 0 && this.BookC <= 66)
                         {
@@ -880,7 +875,6 @@ namespace MainForm
                     default:
                         this.CX = e.X;
                         this.CY = e.Y;
-                        P = this.PointToScreen(new System.Drawing.Point(e.X, e.Y));
                         this.BookC = (e.Y - 50) / (BM.Height / 27) + 1;
                         if (this.BookC > 0 && this.BookC <= 27)
                         {
@@ -1032,8 +1026,6 @@ namespace MainForm
             {
                 Graphics Gr = Graphics.FromImage(BM);
                 Gr.Clear( SystemColors.Control );
-                Rectangle rc = new Rectangle(0, 0, BM.Width, BM.Height);
-                rc.Inflate( -1, -1 );
                 double H = 0;
                 double W = 0;
                 for (int a = 40; a <= 66; a++)
@@ -1042,15 +1034,15 @@ namespace MainForm
                     double Ch = Convert.ToInt16(Chap_Num(Common.BookIDtoEng(Convert.ToString(a))));
                     for (int b = 1; b <= Ch; b++)
                     {
-                        double c = Convert.ToDouble(this.OL[a, b] / this.MaxC) * 255;
-                        double d = Convert.ToDouble(this.RL[a, b] / this.MaxRC) * 255;
+                        double c = this.OL[a, b] / this.MaxC * 255;
+                        double d = this.RL[a, b] / this.MaxRC * 255;
                         SolidBrush B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(c), 0, 0));
                         Gr.FillRectangle(B1, Convert.ToInt16(W), Convert.ToInt16(H), Convert.ToInt16(BM.Width / Ch + 1), BM.Height / 27 / 2);
                         B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(d), 0, 0));
                         Gr.FillRectangle(B1, Convert.ToInt16(W), Convert.ToInt16(H + BM.Height / 27 / 2), Convert.ToInt16(BM.Width / Ch + 1), BM.Height / 27 / 2);
                         W += (BM.Width / Ch);
                     }
-                    H += Convert.ToDouble(BM.Height / 27);
+                    H += BM.Height / 27;
                 }
                 SolidBrush B2 = new SolidBrush(Color.Black);
                 Gr.FillRectangle(B2, 0, Convert.ToInt16(H), BM.Width, BM.Height);
@@ -1061,8 +1053,6 @@ namespace MainForm
             {
                 Graphics Gr = Graphics.FromImage(BM);
                 Gr.Clear( SystemColors.Control );
-                Rectangle rc = new Rectangle(0, 0, BM.Width, BM.Height);
-                rc.Inflate( -1, -1 );
                 double H = 0;
                 double W = 0;
                 for (int a = 40; a <= 66; a++)
@@ -1071,12 +1061,12 @@ namespace MainForm
                     double Ch = Convert.ToInt16(Chap_Num(Common.BookIDtoEng(Convert.ToString(a))));
                     for (int b = 1; b <= Ch; b++)
                     {
-                        double c = Convert.ToDouble(this.OL[a, b] / this.MaxC) * 255;
+                        double c = this.OL[a, b] / this.MaxC * 255;
                         SolidBrush B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(c), 0, 0));
                         Gr.FillRectangle(B1, Convert.ToInt16(W), Convert.ToInt16(H), Convert.ToInt16(BM.Width / Ch + 1), BM.Height / 27);
                         W += (BM.Width / Ch);
                     }
-                    H += Convert.ToDouble(BM.Height / 27);
+                    H += BM.Height / 27;
                 }
                 SolidBrush B2 = new SolidBrush(Color.Black);
                 Gr.FillRectangle(B2, 0, Convert.ToInt16(H), BM.Width, BM.Height);
