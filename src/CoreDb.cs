@@ -110,7 +110,7 @@ namespace MainForm
         public string CoreDb;
         public string Bib1, Bib2;
 
-        private void Form11_Load(object sender, EventArgs e)
+        private void SelectCore_Load(object sender, EventArgs e)
         {
             if (!Form1.EngL)
             {

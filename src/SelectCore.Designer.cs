@@ -99,7 +99,7 @@ namespace MainForm
             this.Name = "SelectCore";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Core Database Selection";
-            this.Load += new System.EventHandler(this.Form11_Load);
+            this.Load += new System.EventHandler(this.SelectCore_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
