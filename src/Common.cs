@@ -21,7 +21,6 @@ public static class Common
     //OleDB to connect Database
     public static OleDbConnection clsConnectionDatabase(Control tmpControl, string tmpFileType)
     {
-        OleDbConnection tmpConnectionDatabase=new OleDbConnection();
         string tmpConnectionString = null;
         // The check is an exact type match, so a class derived from TextBox or ComboBox falls
         // through both branches. The connection string then stays null.
@@ -41,18 +40,16 @@ public static class Common
         }
 
         // If neither branch ran, the connection is created with a null connection string.
-        tmpConnectionDatabase = new OleDbConnection(tmpConnectionString);
+        OleDbConnection tmpConnectionDatabase = new OleDbConnection(tmpConnectionString);
         return(tmpConnectionDatabase);
     }
     
     //OleDB to crate DataTable Object
     public static DataTable clsDataTable(Control tmpControl,string tmpFileType,string tmpstrSql)
     {
-        OleDbConnection dbConnection = new OleDbConnection();
         OleDbDataAdapter dbAdapter = new OleDbDataAdapter();
 
-        // Replaces the placeholder connection created above; only this one is used.
-        dbConnection=clsConnectionDatabase(tmpControl,tmpFileType);
+        OleDbConnection dbConnection=clsConnectionDatabase(tmpControl,tmpFileType);
 
         dbAdapter.SelectCommand = new OleDbCommand(tmpstrSql,dbConnection);
         DataTable dbTable = new DataTable();
@@ -85,10 +82,9 @@ public static class Common
             strSql = strSql + "WHERE (([Book ID] = " + Convert.ToInt32(dtrow_foundlist["Book ID"]) + ") ";
             strSql = strSql + "AND (CHapter = " + Convert.ToInt32(dtrow_foundlist["Chapter"]) + ") ";
             strSql = strSql + "AND (Verse = " + Convert.ToInt32(dtrow_foundlist["Verse"]) + "))";
-            DataTable dtFound = new DataTable();
             // Opens and closes one connection per verse, so the cost grows with the number of rows
             // in the found list.
-            dtFound = clsDataTable(tmpControl, tmpFileType, strSql);
+            DataTable dtFound = clsDataTable(tmpControl, tmpFileType, strSql);
 
              // Only the first matching row is used; any further duplicate rows for the same verse
              // are ignored.
