@@ -803,8 +803,7 @@ namespace MainForm {
 					DbData.Rows[j]["R(A)"] = RankNo + 1;
 
 					//Relative ranking ranking number
-					var UniqeRelDt = ViewOccur.ToTable(true, "OccurrenceRel");
-					DataView UniqeNumberRankRel = (UniqeRelDt.DefaultView);
+					DataView UniqeNumberRankRel = ViewOccur.ToTable(true, "OccurrenceRel").DefaultView;
 
 					UniqeNumberRankRel.Sort = "OccurrenceRel DESC";
 					RankNo =
@@ -815,8 +814,7 @@ namespace MainForm {
 				}
 
 				//Count number of words R(A) and R(R) 1-2.
-				var UniqeNumberRank1 = new DataView();
-				UniqeNumberRank1 = (DbData.DefaultView);
+				var UniqeNumberRank1 = DbData.DefaultView;
 				// Rows whose rank is 2 or less are counted. Ranks of 0 also pass this filter.
 				UniqeNumberRank1.RowFilter = "[R(A)] <='2'";
 				dr["Number of words in R(A) 1-2"] = UniqeNumberRank1.Count;
