@@ -96,8 +96,6 @@ namespace MainForm
             InitializeComponent();
         }
 
-        private string cur_dir = Directory.GetCurrentDirectory();
-
         public string BibleFontN;
         public int BibleFontS;
         public string ComFontN;
@@ -198,7 +196,6 @@ namespace MainForm
         {
             InitializeComponent();
 
-            string cur_dir = Directory.GetCurrentDirectory();
             StreamReader sr = new StreamReader(Form1.cur_dir + "\\init.ini");
             // The first 14 lines of init.ini are the font names for the scripture font table. Past
             // the end of the file ReadLine gives null, which joins into the RTF as an empty name.
