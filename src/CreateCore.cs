@@ -518,7 +518,7 @@ namespace MainForm {
 
 					HeadSqlStr = HeadSqlStr + ") VALUES (";
 					// The column list is built with a trailing comma, which this replace drops.
-					// The same is done to the value list at 500.
+					// The same is done to the value list below.
 					HeadSqlStr = HeadSqlStr.Replace(",)", ")");
 
 					string HeadSqlValues = "";
@@ -764,7 +764,7 @@ namespace MainForm {
 				// DivideByZeroException.
 				dr["Mean word occurrence"] = Math.Round(TotalDN/TotalDBookN, 1);
 
-				//Calculate the Ranking number and Relative ranking ranking number for the words accochropending to the Book. 
+				//Calculate the Ranking number and Relative ranking ranking number for the words according to the Book. 
 				int RankNo;
 				for ( int j = 0; j < DbData.Rows.Count; j++ ) {
 					//先获得各本书能获得统计对应数组
@@ -798,7 +798,7 @@ namespace MainForm {
 							Common.BookIDtoEng(Convert.ToString(i))].ToString());
 
 					// R(A) and R(R) are set only in this in-memory table and are never written
-					// back to the file. They exist only for the counts at 742 and 745, and the
+					// back to the file. They exist only for the counts below, and the
 					// table is refetched for each book, so ranks are per book.
 					DbData.Rows[j]["R(A)"] = RankNo + 1;
 
