@@ -518,7 +518,7 @@ namespace MainForm {
 
 					HeadSqlStr = HeadSqlStr + ") VALUES (";
 					// The column list is built with a trailing comma, which this replace drops.
-					// The same is done to the value list at 500.
+					// The same is done to the value list below.
 					HeadSqlStr = HeadSqlStr.Replace(",)", ")");
 
 					string HeadSqlValues = "";
@@ -764,7 +764,7 @@ namespace MainForm {
 				// DivideByZeroException.
 				dr["Mean word occurrence"] = Math.Round(TotalDN/TotalDBookN, 1);
 
-				//Calculate the Ranking number and Relative ranking ranking number for the words accochropending to the Book. 
+				//Calculate the Ranking number and Relative ranking ranking number for the words according to the Book. 
 				int RankNo;
 				for ( int j = 0; j < DbData.Rows.Count; j++ ) {
 					//先获得各本书能获得统计对应数组
@@ -798,13 +798,12 @@ namespace MainForm {
 							Common.BookIDtoEng(Convert.ToString(i))].ToString());
 
 					// R(A) and R(R) are set only in this in-memory table and are never written
-					// back to the file. They exist only for the counts at 742 and 745, and the
+					// back to the file. They exist only for the counts below, and the
 					// table is refetched for each book, so ranks are per book.
 					DbData.Rows[j]["R(A)"] = RankNo + 1;
 
 					//Relative ranking ranking number
-					var UniqeRelDt = ViewOccur.ToTable(true, "OccurrenceRel");
-					DataView UniqeNumberRankRel = (UniqeRelDt.DefaultView);
+					DataView UniqeNumberRankRel = ViewOccur.ToTable(true, "OccurrenceRel").DefaultView;
 
 					UniqeNumberRankRel.Sort = "OccurrenceRel DESC";
 					RankNo =
@@ -815,8 +814,7 @@ namespace MainForm {
 				}
 
 				//Count number of words R(A) and R(R) 1-2.
-				var UniqeNumberRank1 = new DataView();
-				UniqeNumberRank1 = (DbData.DefaultView);
+				var UniqeNumberRank1 = DbData.DefaultView;
 				// Rows whose rank is 2 or less are counted. Ranks of 0 also pass this filter.
 				UniqeNumberRank1.RowFilter = "[R(A)] <='2'";
 				dr["Number of words in R(A) 1-2"] = UniqeNumberRank1.Count;
