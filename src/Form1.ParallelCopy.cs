@@ -28,7 +28,7 @@ namespace MainForm
 				cv.EV.Items.Add(a);
 			}
 			
-			int temp2Num=0;
+			int index=0;
 			BibVerName=BiblePar2.SelectedItem.ToString();
 			
 			cv.Book.SelectedIndex=Book_Box2.SelectedIndex;
@@ -51,7 +51,7 @@ namespace MainForm
 					// -1 and BV gets no selection.
 					if(Convert.ToInt32(arr[a])>BibleRTFPar.GetFirstCharIndexOfCurrentLine()){
 						cv.BV.SelectedIndex=(a-1);
-						temp2Num=a-1;
+						index=a-1;
 						break;
 					}
 				}
@@ -62,7 +62,7 @@ namespace MainForm
 				}else{
 					// Scanning resumes from the begin verse, since the selection end cannot come
 					// before it.
-					for(int a=temp2Num;a<arr.Length;a++){
+					for(int a=index;a<arr.Length;a++){
 						if(Convert.ToInt32(arr[a])>(BibleRTFPar.SelectionStart+BibleRTFPar.SelectedText.Length)){
 							cv.EV.SelectedIndex=(a-1);
 							break;
@@ -77,8 +77,8 @@ namespace MainForm
 		
 		void BibPar_CopySch(object sender, EventArgs e)
 		{
-			string tt1=ProcessSelText(BibleRTFPar);
-			Word_SchBox.Text+=tt1;
+			string sel=ProcessSelText(BibleRTFPar);
+			Word_SchBox.Text+=sel;
 			WS_Radio.Checked=true;
 			Search_Tab.SelectedIndex=0;
 		}
