@@ -67,45 +67,45 @@ namespace MainForm
                 OleDbDataAdapter adapter1 = new OleDbDataAdapter("SELECT Scripture FROM Bible WHERE ([Book ID]=40 AND Chapter=1 AND Verse=1) OR ([Book ID]=1 AND Chapter=1 AND Verse=1)", connectionString);
                 DataTable dataTable1 = new DataTable();
                 adapter1.Fill(dataTable1);
-                string sfarm;
+                string fontTag;
 
                 // If row 0 is missing, or its text is shorter than five characters, the catch
                 // falls back to row 1. If both fail, the exception is not handled here.
                 try
                 {
                     // Takes characters 1 to 4 of the stored RTF text. For a verse stored as "{\f1
-                    // In...", sfarm becomes "\f1 ". That is the font tag the rest of the method
+                    // In...", fontTag becomes "\f1 ". That is the font tag the rest of the method
                     // uses to decide how the translation's script is searched.
-                    sfarm = (((DataRow)(dataTable1.Rows[0]))["Scripture"].ToString()).Substring(1, 4);
+                    fontTag = (((DataRow)(dataTable1.Rows[0]))["Scripture"].ToString()).Substring(1, 4);
                 }
                 catch
                 {
-                    sfarm = (((DataRow)(dataTable1.Rows[1]))["Scripture"].ToString()).Substring(1, 4);
+                    fontTag = (((DataRow)(dataTable1.Rows[1]))["Scripture"].ToString()).Substring(1, 4);
                 }
 
-                string s2ndpar = "";
+                string bibleEncod = "";
 
                 // These are plain substring tests on four characters, so "\f1" also matches "\f10"
                 // to "\f13". For "\f13" both tests succeed, and the second one overrides the first
                 // and sets NoSpaceNonE. Keep this order if the lists change.
-                if (sfarm.Contains(@"\f1") || sfarm.Contains(@"\f2") || sfarm.Contains(@"\f5") || sfarm.Contains(@"\f6") || sfarm.Contains(@"\f9") || sfarm.Contains(@"\f10") || sfarm.Contains(@"\f11") || sfarm.Contains(@"\f12"))
+                if (fontTag.Contains(@"\f1") || fontTag.Contains(@"\f2") || fontTag.Contains(@"\f5") || fontTag.Contains(@"\f6") || fontTag.Contains(@"\f9") || fontTag.Contains(@"\f10") || fontTag.Contains(@"\f11") || fontTag.Contains(@"\f12"))
                 {
-                    s2ndpar = "SpaceNonE";
+                    bibleEncod = "SpaceNonE";
                 }
 
-                if (sfarm.Contains(@"\f4") || sfarm.Contains(@"\f7") || sfarm.Contains(@"\f13") || sfarm.Contains(@"\f8"))
+                if (fontTag.Contains(@"\f4") || fontTag.Contains(@"\f7") || fontTag.Contains(@"\f13") || fontTag.Contains(@"\f8"))
                 {
-                    s2ndpar = "NoSpaceNonE";
+                    bibleEncod = "NoSpaceNonE";
                 }
 
 
                 string[] where2 = Bib1Index.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 
-                for (int s24 = 0; s24 < refs.Length; s24++)
+                for (int w = 0; w < refs.Length; w++)
                 {
                     if (encod == "" || encod == "Strong")
                     {
-                        if (s2ndpar == "")
+                        if (bibleEncod == "")
                         {
                             if (encod == "")
                             {
@@ -116,26 +116,26 @@ namespace MainForm
                                     // just before the start of the next verse. The search word's
                                     // length plus one is held back, so a match cannot run past the
                                     // next verse's start.
-                                    int ss5 = Convert.ToInt32(where2[Convert.ToInt32(ss[2]) - 1]);
-                                    int ss10;
+                                    int searchFrom = Convert.ToInt32(where2[Convert.ToInt32(ss[2]) - 1]);
+                                    int searchEnd;
                                     // The last verse has no following offset, so the window is
                                     // bounded by Rtf.Length. That is at least as long as the
                                     // displayed text.
                                     if (Convert.ToInt32(ss[2]) >= where2.Length)
                                     {
-                                        ss10 = BibleRTF.Rtf.Length;
+                                        searchEnd = BibleRTF.Rtf.Length;
                                     }
                                     else
                                     {
-                                        ss10 = Convert.ToInt32(where2[Convert.ToInt32(ss[2])]) - refs[s24].Length - 1;
+                                        searchEnd = Convert.ToInt32(where2[Convert.ToInt32(ss[2])]) - refs[w].Length - 1;
                                     }
 
-                                    while (ss5 < ss10)
+                                    while (searchFrom < searchEnd)
                                     {
-                                        int ss6 = BibleRTF.Find(refs[s24].ToString(), ss5, RichTextBoxFinds.NoHighlight);
-                                        if (ss6 != -1 && ss6 < ss10)
+                                        int hit = BibleRTF.Find(refs[w].ToString(), searchFrom, RichTextBoxFinds.NoHighlight);
+                                        if (hit != -1 && hit < searchEnd)
                                         {
-                                            BibleRTF.Select(ss6, refs[s24].Length);
+                                            BibleRTF.Select(hit, refs[w].Length);
                                             // Black and non-black text use different word-boundary
                                             // tests. In non-black runs the match is rejected only
                                             // when a digit touches it. In black text it is
@@ -144,9 +144,9 @@ namespace MainForm
                                             if (BibleRTF.SelectionColor.Name != "Black")
                                             {
                                                 Regex SEx1 = new Regex("[0-9]");
-                                                if (!SEx1.IsMatch(BibleRTF.Text[ss6 - 1].ToString()))
+                                                if (!SEx1.IsMatch(BibleRTF.Text[hit - 1].ToString()))
                                                 {
-                                                    if (!SEx1.IsMatch(BibleRTF.Text[ss6 + refs[s24].Length].ToString()))
+                                                    if (!SEx1.IsMatch(BibleRTF.Text[hit + refs[w].Length].ToString()))
                                                     {
                                                         BibleRTF.SelectionColor = Color.Red;
                                                         BibleRTF.SelectionFont = new Font(BibleRTF.SelectionFont.FontFamily, BibleRTF.SelectionFont.Size, FontStyle.Bold);
@@ -156,9 +156,9 @@ namespace MainForm
                                             else
                                             {
                                                 Regex SEx1 = new Regex("[a-zA-Z]");
-                                                if (!SEx1.IsMatch(BibleRTF.Text[ss6 - 1].ToString()))
+                                                if (!SEx1.IsMatch(BibleRTF.Text[hit - 1].ToString()))
                                                 {
-                                                    if (!SEx1.IsMatch(BibleRTF.Text[ss6 + refs[s24].Length].ToString()))
+                                                    if (!SEx1.IsMatch(BibleRTF.Text[hit + refs[w].Length].ToString()))
                                                     {
                                                         BibleRTF.SelectionColor = Color.Red;
                                                         BibleRTF.SelectionFont = new Font(BibleRTF.SelectionFont.FontFamily, BibleRTF.SelectionFont.Size, FontStyle.Bold);
@@ -168,7 +168,7 @@ namespace MainForm
                                             // Moving past the end of the match makes the next Find
                                             // start later, so the loop always ends. Every exit
                                             // puts the caret back at the verse start.
-                                            ss5 = ss6 + refs[s24].Length;
+                                            searchFrom = hit + refs[w].Length;
                                         }
                                         else
                                         {
@@ -181,30 +181,30 @@ namespace MainForm
                                 {
                                     //Highlight Phrases
 
-                                    int ss5 = Convert.ToInt32(where2[Convert.ToInt32(ss[2]) - 1]);
-                                    int ss10;
+                                    int searchFrom = Convert.ToInt32(where2[Convert.ToInt32(ss[2]) - 1]);
+                                    int searchEnd;
                                     if (Convert.ToInt32(ss[2]) >= where2.Length)
                                     {
-                                        ss10 = BibleRTF.Rtf.Length;
+                                        searchEnd = BibleRTF.Rtf.Length;
                                     }
                                     else
                                     {
                                         // The phrase search does not shorten the window here. The
                                         // length check is done on each match instead.
-                                        ss10 = Convert.ToInt32(where2[Convert.ToInt32(ss[2])]);
+                                        searchEnd = Convert.ToInt32(where2[Convert.ToInt32(ss[2])]);
                                     }
 
-                                    while (ss5 < ss10)
+                                    while (searchFrom < searchEnd)
                                     {
-                                        int ss6 = BibleRTF.Find(refs[s24].ToString(), ss5, RichTextBoxFinds.NoHighlight);
+                                        int hit = BibleRTF.Find(refs[w].ToString(), searchFrom, RichTextBoxFinds.NoHighlight);
                                         // A phrase is marked anywhere it occurs, with no
                                         // word-boundary test.
-                                        if (ss6 != -1 && ss6 < ss10 - refs[s24].Length)
+                                        if (hit != -1 && hit < searchEnd - refs[w].Length)
                                         {
-                                            BibleRTF.Select(ss6, refs[s24].Length);
+                                            BibleRTF.Select(hit, refs[w].Length);
                                             BibleRTF.SelectionColor = Color.Red;
                                             BibleRTF.SelectionFont = new Font(BibleRTF.SelectionFont.FontFamily, BibleRTF.SelectionFont.Size, FontStyle.Bold);
-                                            ss5 = ss6 + refs[s24].Length;
+                                            searchFrom = hit + refs[w].Length;
                                         }
                                         else
                                         {
@@ -221,7 +221,7 @@ namespace MainForm
                                 if (!ParSch)
                                 {
                                     //Do Highlighting for Greek and Hebrew
-                                    BibleRTF.Select(BibleRTF.Find(refs[s24].ToString(), Convert.ToInt32(where2[Convert.ToInt32(ss[2]) - 1]), RichTextBoxFinds.NoHighlight), refs[s24].Length);
+                                    BibleRTF.Select(BibleRTF.Find(refs[w].ToString(), Convert.ToInt32(where2[Convert.ToInt32(ss[2]) - 1]), RichTextBoxFinds.NoHighlight), refs[w].Length);
                                     if (BibleRTF.SelectionColor.Name != "Black")
                                     {
                                         BibleRTF.SelectionColor = Color.Red;
@@ -236,31 +236,31 @@ namespace MainForm
                             // The branch for non-Latin scripts written with spaces applies the
                             // digit-boundary test to non-black text only. Black matches are
                             // skipped.
-                            int ss5 = Convert.ToInt32(where2[Convert.ToInt32(ss[2]) - 1]);
-                            int ss10;
+                            int searchFrom = Convert.ToInt32(where2[Convert.ToInt32(ss[2]) - 1]);
+                            int searchEnd;
                             if (Convert.ToInt32(ss[2]) >= where2.Length)
                             {
-                                ss10 = BibleRTF.Rtf.Length;
+                                searchEnd = BibleRTF.Rtf.Length;
                             }
                             else
                             {
-                                ss10 = Convert.ToInt32(where2[Convert.ToInt32(ss[2])]);
+                                searchEnd = Convert.ToInt32(where2[Convert.ToInt32(ss[2])]);
                             }
 
-                            while (ss5 < ss10)
+                            while (searchFrom < searchEnd)
                             {
-                                int ss6 = BibleRTF.Find(refs[s24].ToString(), ss5, RichTextBoxFinds.NoHighlight);
-                                if (ss6 != -1 && ss6 < ss10 - refs[s24].Length)
+                                int hit = BibleRTF.Find(refs[w].ToString(), searchFrom, RichTextBoxFinds.NoHighlight);
+                                if (hit != -1 && hit < searchEnd - refs[w].Length)
                                 {
-                                    BibleRTF.Select(ss6, refs[s24].Length);
+                                    BibleRTF.Select(hit, refs[w].Length);
                                     if (BibleRTF.SelectionColor.Name != "Black")
                                     {
                                         Regex SEx1 = new Regex("[0-9]");
-                                        BibleRTF.Text[ss6 - 1].ToString();
-                                        BibleRTF.Text[ss6 + refs[s24].Length].ToString();
-                                        if (!SEx1.IsMatch(BibleRTF.Text[ss6 - 1].ToString()))
+                                        BibleRTF.Text[hit - 1].ToString();
+                                        BibleRTF.Text[hit + refs[w].Length].ToString();
+                                        if (!SEx1.IsMatch(BibleRTF.Text[hit - 1].ToString()))
                                         {
-                                            if (!SEx1.IsMatch(BibleRTF.Text[ss6 + refs[s24].Length].ToString()))
+                                            if (!SEx1.IsMatch(BibleRTF.Text[hit + refs[w].Length].ToString()))
                                             {
                                                 BibleRTF.SelectionColor = Color.Red;
                                                 BibleRTF.SelectionFont = new Font(BibleRTF.SelectionFont.FontFamily, BibleRTF.SelectionFont.Size, FontStyle.Bold);
@@ -268,7 +268,7 @@ namespace MainForm
                                             }
                                         }
                                     }
-                                    ss5 = ss6 + refs[s24].Length;
+                                    searchFrom = hit + refs[w].Length;
                                 }
                                 else
                                 {
@@ -284,38 +284,38 @@ namespace MainForm
                         Regex newSEx1 = new Regex(@"^[HhGg][0-9]{1,4}?");
                         if (newSEx1.IsMatch(Word_SchBox.Text.Trim()))
                         {
-                            int ss5 = Convert.ToInt32(where2[Convert.ToInt32(ss[2]) - 1]);
-                            int ss10;
+                            int searchFrom = Convert.ToInt32(where2[Convert.ToInt32(ss[2]) - 1]);
+                            int searchEnd;
                             if (Convert.ToInt32(ss[2]) >= where2.Length)
                             {
-                                ss10 = BibleRTF.Rtf.Length;
+                                searchEnd = BibleRTF.Rtf.Length;
                             }
                             else
                             {
-                                ss10 = Convert.ToInt32(where2[Convert.ToInt32(ss[2])]);
+                                searchEnd = Convert.ToInt32(where2[Convert.ToInt32(ss[2])]);
                             }
 
-                            while (ss5 < ss10)
+                            while (searchFrom < searchEnd)
                             {
-                                int ss6 = BibleRTF.Find(refs[s24].ToString(), ss5, RichTextBoxFinds.NoHighlight);
-                                if (ss6 != -1 && ss6 < ss10 - refs[s24].Length)
+                                int hit = BibleRTF.Find(refs[w].ToString(), searchFrom, RichTextBoxFinds.NoHighlight);
+                                if (hit != -1 && hit < searchEnd - refs[w].Length)
                                 {
-                                    BibleRTF.Select(ss6, refs[s24].Length);
+                                    BibleRTF.Select(hit, refs[w].Length);
                                     if (BibleRTF.SelectionColor.Name != "Black")
                                     {
                                         newSEx1 = new Regex("[0-9]");
-                                        BibleRTF.Text[ss6 - 1].ToString();
-                                        BibleRTF.Text[ss6 + refs[s24].Length].ToString();
-                                        if (!newSEx1.IsMatch(BibleRTF.Text[ss6 - 1].ToString()))
+                                        BibleRTF.Text[hit - 1].ToString();
+                                        BibleRTF.Text[hit + refs[w].Length].ToString();
+                                        if (!newSEx1.IsMatch(BibleRTF.Text[hit - 1].ToString()))
                                         {
-                                            if (!newSEx1.IsMatch(BibleRTF.Text[ss6 + refs[s24].Length].ToString()))
+                                            if (!newSEx1.IsMatch(BibleRTF.Text[hit + refs[w].Length].ToString()))
                                             {
                                                 BibleRTF.SelectionColor = Color.Red;
                                                 BibleRTF.SelectionFont = new Font(BibleRTF.SelectionFont.FontFamily, BibleRTF.SelectionFont.Size, FontStyle.Bold);
                                             }
                                         }
                                     }
-                                    ss5 = ss6 + refs[s24].Length;
+                                    searchFrom = hit + refs[w].Length;
                                 }
                                 else
                                 {
@@ -330,49 +330,49 @@ namespace MainForm
                             // For scripts without spaces, the search string is a run of \' byte
                             // escapes. Each pair of pieces makes up one double-byte character. A
                             // trailing odd piece is never used.
-                            string[] sp10 = WS_Sch.Split(new string[] { @"\'" }, StringSplitOptions.RemoveEmptyEntries);
-                            RichTextBox mm = new RichTextBox();
+                            string[] parts = WS_Sch.Split(new string[] { @"\'" }, StringSplitOptions.RemoveEmptyEntries);
+                            RichTextBox scratch = new RichTextBox();
 
 
-                            for (int i = 0; i < sp10.Length - 1; i += 2)
+                            for (int i = 0; i < parts.Length - 1; i += 2)
                             {
                                 // When no script font was detected, no font tag is put in front of
                                 // the rebuilt text.
-                                if (s2ndpar == "")
+                                if (bibleEncod == "")
                                 {
-                                    sfarm = "";
+                                    fontTag = "";
                                 }
                                 // The escapes are rebuilt inside a scratch RTF document with the
-                                // same font table as the Bible text. This makes mm.Text come out
+                                // same font table as the Bible text. This makes scratch.Text come out
                                 // as the real character, in the matching charset, which Find can
                                 // then search for.
-                                mm.Rtf = @"{\rtf1\ansi\deff0{\fonttbl{\f0 " + BibleFont[0] + @";}{\f1\fcharset161 " + BibleFont[1] + @";}{\f2\fcharset177 " + BibleFont[2] + @";}{\f4\fcharset136 " + BibleFont[4] + @";}{\f5\fcharset238 " + BibleFont[5] + @";}{\f6\fcharset186 " + BibleFont[6] + @";}{\f7\fcharset134 " + BibleFont[7] + @";}{\f8\fcharset222 " + BibleFont[8] + @";}{\f9\fcharset129 " + BibleFont[9] + @";}{\f10\fcharset178 " + BibleFont[10] + @";}{\f11\fcharset162 " + BibleFont[11] + @";}{\f12\fcharset163 " + BibleFont[12] + @";}{\f13\fcharset128 " + BibleFont[13] + @";}}
+                                scratch.Rtf = @"{\rtf1\ansi\deff0{\fonttbl{\f0 " + BibleFont[0] + @";}{\f1\fcharset161 " + BibleFont[1] + @";}{\f2\fcharset177 " + BibleFont[2] + @";}{\f4\fcharset136 " + BibleFont[4] + @";}{\f5\fcharset238 " + BibleFont[5] + @";}{\f6\fcharset186 " + BibleFont[6] + @";}{\f7\fcharset134 " + BibleFont[7] + @";}{\f8\fcharset222 " + BibleFont[8] + @";}{\f9\fcharset129 " + BibleFont[9] + @";}{\f10\fcharset178 " + BibleFont[10] + @";}{\f11\fcharset162 " + BibleFont[11] + @";}{\f12\fcharset163 " + BibleFont[12] + @";}{\f13\fcharset128 " + BibleFont[13] + @";}}
 {\colortbl;\red0\green0\blue100;\red0\green0\blue255;\red0\green200\blue0;\red100\green100\blue0;
 \red200\green0\blue0;\red200\green100\blue0;\red255\green255\blue255;\red0\green0\blue50;
-\red0\green0\blue200;\red0\green100\blue0;\red0\green100\blue0;}" + sfarm + @" \'" + sp10[i] + @"\'" + sp10[i + 1] + "}";
+\red0\green0\blue200;\red0\green100\blue0;\red0\green100\blue0;}" + fontTag + @" \'" + parts[i] + @"\'" + parts[i + 1] + "}";
 
-                                int ss5 = Convert.ToInt32(where2[Convert.ToInt32(ss[2]) - 1]);
-                                int ss10;
+                                int searchFrom = Convert.ToInt32(where2[Convert.ToInt32(ss[2]) - 1]);
+                                int searchEnd;
                                 if (Convert.ToInt32(ss[2]) >= where2.Length)
                                 {
-                                    ss10 = BibleRTF.Rtf.Length;
+                                    searchEnd = BibleRTF.Rtf.Length;
                                 }
                                 else
                                 {
-                                    ss10 = Convert.ToInt32(where2[Convert.ToInt32(ss[2])]);
+                                    searchEnd = Convert.ToInt32(where2[Convert.ToInt32(ss[2])]);
                                 }
 
-                                while (ss5 < ss10)
+                                while (searchFrom < searchEnd)
                                 {
-                                    int ss6 = BibleRTF.Find(mm.Text.Trim().ToString(), ss5, RichTextBoxFinds.NoHighlight);
-                                    if (ss6 != -1 && ss6 < ss10 - 1)
+                                    int hit = BibleRTF.Find(scratch.Text.Trim().ToString(), searchFrom, RichTextBoxFinds.NoHighlight);
+                                    if (hit != -1 && hit < searchEnd - 1)
                                     {
                                         // Each rebuilt pair is a single character, so exactly one
                                         // character is marked per match.
-                                        BibleRTF.Select(ss6, 1);
+                                        BibleRTF.Select(hit, 1);
                                         BibleRTF.SelectionColor = Color.Red;
                                         BibleRTF.SelectionFont = new Font(BibleRTF.SelectionFont.FontFamily, BibleRTF.SelectionFont.Size, FontStyle.Bold);
-                                        ss5 = ss6 + 1;
+                                        searchFrom = hit + 1;
                                     }
                                     else
                                     {
@@ -387,39 +387,39 @@ namespace MainForm
                             // For other scripts, each space-separated word goes through the
                             // scratch RTF with the detected font tag, and the decoded text is what
                             // gets searched for.
-                            string[] sp10 = WS_Sch.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                            RichTextBox mm = new RichTextBox();
+                            string[] parts = WS_Sch.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                            RichTextBox scratch = new RichTextBox();
 
 
-                            for (int i = 0; i < sp10.Length; i++)
+                            for (int i = 0; i < parts.Length; i++)
                             {
-                                mm.Rtf = @"{\rtf1\ansi\deff0{\fonttbl{\f0 " + BibleFont[0] + @";}{\f1\fcharset161 " + BibleFont[1] + @";}{\f2\fcharset177 " + BibleFont[2] + @";}{\f4\fcharset136 " + BibleFont[4] + @";}{\f5\fcharset238 " + BibleFont[5] + @";}{\f6\fcharset186 " + BibleFont[6] + @";}{\f7\fcharset134 " + BibleFont[7] + @";}{\f8\fcharset222 " + BibleFont[8] + @";}{\f9\fcharset129 " + BibleFont[9] + @";}{\f10\fcharset178 " + BibleFont[10] + @";}{\f11\fcharset162 " + BibleFont[11] + @";}{\f12\fcharset163 " + BibleFont[12] + @";}{\f13\fcharset128 " + BibleFont[13] + @";}}
+                                scratch.Rtf = @"{\rtf1\ansi\deff0{\fonttbl{\f0 " + BibleFont[0] + @";}{\f1\fcharset161 " + BibleFont[1] + @";}{\f2\fcharset177 " + BibleFont[2] + @";}{\f4\fcharset136 " + BibleFont[4] + @";}{\f5\fcharset238 " + BibleFont[5] + @";}{\f6\fcharset186 " + BibleFont[6] + @";}{\f7\fcharset134 " + BibleFont[7] + @";}{\f8\fcharset222 " + BibleFont[8] + @";}{\f9\fcharset129 " + BibleFont[9] + @";}{\f10\fcharset178 " + BibleFont[10] + @";}{\f11\fcharset162 " + BibleFont[11] + @";}{\f12\fcharset163 " + BibleFont[12] + @";}{\f13\fcharset128 " + BibleFont[13] + @";}}
 {\colortbl;\red0\green0\blue100;\red0\green0\blue255;\red0\green200\blue0;\red100\green100\blue0;
 \red200\green0\blue0;\red200\green100\blue0;\red255\green255\blue255;\red0\green0\blue50;
-\red0\green0\blue200;\red0\green100\blue0;\red0\green100\blue0;}" + sfarm + @" " + sp10[i] + "}}";
+\red0\green0\blue200;\red0\green100\blue0;\red0\green100\blue0;}" + fontTag + @" " + parts[i] + "}}";
 
-                                int ss5 = Convert.ToInt32(where2[Convert.ToInt32(ss[2]) - 1]);
-                                int ss10;
+                                int searchFrom = Convert.ToInt32(where2[Convert.ToInt32(ss[2]) - 1]);
+                                int searchEnd;
                                 if (Convert.ToInt32(ss[2]) >= where2.Length)
                                 {
-                                    ss10 = BibleRTF.Rtf.Length;
+                                    searchEnd = BibleRTF.Rtf.Length;
                                 }
                                 else
                                 {
-                                    ss10 = Convert.ToInt32(where2[Convert.ToInt32(ss[2])]);
+                                    searchEnd = Convert.ToInt32(where2[Convert.ToInt32(ss[2])]);
                                 }
 
-                                while (ss5 < ss10)
+                                while (searchFrom < searchEnd)
                                 {
-                                    int ss6 = BibleRTF.Find(mm.Text.Trim().ToString(), ss5, RichTextBoxFinds.NoHighlight);
-                                    if (ss6 != -1 && ss6 < ss10 - 1)
+                                    int hit = BibleRTF.Find(scratch.Text.Trim().ToString(), searchFrom, RichTextBoxFinds.NoHighlight);
+                                    if (hit != -1 && hit < searchEnd - 1)
                                     {
                                         // The length comes from the decoded text, not from the
                                         // escaped input. The two can differ in length.
-                                        BibleRTF.Select(ss6, mm.Text.Trim().Length);
+                                        BibleRTF.Select(hit, scratch.Text.Trim().Length);
                                         BibleRTF.SelectionColor = Color.Red;
                                         BibleRTF.SelectionFont = new Font(BibleRTF.SelectionFont.FontFamily, BibleRTF.SelectionFont.Size, FontStyle.Bold);
-                                        ss5 = ss6 + mm.Text.Trim().Length;
+                                        searchFrom = hit + scratch.Text.Trim().Length;
                                     }
                                     else
                                     {
