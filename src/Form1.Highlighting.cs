@@ -26,7 +26,6 @@ namespace MainForm
                 // A result line is read as "Book Chapter:Verse ...". ss[0] is the book, ss[1] the
                 // 1-based chapter and ss[2] the 1-based verse.
                 string[] ss = Sch_Res_Box.Text.Split(new char[] { ' ', ':' });
-                string vermat = BiblePar1.Text;
                 ChapSel = Convert.ToInt32(ss[1]) - 1;
                 VerseScroll = Convert.ToInt32(ss[2]);
 
@@ -76,11 +75,11 @@ namespace MainForm
                     // Takes characters 1 to 4 of the stored RTF text. For a verse stored as "{\f1
                     // In...", fontTag becomes "\f1 ". That is the font tag the rest of the method
                     // uses to decide how the translation's script is searched.
-                    fontTag = (((DataRow)(dataTable1.Rows[0]))["Scripture"].ToString()).Substring(1, 4);
+                    fontTag = dataTable1.Rows[0]["Scripture"].ToString().Substring(1, 4);
                 }
                 catch
                 {
-                    fontTag = (((DataRow)(dataTable1.Rows[1]))["Scripture"].ToString()).Substring(1, 4);
+                    fontTag = dataTable1.Rows[1]["Scripture"].ToString().Substring(1, 4);
                 }
 
                 string bibleEncod = "";
@@ -132,7 +131,7 @@ namespace MainForm
 
                                     while (searchFrom < searchEnd)
                                     {
-                                        int hit = BibleRTF.Find(refs[w].ToString(), searchFrom, RichTextBoxFinds.NoHighlight);
+                                        int hit = BibleRTF.Find(refs[w], searchFrom, RichTextBoxFinds.NoHighlight);
                                         if (hit != -1 && hit < searchEnd)
                                         {
                                             BibleRTF.Select(hit, refs[w].Length);
@@ -196,7 +195,7 @@ namespace MainForm
 
                                     while (searchFrom < searchEnd)
                                     {
-                                        int hit = BibleRTF.Find(refs[w].ToString(), searchFrom, RichTextBoxFinds.NoHighlight);
+                                        int hit = BibleRTF.Find(refs[w], searchFrom, RichTextBoxFinds.NoHighlight);
                                         // A phrase is marked anywhere it occurs, with no
                                         // word-boundary test.
                                         if (hit != -1 && hit < searchEnd - refs[w].Length)
@@ -221,7 +220,7 @@ namespace MainForm
                                 if (!ParSch)
                                 {
                                     //Do Highlighting for Greek and Hebrew
-                                    BibleRTF.Select(BibleRTF.Find(refs[w].ToString(), Convert.ToInt32(where2[Convert.ToInt32(ss[2]) - 1]), RichTextBoxFinds.NoHighlight), refs[w].Length);
+                                    BibleRTF.Select(BibleRTF.Find(refs[w], Convert.ToInt32(where2[Convert.ToInt32(ss[2]) - 1]), RichTextBoxFinds.NoHighlight), refs[w].Length);
                                     if (BibleRTF.SelectionColor.Name != "Black")
                                     {
                                         BibleRTF.SelectionColor = Color.Red;
@@ -249,7 +248,7 @@ namespace MainForm
 
                             while (searchFrom < searchEnd)
                             {
-                                int hit = BibleRTF.Find(refs[w].ToString(), searchFrom, RichTextBoxFinds.NoHighlight);
+                                int hit = BibleRTF.Find(refs[w], searchFrom, RichTextBoxFinds.NoHighlight);
                                 if (hit != -1 && hit < searchEnd - refs[w].Length)
                                 {
                                     BibleRTF.Select(hit, refs[w].Length);
@@ -297,7 +296,7 @@ namespace MainForm
 
                             while (searchFrom < searchEnd)
                             {
-                                int hit = BibleRTF.Find(refs[w].ToString(), searchFrom, RichTextBoxFinds.NoHighlight);
+                                int hit = BibleRTF.Find(refs[w], searchFrom, RichTextBoxFinds.NoHighlight);
                                 if (hit != -1 && hit < searchEnd - refs[w].Length)
                                 {
                                     BibleRTF.Select(hit, refs[w].Length);
@@ -364,7 +363,7 @@ namespace MainForm
 
                                 while (searchFrom < searchEnd)
                                 {
-                                    int hit = BibleRTF.Find(scratch.Text.Trim().ToString(), searchFrom, RichTextBoxFinds.NoHighlight);
+                                    int hit = BibleRTF.Find(scratch.Text.Trim(), searchFrom, RichTextBoxFinds.NoHighlight);
                                     if (hit != -1 && hit < searchEnd - 1)
                                     {
                                         // Each rebuilt pair is a single character, so exactly one
@@ -411,7 +410,7 @@ namespace MainForm
 
                                 while (searchFrom < searchEnd)
                                 {
-                                    int hit = BibleRTF.Find(scratch.Text.Trim().ToString(), searchFrom, RichTextBoxFinds.NoHighlight);
+                                    int hit = BibleRTF.Find(scratch.Text.Trim(), searchFrom, RichTextBoxFinds.NoHighlight);
                                     if (hit != -1 && hit < searchEnd - 1)
                                     {
                                         // The length comes from the decoded text, not from the
