@@ -158,14 +158,12 @@ namespace MainForm
                 B4_OT = strArray[23];
 
                 //----------Loading Bible Version for Paraller-------
-                string pr1 = strArray[24];
-                string pr2 = strArray[25];
                 // Both saved versions must still be installed. Otherwise both boxes reset to the
                 // first Bible. This needs at least one .bbl file, or the catch is entered.
                 if (AvailBib.Contains(strArray[24] + ",") && AvailBib.Contains(strArray[25] + ","))
                 {
-                    BiblePar1.SelectedItem = pr1;
-                    BiblePar2.SelectedItem = pr2;
+                    BiblePar1.SelectedItem = strArray[24];
+                    BiblePar2.SelectedItem = strArray[25];
                 }
                 else
                 {
@@ -177,7 +175,7 @@ namespace MainForm
                 //-----------------Loading Secondary Size-----------------
                 int ini2 = Convert.ToInt32(strArray[27]);
                 //-----------------Studying at Tab or Panel?-------------------
-                if (strArray[28].ToString() == "False")
+                if (strArray[28] == "False")
                 {
                     // The Bible split view and the main tab control swap parents. Both are
                     // undocked first and redocked as Fill afterwards so they resize into their new
@@ -200,8 +198,7 @@ namespace MainForm
 
                 // Index 34 holds the parallel flag and is read further down, after the home
                 // position has been set. That is why the reads jump from 33 to 35.
-                string corn1 = strArray[35];
-                if (corn1 == "True")
+                if (strArray[35] == "True")
                 {
                     Tools_WA_I1.Image = imageList1.Images["tick.png"];
                     Tools_WA_I2.Image = null;
@@ -212,10 +209,9 @@ namespace MainForm
                     Tools_WA_I1.Image = null;
                 }
 
-                string corn2 = strArray[36];
                 // The raw language flag string is also stored in Constant for other code to read.
                 Constant.isChsInt = strArray[36];
-                if (corn2 == "True")
+                if (strArray[36] == "True")
                 {
                     Tools_Lng_I2.Image = imageList1.Images["tick.png"];
                     Tools_Lng_I1.Image = null;
@@ -292,8 +288,7 @@ namespace MainForm
                     splitContainer7.Panel2Collapsed = true;
                 }
                 
-                string tq1 = strArray[37];
-                BibTE = (tq1.ToString() == "True");
+                BibTE = (strArray[37] == "True");
                 if (BibTE == true)
                 {
                     Tools_Bib_I1.Image = imageList1.Images["tick.png"];
