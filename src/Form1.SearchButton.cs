@@ -187,8 +187,8 @@ namespace MainForm
                             // whole percent. For example, 15 of 40 gives 37.5, and Convert.ToInt32
                             // rounds that to even, giving 38. An NT value of 0 makes the decimal
                             // division throw.
-                            Decimal t1 = (Decimal) Convert.ToInt32(SchTab.Rows[i][BookName(Convert.ToString(Book_Study + 1))].ToString());
-                            Decimal t2 = (Decimal)Convert.ToInt32(SchTab.Rows[i]["NT"].ToString());
+                            Decimal t1 = Convert.ToInt32(SchTab.Rows[i][BookName(Convert.ToString(Book_Study + 1))].ToString());
+                            Decimal t2 = Convert.ToInt32(SchTab.Rows[i]["NT"].ToString());
                             ResRank = Convert.ToInt32(t1 / t2 * 100);
 
                             SchTab.Rows[i]["NT%"] = ResRank;
