@@ -39,10 +39,10 @@ namespace MainForm
                 RESRv.Clear();
                 Bib2Index = "";
                 passage = "";
-                RESRv.Rtf = Convert.ToString(@"{\rtf1\ansi\deff0{\fonttbl{\f0 " + BibleFont[0] + @";}{\f1\fcharset161 " + BibleFont[1] + @";}{\f2\fcharset177 " + BibleFont[2] + @";}{\f4\fcharset136 " + BibleFont[4] + @";}{\f5\fcharset238 " + BibleFont[5] + @";}{\f6\fcharset186 " + BibleFont[6] + @";}{\f7\fcharset134 " + BibleFont[7] + @";}{\f8\fcharset222 " + BibleFont[8] + @";}{\f9\fcharset129 " + BibleFont[9] + @";}{\f10\fcharset178 " + BibleFont[10] + @";}{\f11\fcharset162 " + BibleFont[11] + @";}{\f12\fcharset163 " + BibleFont[12] + @";}{\f13\fcharset128 " + BibleFont[13] + @";}}
+                RESRv.Rtf = @"{\rtf1\ansi\deff0{\fonttbl{\f0 " + BibleFont[0] + @";}{\f1\fcharset161 " + BibleFont[1] + @";}{\f2\fcharset177 " + BibleFont[2] + @";}{\f4\fcharset136 " + BibleFont[4] + @";}{\f5\fcharset238 " + BibleFont[5] + @";}{\f6\fcharset186 " + BibleFont[6] + @";}{\f7\fcharset134 " + BibleFont[7] + @";}{\f8\fcharset222 " + BibleFont[8] + @";}{\f9\fcharset129 " + BibleFont[9] + @";}{\f10\fcharset178 " + BibleFont[10] + @";}{\f11\fcharset162 " + BibleFont[11] + @";}{\f12\fcharset163 " + BibleFont[12] + @";}{\f13\fcharset128 " + BibleFont[13] + @";}}
 {\colortbl;\red0\green0\blue100;\red0\green0\blue255;\red0\green200\blue0;\red100\green100\blue0;
 \red200\green0\blue0;\red200\green100\blue0;\red255\green255\blue255;\red0\green0\blue50;
-\red0\green0\blue200;\red0\green100\blue0;\red0\green100\blue0;}{\fs" + BibleFontS + @" " + passage + "}}");
+\red0\green0\blue200;\red0\green100\blue0;\red0\green100\blue0;}{\fs" + BibleFontS + @" " + passage + "}}";
 
                 // An empty result set throws on Rows[0] and ends in the outer catch. An empty
                 // first verse instead shows the not-available notice.
@@ -101,10 +101,10 @@ namespace MainForm
                             // The document is rebuilt on every row so that RESRv.TextLength gives
                             // the offset at which the next verse starts. The cost grows with the
                             // square of the number of verses.
-                            RESRv.Rtf = Convert.ToString(@"{\rtf1\ansi\deff0{\fonttbl{\f0 " + BibleFont[0] + @";}{\f1\fcharset161 " + BibleFont[1] + @";}{\f2\fcharset177 " + BibleFont[2] + @";}{\f4\fcharset136 " + BibleFont[4] + @";}{\f5\fcharset238 " + BibleFont[5] + @";}{\f6\fcharset186 " + BibleFont[6] + @";}{\f7\fcharset134 " + BibleFont[7] + @";}{\f8\fcharset222 " + BibleFont[8] + @";}{\f9\fcharset129 " + BibleFont[9] + @";}{\f10\fcharset178 " + BibleFont[10] + @";}{\f11\fcharset162 " + BibleFont[11] + @";}{\f12\fcharset163 " + BibleFont[12] + @";}{\f13\fcharset128 " + BibleFont[13] + @";}}
+                            RESRv.Rtf = @"{\rtf1\ansi\deff0{\fonttbl{\f0 " + BibleFont[0] + @";}{\f1\fcharset161 " + BibleFont[1] + @";}{\f2\fcharset177 " + BibleFont[2] + @";}{\f4\fcharset136 " + BibleFont[4] + @";}{\f5\fcharset238 " + BibleFont[5] + @";}{\f6\fcharset186 " + BibleFont[6] + @";}{\f7\fcharset134 " + BibleFont[7] + @";}{\f8\fcharset222 " + BibleFont[8] + @";}{\f9\fcharset129 " + BibleFont[9] + @";}{\f10\fcharset178 " + BibleFont[10] + @";}{\f11\fcharset162 " + BibleFont[11] + @";}{\f12\fcharset163 " + BibleFont[12] + @";}{\f13\fcharset128 " + BibleFont[13] + @";}}
 {\colortbl;\red0\green0\blue100;\red0\green0\blue255;\red0\green200\blue0;\red100\green100\blue0;
 \red200\green0\blue0;\red200\green100\blue0;\red255\green255\blue255;\red0\green0\blue50;
-\red0\green0\blue200;\red0\green100\blue0;\red0\green100\blue0;}{\fs" + BibleFontS + passage + "}}");
+\red0\green0\blue200;\red0\green100\blue0;\red0\green100\blue0;}{\fs" + BibleFontS + passage + "}}";
                         }
 
                         BibleRTFPar.Rtf = RESRv.Rtf;
@@ -128,10 +128,10 @@ namespace MainForm
                             }
 
                             passage = passage + @"{\pard{\b " + chap + ":" + i["Verse"].ToString() + @"} " + i["Scripture"].ToString() + @"\par }";
-                            RESRv.Rtf = Convert.ToString(@"{\rtf1\ansi\deff0{\fonttbl{\f0 " + BibleFont[0] + @";}{\f1\fcharset161 " + BibleFont[1] + @";}{\f2\fcharset177 " + BibleFont[2] + @";}{\f4\fcharset136 " + BibleFont[4] + @";}{\f5\fcharset238 " + BibleFont[5] + @";}{\f6\fcharset186 " + BibleFont[6] + @";}{\f7\fcharset134 " + BibleFont[7] + @";}{\f8\fcharset222 " + BibleFont[8] + @";}{\f9\fcharset129 " + BibleFont[9] + @";}{\f10\fcharset178 " + BibleFont[10] + @";}{\f11\fcharset162 " + BibleFont[11] + @";}{\f12\fcharset163 " + BibleFont[12] + @";}{\f13\fcharset128 " + BibleFont[13] + @";}}
+                            RESRv.Rtf = @"{\rtf1\ansi\deff0{\fonttbl{\f0 " + BibleFont[0] + @";}{\f1\fcharset161 " + BibleFont[1] + @";}{\f2\fcharset177 " + BibleFont[2] + @";}{\f4\fcharset136 " + BibleFont[4] + @";}{\f5\fcharset238 " + BibleFont[5] + @";}{\f6\fcharset186 " + BibleFont[6] + @";}{\f7\fcharset134 " + BibleFont[7] + @";}{\f8\fcharset222 " + BibleFont[8] + @";}{\f9\fcharset129 " + BibleFont[9] + @";}{\f10\fcharset178 " + BibleFont[10] + @";}{\f11\fcharset162 " + BibleFont[11] + @";}{\f12\fcharset163 " + BibleFont[12] + @";}{\f13\fcharset128 " + BibleFont[13] + @";}}
 {\colortbl;\red0\green0\blue100;\red0\green0\blue255;\red0\green200\blue0;\red100\green100\blue0;
 \red200\green0\blue0;\red200\green100\blue0;\red255\green255\blue255;\red0\green0\blue50;
-\red0\green0\blue200;\red0\green100\blue0;\red0\green100\blue0;}{\fs" + BibleFontS + passage + "}}");
+\red0\green0\blue200;\red0\green100\blue0;\red0\green100\blue0;}{\fs" + BibleFontS + passage + "}}";
                         }
                         BibleRTFPar.Rtf = RESRv.Rtf;
                     }
@@ -206,10 +206,10 @@ namespace MainForm
                 }
                 else
                 {
-                    BibleRTFPar.Rtf = Convert.ToString(@"{\rtf1\ansi\deff0{\fonttbl{\f0 " + BibleFont[0] + @";}{\f1\fcharset161 " + BibleFont[1] + @";}{\f2\fcharset177 " + BibleFont[2] + @";}{\f4\fcharset136 " + BibleFont[4] + @";}{\f5\fcharset238 " + BibleFont[5] + @";}{\f6\fcharset186 " + BibleFont[6] + @";}{\f7\fcharset134 " + BibleFont[7] + @";}{\f8\fcharset222 " + BibleFont[8] + @";}{\f9\fcharset129 " + BibleFont[9] + @";}{\f10\fcharset178 " + BibleFont[10] + @";}{\f11\fcharset162 " + BibleFont[11] + @";}{\f12\fcharset163 " + BibleFont[12] + @";}{\f13\fcharset128 " + BibleFont[13] + @";}}
+                    BibleRTFPar.Rtf = @"{\rtf1\ansi\deff0{\fonttbl{\f0 " + BibleFont[0] + @";}{\f1\fcharset161 " + BibleFont[1] + @";}{\f2\fcharset177 " + BibleFont[2] + @";}{\f4\fcharset136 " + BibleFont[4] + @";}{\f5\fcharset238 " + BibleFont[5] + @";}{\f6\fcharset186 " + BibleFont[6] + @";}{\f7\fcharset134 " + BibleFont[7] + @";}{\f8\fcharset222 " + BibleFont[8] + @";}{\f9\fcharset129 " + BibleFont[9] + @";}{\f10\fcharset178 " + BibleFont[10] + @";}{\f11\fcharset162 " + BibleFont[11] + @";}{\f12\fcharset163 " + BibleFont[12] + @";}{\f13\fcharset128 " + BibleFont[13] + @";}}
 {\colortbl;\red0\green0\blue100;\red0\green0\blue255;\red0\green200\blue0;\red100\green100\blue0;
 \red200\green0\blue0;\red200\green100\blue0;\red255\green255\blue255;\red0\green0\blue50;
-\red0\green0\blue200;\red0\green100\blue0;\red0\green100\blue0;}{\fs" + BibleFontS + " " + passage + @"\par\b\qc NOT AVAILABLE FOR THIS TRANSLATION}}");
+\red0\green0\blue200;\red0\green100\blue0;\red0\green100\blue0;}{\fs" + BibleFontS + " " + passage + @"\par\b\qc NOT AVAILABLE FOR THIS TRANSLATION}}";
                 }
             }
             catch
