@@ -376,14 +376,14 @@ namespace MainForm
 
         private void Bib_ReadSel(object sender, System.EventArgs e)
         {
-            TTSSpd = System.Convert.ToInt32(TTSSpeed_Box.SelectedIndex.ToString());
+            TTSSpd = TTSSpeed_Box.SelectedIndex;
             ReadText = BibleRTF.SelectedText;
             Read_Sel(Bib1Enc);
         }
 
         private void Bib_ReadSelPar(object sender, System.EventArgs e)
         {
-            TTSSpd = System.Convert.ToInt32(TTSSpeed_Box.SelectedIndex.ToString());
+            TTSSpd = TTSSpeed_Box.SelectedIndex;
             ReadText = BibleRTFPar.SelectedText;
             Read_Sel(Bib2Enc);
         }
