@@ -553,7 +553,6 @@ namespace MainForm
                 // begin verse index is 1, that is verse 2.
                 for (int i = 0; i < tempindex.Length; i++)
                 {
-                    BibleRTF.GetFirstCharIndexOfCurrentLine();
                     if (System.Convert.ToInt32(tempindex[i]) > BibleRTF.GetFirstCharIndexOfCurrentLine())
                     {
                         CopyV.BV.SelectedIndex = i - 1;

@@ -44,8 +44,6 @@ namespace MainForm
 			}else{
 				for(int a=0;a<arr.Length;a++){
 				
-					BibleRTFPar.GetFirstCharIndexOfCurrentLine();
-
 					// The first verse starting past the cursor line marks the one after; a-1 is
 					// the verse the cursor is in. If the first offset already exceeds it, a-1 is
 					// -1 and BV gets no selection.
