@@ -419,8 +419,8 @@ namespace MainForm
         private ToolStripButton tsbMC_Copyright;
         private ToolStripSeparator toolStripSeparator24;
         private ToolStripMenuItem tsmiMC;
-        // Used by the code but declared nowhere in the first commit: the hint tooltip and the
-        // reference window's per-tab stores (verse list and word list), copied into Com_Tree/ComRTF.
+        // The hint tooltip and the reference window's per-tab stores (verse list and word list),
+        // copied into Com_Tree/ComRTF.
         private ToolTip BibleTool;
         private TreeView VL_All;
         private TreeView WL_Tree;
