@@ -144,17 +144,6 @@ namespace MainForm
                                 }
                             }
                             DataView dv = dt.DefaultView;
-                            // dtb and its unique column are not used by the ranking. The ranking
-                            // runs on the distinct view made next.
-                            DataTable dtb = new DataTable()
-                            {
-                                
-                                Columns = {
-                                    {"Occurrence", System.Type.GetType("System.Int16")},
-                                }
-                            };
-                            dtb.Columns["Occurrence"].Unique = true;
-
                             // ToTable with distinct set to true folds equal counts into one row,
                             // so the rank is dense. For example, counts 12, 12, 7 and 3 give the
                             // distinct list 12, 7, 3, and a count of 7 ranks 2, with tied books
@@ -167,15 +156,6 @@ namespace MainForm
                             // value not found gives -1, which is stored as rank 0.
                             ResRank = view.Find(SchTab.Rows[i][BookName(Convert.ToString(Book_Study + 1))].ToString());
                             SchTab.Rows[i]["R(A)"] = ResRank + 1;
-
-                            DataTable dtbrel = new DataTable()
-                            {
-
-                                Columns = {
-                                    {"OccurrenceRel", System.Type.GetType("System.Int16")},
-                                }
-                            };
-                            dtbrel.Columns["OccurrenceRel"].Unique = true;
 
                             // The same dense ranking is repeated for the RC values to give R(R).
                             DataView viewRC = dv.ToTable(true, "OccurrenceRel").DefaultView;
@@ -607,28 +587,10 @@ namespace MainForm
                                 }
                             }
                             DataView dv = dt.DefaultView;
-                            DataTable dtb = new DataTable()
-                            {
-
-                                Columns = {
-                                    {"Occurrence", System.Type.GetType("System.Int16")},
-                                }
-                            };
-                            dtb.Columns["Occurrence"].Unique = true;
-
                             DataView view = dv.ToTable(true, "Occurrence").DefaultView;
                             view.Sort = "Occurrence DESC";
                             ResRank = view.Find(SchTab.Rows[i][BookName(Convert.ToString(Book_Study + 1))].ToString());
                             SchTab.Rows[i]["R(A)"] = ResRank + 1;
-
-                            DataTable dtbrel = new DataTable()
-                            {
-
-                                Columns = {
-                                    {"OccurrenceRel", System.Type.GetType("System.Int16")},
-                                }
-                            };
-                            dtbrel.Columns["OccurrenceRel"].Unique = true;
 
                             DataView viewRC = dv.ToTable(true, "OccurrenceRel").DefaultView;
 
