@@ -439,10 +439,9 @@ namespace MainForm
                 int ini2 = 1;
                 // With no saved layout, the splitters come from the working area. For a 1920x1040
                 // area: height/2 = 520, width - width/3 = 1280.
-                iniWindow1 = Convert.ToInt32(Screen.PrimaryScreen.WorkingArea.Height / 2);
-                iniWindow2 = Convert.ToInt32(Screen.PrimaryScreen.WorkingArea.Width - Screen.PrimaryScreen.WorkingArea.Width / 3);
-                iniWindow3 = Convert.ToInt32(Screen.PrimaryScreen.WorkingArea.Width - Screen.PrimaryScreen.WorkingArea.Width / 3);
-                decimal iniWindow4 = Convert.ToInt32(Screen.PrimaryScreen.WorkingArea.Width - Screen.PrimaryScreen.WorkingArea.Width / 5);
+                iniWindow1 = Screen.PrimaryScreen.WorkingArea.Height / 2;
+                iniWindow2 = Screen.PrimaryScreen.WorkingArea.Width - Screen.PrimaryScreen.WorkingArea.Width / 3;
+                iniWindow3 = Screen.PrimaryScreen.WorkingArea.Width - Screen.PrimaryScreen.WorkingArea.Width / 3;
                 iniBook = 90;
 
                 // "40" is the 1-based book number passed to BookName. The chapter boxes use
