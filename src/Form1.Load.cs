@@ -470,7 +470,7 @@ namespace MainForm
                 TTbbl = BiblePar1.SelectedItem.ToString();
                 // 96 is the default hotkey code. It is shown as its character.
                 HKey = 96;
-                HotKey_Txt.Text = Convert.ToChar(96).ToString();
+                HotKey_Txt.Text = Convert.ToChar(HKey).ToString();
 
                 //------------Very Important-------------
                 string[] match = TabList.Split(',');
