@@ -456,8 +456,7 @@ namespace MainForm {
             this.KeyPress += new KeyPressEventHandler(this.Form1_KeyPress);
             splitContainer3.SplitterMoved += new SplitterEventHandler(splitContainer3_SplitterMoved);
             AudioTimer.Tick += new EventHandler(AudioTimer_Tick);
-            // StudyNotesTimer ticks go to timer2_Tick.
-            StudyNotesTimer.Tick += new EventHandler(timer2_Tick);
+            StudyNotesTimer.Tick += new EventHandler(StudyNotesTimer_Tick);
 
             BookMark.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler
                 (BookMark_DropDownItemClicked);

@@ -945,7 +945,7 @@ namespace MainForm
         /// Polls the StudyNotes window every 500 ms. "Close" copies its text back, "Cancel"
         /// discards it, and any other state keeps waiting with the controls disabled.
         /// </summary>
-        private void timer2_Tick(object sender, EventArgs e)
+        private void StudyNotesTimer_Tick(object sender, EventArgs e)
         {
             if (St.running == "Close")
             {

@@ -93,7 +93,7 @@ public class Form1MenuTests : IDisposable
             Assert.False(notes.Enabled);
             st.StudyRTF.Text = "Expanded";
             Get<Button>(st, button).PerformClick();
-            Call(f, "timer2_Tick", f, EventArgs.Empty);
+            Call(f, "StudyNotesTimer_Tick", f, EventArgs.Empty);
             Assert.True(notes.Enabled);
             Assert.Equal(button == "OK_But" ? "Expanded" : "Abraham's line", notes.Text.Trim());
         }
