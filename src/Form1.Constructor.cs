@@ -486,10 +486,8 @@ namespace MainForm {
 
             //save word search and return to Bible Tab
             splitContainer20.Leave += new EventHandler(splitContainer20_Leave);
-            // StudyT_Box mouse enter is bound to groupBox4_MouseEnter, and BookN_Box to
-            // groupBox1_MouseEnter.
-            StudyT_Box.MouseEnter += new EventHandler(groupBox4_MouseEnter);
-            BookN_Box.MouseEnter += new EventHandler(groupBox1_MouseEnter);
+            StudyT_Box.MouseEnter += new EventHandler(StudyT_Box_MouseEnter);
+            BookN_Box.MouseEnter += new EventHandler(BookN_Box_MouseEnter);
             StudyNotesRTF.MouseEnter += new EventHandler(StudyNotesRTF_MouseEnter);
             StudyNotesRTF.MouseClick += new MouseEventHandler(StudyNotesRTF_MouseClick);
             LogoBox.MouseEnter += new EventHandler(LogoBox_MouseEnter);

@@ -741,11 +741,11 @@ namespace MainForm
         {
         }
 
-        private void groupBox4_MouseEnter(object sender, EventArgs e)
+        private void StudyT_Box_MouseEnter(object sender, EventArgs e)
         {
         }
 
-        private void groupBox1_MouseEnter(object sender, EventArgs e)
+        private void BookN_Box_MouseEnter(object sender, EventArgs e)
         {
         }
 
