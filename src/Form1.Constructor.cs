@@ -470,7 +470,7 @@ namespace MainForm {
             this.StgDict_Box.SelectedIndexChanged += new System.EventHandler(this.StgDict_Box_SelectedIndexChanged);
 
             //LiveBibleLink
-            ParBibTimer.Tick += new EventHandler(BusyTimer_Tick);
+            ParBibTimer.Tick += new EventHandler(ParBibTimer_Tick);
 
             IndexTimer.Tick += new EventHandler(IndexTimer_Tick);
 

@@ -601,7 +601,7 @@ namespace MainForm
         /// opens another. 2 does what 7 does with ParallelView's selection, as Bib_CopySch does;
         /// 6 opens the chapter clicked on an array map.
         /// </summary>
-        private void BusyTimer_Tick(object sender, EventArgs e)
+        private void ParBibTimer_Tick(object sender, EventArgs e)
         {
             switch (ParBibChoice)
             {

@@ -115,15 +115,15 @@ public class Form1MenuTests : IDisposable
         bib.Select(bib.Text.IndexOf("1:2"), 0);
 
         Call(bv, "Men_MarkBib1", bv, EventArgs.Empty);
-        Call(f, "BusyTimer_Tick", f, EventArgs.Empty);
+        Call(f, "ParBibTimer_Tick", f, EventArgs.Empty);
         Assert.Contains("Mat 1:2", Get<ToolStripDropDownItem>(f, "BookMark").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
         Call(bv, "Men_NoteBib1", bv, EventArgs.Empty);
-        Call(f, "BusyTimer_Tick", f, EventArgs.Empty);
+        Call(f, "ParBibTimer_Tick", f, EventArgs.Empty);
         Assert.Equal(1, Get<ComboBox>(f, "Verse_Notes_Box").SelectedIndex);
         Assert.Equal(1, Get<TabControl>(f, "Search_Tab").SelectedIndex);
         bib.Select(bib.Text.IndexOf("Isaac"), 5);
         Call(bv, "Men_CopySchBib1", bv, EventArgs.Empty);
-        Call(f, "BusyTimer_Tick", f, EventArgs.Empty);
+        Call(f, "ParBibTimer_Tick", f, EventArgs.Empty);
         Assert.Equal("Isaac", Get<ComboBox>(f, "Word_SchBox").Text.Trim());
         Assert.False(max.Enabled);
 
@@ -131,7 +131,7 @@ public class Form1MenuTests : IDisposable
         var end = bib.GetPositionFromCharIndex(bib.TextLength - 1);
         bv.BibToolTip(bib, "Mat", end.X + 1, end.Y + 1);
         bv.Close();
-        Call(f, "BusyTimer_Tick", f, EventArgs.Empty);
+        Call(f, "ParBibTimer_Tick", f, EventArgs.Empty);
         Assert.True(max.Enabled);
     }
 

@@ -83,7 +83,7 @@ public class Form1WindowTests : IDisposable
         Call(map, "ArrayPanel_MouseClick", map, at);
         Assert.Equal(6, Form1.ParBibChoice);
 
-        Call(f, "BusyTimer_Tick", f, EventArgs.Empty);
+        Call(f, "ParBibTimer_Tick", f, EventArgs.Empty);
         Assert.Equal("Mar", Field<ComboBox>(f, "Book_Box1").Text);
         Assert.Contains("The beginning", Field<RichTextBox>(f, "BibleRTF").Text);
         map.Close();
