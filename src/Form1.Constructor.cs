@@ -403,7 +403,7 @@ namespace MainForm {
                 (Sch_Res_Box_MouseEnter);
             Sort_Sch_WS_Box.TextChanged += new System.EventHandler(Sort_Sch_WS_Box_TextChanged);
             // Raised when the selected tab changes.
-            MainTab.SelectedIndexChanged += new EventHandler(MainTab_TabIndexChanged);
+            MainTab.SelectedIndexChanged += new EventHandler(MainTab_SelectedIndexChanged);
 
             #endregion
 

@@ -767,7 +767,7 @@ namespace MainForm
         {
         }
 
-        private void MainTab_TabIndexChanged(object sender, EventArgs e)
+        private void MainTab_SelectedIndexChanged(object sender, EventArgs e)
         {
         }
 
