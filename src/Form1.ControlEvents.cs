@@ -590,7 +590,7 @@ namespace MainForm
 
         private void AudioTimer_Tick(object sender, EventArgs e)
         {
-            timer1_Tick(sender, e);
+            Highlight_Narration(sender, e);
         }
 
         /// <summary>

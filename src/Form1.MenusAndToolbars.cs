@@ -801,7 +801,7 @@ namespace MainForm
         /// space-separated millisecond offset per character of that verse's Scripture. Each tick
         /// advances at most one character.
         /// </summary>
-        private void timer1_Tick(object sender, EventArgs e)
+        private void Highlight_Narration(object sender, EventArgs e)
         {
             String[] Ptime = BP.Rows[CurrBV]["PlayTime"].ToString().Split(new Char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             // All offsets of this verse are used up, so move to the next verse. Past the last row,
