@@ -32,7 +32,7 @@ namespace MainForm
             {
             if (CancelA == false && ThreadComp==false && Ref_Tab.SelectedIndex == 1 && Com_Tree.Nodes.Count != 0)
             {
-                string WYH_Code;
+                string OrCode;
                 string Code1 = "";
                 WS_Sch = ""; //clear
                 string pattern = "G[0-9]+";
@@ -50,9 +50,9 @@ namespace MainForm
                     for (int l = 1; l < Com_Tree.Nodes[0].Nodes.Count; l++)
                     {
                         reg1 = new Regex(pattern, RegexOptions.IgnoreCase);
-                        WYH_Code = (reg1.Match(Com_Tree.Nodes[0].Nodes[l].Text).ToString()).Replace("G", "");
-                        Code1 += " OR Scripture LIKE '%[!c][ .:-{},?\"!]" + WYH_Code + "[ .:-{},!?\"]%'";
-                        WS_Sch += " G" + WYH_Code;
+                        OrCode = (reg1.Match(Com_Tree.Nodes[0].Nodes[l].Text).ToString()).Replace("G", "");
+                        Code1 += " OR Scripture LIKE '%[!c][ .:-{},?\"!]" + OrCode + "[ .:-{},!?\"]%'";
+                        WS_Sch += " G" + OrCode;
                     }
                     Code1 += ")";
 
