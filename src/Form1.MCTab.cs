@@ -36,7 +36,7 @@ namespace MainForm
 		private void dgvMC_Stat_RowPostPaint(object sender,DataGridViewRowPostPaintEventArgs e)
 		{
 			// Draws a 1-based row number at the left of each row; RowIndex 0 shows "1".
-			e.Graphics.DrawString((Convert.ToInt32(e.RowIndex.ToString())+1).ToString(),
+			e.Graphics.DrawString((e.RowIndex+1).ToString(),
 			e.InheritedRowStyle.Font,Brushes.Black,
 			new PointF(e.RowBounds.X+5,e.RowBounds.Y+2));
 		}
@@ -365,8 +365,8 @@ namespace MainForm
 					Com_Tree.Nodes[VL_All.SelectedNode.Index].Expand();
 				}
 				// Move the Text box to the top
-				((RichTextBox)this.ComRTF).Rtf=VerseRTF.Rtf;
-				((TextBoxBase)this.ComRTF).Select(0,0);((TextBoxBase)this.ComRTF).ScrollToCaret();
+				this.ComRTF.Rtf=VerseRTF.Rtf;
+				this.ComRTF.Select(0,0);this.ComRTF.ScrollToCaret();
 				//Now to look up the dictionary if any
 				for (int i=2;i<this.Ref_Tab.TabCount;i++)
 				{
@@ -402,7 +402,7 @@ namespace MainForm
 						connectionString="Provider=Microsoft.Jet.OLEDB.4.0; "+ "Jet OLEDB:Database Password=<db-password>; "+ "Data Source="+MainForm.Form1.cur_dir+"\\"+this.Ref_Tab.SelectedTab.Text+".dct";
 						da=new OleDbDataAdapter("SELECT ID, Definition FROM Dictionary WHERE Topic ='"+Form1.REFLookup+"'",connectionString);dt=new DataTable();
 						da.Fill(dt);
-						((RichTextBox)this.ComRTF).Rtf="{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 "+MainForm.Form1.BibleFont[0]+";}{\\f1\\fcharset161 "+MainForm.Form1.BibleFont[1]+
+						this.ComRTF.Rtf="{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 "+MainForm.Form1.BibleFont[0]+";}{\\f1\\fcharset161 "+MainForm.Form1.BibleFont[1]+
 						";}{\\f2\\fcharset177 "+MainForm.Form1.BibleFont[2]+";}{\\f4\\fcharset136 "+MainForm.Form1.BibleFont[4]+";}{\\f5\\fcharset238 "+MainForm.Form1.BibleFont[5]+
 						";}{\\f6\\fcharset186 "+MainForm.Form1.BibleFont[6]+";}{\\f7\\fcharset134 "+MainForm.Form1.BibleFont[7]+";}{\\f8\\fcharset222 "+MainForm.Form1.BibleFont[8]+
 						";}{\\f9\\fcharset129 "+MainForm.Form1.BibleFont[9]+";}{\\f10\\fcharset178 "+MainForm.Form1.BibleFont[10]+";}{\\f11\\fcharset162 "+MainForm.Form1.BibleFont[11]+
@@ -436,7 +436,7 @@ namespace MainForm
 									connectionString="Provider=Microsoft.Jet.OLEDB.4.0; "+ "Jet OLEDB:Database Password=<db-password>; "+ "Data Source="+MainForm.Form1.cur_dir+"\\"+this.Ref_Tab.SelectedTab.Text+".dct";
 									da=new OleDbDataAdapter("SELECT ID, Definition FROM Dictionary WHERE Topic ='"+Form1.REFLookup+"'",connectionString);dt=new DataTable();
 									da.Fill(dt);
-									((RichTextBox)this.ComRTF).Rtf="{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 "+MainForm.Form1.BibleFont[0]+";}{\\f1\\fcharset161 "+MainForm.Form1.BibleFont[1]+
+									this.ComRTF.Rtf="{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 "+MainForm.Form1.BibleFont[0]+";}{\\f1\\fcharset161 "+MainForm.Form1.BibleFont[1]+
 									";}{\\f2\\fcharset177 "+MainForm.Form1.BibleFont[2]+";}{\\f4\\fcharset136 "+MainForm.Form1.BibleFont[4]+";}{\\f5\\fcharset238 "+MainForm.Form1.BibleFont[5]+
 									";}{\\f6\\fcharset186 "+MainForm.Form1.BibleFont[6]+";}{\\f7\\fcharset134 "+MainForm.Form1.BibleFont[7]+";}{\\f8\\fcharset222 "+MainForm.Form1.BibleFont[8]+
 									";}{\\f9\\fcharset129 "+MainForm.Form1.BibleFont[9]+";}{\\f10\\fcharset178 "+MainForm.Form1.BibleFont[10]+";}{\\f11\\fcharset162 "+MainForm.Form1.BibleFont[11]+
