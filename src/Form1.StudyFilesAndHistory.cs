@@ -85,8 +85,8 @@ namespace MainForm
                     // when the file is reopened.
                     myAccessCommsat.CommandText = "INSERT INTO Info " +
                         " ([ID], [Book ID], [Rank Type], [Rank Name]) VALUES (1, ?, ?, ?)";
-                    myAccessCommsat.Parameters.AddWithValue("@BookID", Convert.ToString(BookName(Convert.ToString(Book_Study + 1))));
-                    myAccessCommsat.Parameters.AddWithValue("@RankType", Convert.ToString(Rank_Book));
+                    myAccessCommsat.Parameters.AddWithValue("@BookID", BookName(Convert.ToString(Book_Study + 1)));
+                    myAccessCommsat.Parameters.AddWithValue("@RankType", Rank_Book);
                     myAccessCommsat.Parameters.AddWithValue("@RankName", Rank_Box1.Text);
                     myAccessCommsat.ExecuteNonQuery();
 
@@ -134,8 +134,8 @@ namespace MainForm
                         myAccessComm2.Parameters.Clear();
                         // Rank Name is left unchanged when an existing file is updated.
                         myAccessComm2.CommandText = "UPDATE Info SET [Book ID] = ?, [Rank Type]=? WHERE ID= 1";
-                        myAccessComm2.Parameters.AddWithValue("@BookID", Convert.ToString(BookName(Convert.ToString(Book_Study + 1))));
-                        myAccessComm2.Parameters.AddWithValue("@RankType", Convert.ToString(Rank_Book));
+                        myAccessComm2.Parameters.AddWithValue("@BookID", BookName(Convert.ToString(Book_Study + 1)));
+                        myAccessComm2.Parameters.AddWithValue("@RankType", Rank_Book);
                         myAccessComm2.ExecuteNonQuery();
                         myAccessConn.Close();
                         BSSaved = true;
@@ -206,7 +206,7 @@ namespace MainForm
             dt = new DataTable();
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                FileName = Convert.ToString(openFileDialog1.FileName);
+                FileName = openFileDialog1.FileName;
                 connectionString = "Provider=Microsoft.Jet.OLEDB.4.0; Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER; Data Source=" + FileName;
                 da = new OleDbDataAdapter("SELECT * FROM Stats ", connectionString);
                 DataTable tabe = new DataTable();
@@ -357,7 +357,7 @@ namespace MainForm
                     // If the current verse is not the history entry at the index, every entry
                     // after the index is removed and the current verse is added, so going back
                     // returns here.
-                    if (HisBox[Bib_His_Ind].ToString() != CurBook + " " + CurChap + ":" + CurVerse)
+                    if (HisBox[Bib_His_Ind] != CurBook + " " + CurChap + ":" + CurVerse)
                     {
                         for (int i = (HisBox.Count - 1); i > Bib_His_Ind; i--)
                         {
@@ -369,8 +369,8 @@ namespace MainForm
                     Bib_His_Ind--;
                     // Entries have the form "Book Chap:Verse"; splitting on space and colon gives
                     // book, chapter and verse.
-                    string[] split = HisBox[Bib_His_Ind].ToString().Split(new Char[] { ' ', ':' }, StringSplitOptions.RemoveEmptyEntries);
-                    if (split[0].ToString() != BookName(Convert.ToString(Book_Box1.SelectedIndex + 1)))
+                    string[] split = HisBox[Bib_His_Ind].Split(new Char[] { ' ', ':' }, StringSplitOptions.RemoveEmptyEntries);
+                    if (split[0] != BookName(Convert.ToString(Book_Box1.SelectedIndex + 1)))
                     {
                         // The chapter is stored in ChapSel before the book changes, for use when
                         // the book's chapter list reloads.
@@ -415,14 +415,14 @@ namespace MainForm
                     Bib_His_Nav = true;
                     // The current verse, if not the entry at the index, goes in after it, before
                     // the forward entries, so going back returns here.
-                    if (HisBox[Bib_His_Ind].ToString() != CurBook + " " + CurChap + ":" + CurVerse)
+                    if (HisBox[Bib_His_Ind] != CurBook + " " + CurChap + ":" + CurVerse)
                     {
                         HisBox.Insert(Bib_His_Ind + 1, CurBook + " " + CurChap + ":" + CurVerse);
                         Bib_His_Ind++;
                     }
                     Bib_His_Ind++;
-                    string[] split = HisBox[Bib_His_Ind].ToString().Split(new Char[] { ' ', ':' }, StringSplitOptions.RemoveEmptyEntries);
-                    if (split[0].ToString() != BookName(Convert.ToString(Book_Box1.SelectedIndex + 1)))
+                    string[] split = HisBox[Bib_His_Ind].Split(new Char[] { ' ', ':' }, StringSplitOptions.RemoveEmptyEntries);
+                    if (split[0] != BookName(Convert.ToString(Book_Box1.SelectedIndex + 1)))
                     {
                         ChapSel = Convert.ToInt32(split[1]) - 1;
                         Book_Box1.SelectedItem = split[0];
@@ -442,7 +442,7 @@ namespace MainForm
             if (Bib_His_Ind >= 1) { 
                             for (int i = (Bib_His_Ind - 1); i >= 0; i--)
             {
-                His_Back.DropDownItems.Add(HisBox[i].ToString());
+                His_Back.DropDownItems.Add(HisBox[i]);
             }
             }
         }
@@ -452,14 +452,14 @@ namespace MainForm
             His_For.DropDownItems.Clear();
             for (int i = (Bib_His_Ind + 1); i < HisBox.Count; i++)
             {
-                His_For.DropDownItems.Add(HisBox[i].ToString());
+                His_For.DropDownItems.Add(HisBox[i]);
             }
         }
         private void BookMark_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             string[] split = e.ClickedItem.Text.Split(new Char[] { ' ', ':' }, StringSplitOptions.RemoveEmptyEntries);
 
-            if (split[0].ToString() != BookName(Convert.ToString(Book_Box1.SelectedIndex + 1)))
+            if (split[0] != BookName(Convert.ToString(Book_Box1.SelectedIndex + 1)))
             {
                 ChapSel = Convert.ToInt32(split[1]) - 1;
                 Book_Box1.SelectedItem = split[0];
@@ -477,7 +477,7 @@ namespace MainForm
             {
                 Bib_His_Nav = true;
                 string[] split = e.ClickedItem.ToString().Split(new Char[] { ' ', ':' }, StringSplitOptions.RemoveEmptyEntries);
-                if (HisBox[Bib_His_Ind].ToString() != CurBook + " " + CurChap + ":" + CurVerse)
+                if (HisBox[Bib_His_Ind] != CurBook + " " + CurChap + ":" + CurVerse)
                 {
                     for (int i = (HisBox.Count - 1); i > Bib_His_Ind; i--)
                     {
@@ -487,7 +487,7 @@ namespace MainForm
                     Bib_His_Ind++;
                 }
                 BibUp = false;
-                if (split[0].ToString() != BookName(Convert.ToString(Book_Box1.SelectedIndex + 1)))
+                if (split[0] != BookName(Convert.ToString(Book_Box1.SelectedIndex + 1)))
                 {
                     ChapSel = Convert.ToInt32(split[1]) - 1;
                     Book_Box1.SelectedIndex = Convert.ToInt16(BookID(split[0])) - 1;
@@ -514,13 +514,13 @@ namespace MainForm
             {
                 Bib_His_Nav = true;
                 string[] split = e.ClickedItem.ToString().Split(new Char[] { ' ', ':' }, StringSplitOptions.RemoveEmptyEntries);
-                if (HisBox[Bib_His_Ind].ToString() != CurBook + " " + CurChap + ":" + CurVerse)
+                if (HisBox[Bib_His_Ind] != CurBook + " " + CurChap + ":" + CurVerse)
                 {
                     HisBox.Insert(Bib_His_Ind + 1, CurBook + " " + CurChap + ":" + CurVerse);
                     Bib_His_Ind++;
                 }
                 BibUp = false;
-                if (split[0].ToString() != BookName(Convert.ToString(Book_Box1.SelectedIndex + 1)))
+                if (split[0] != BookName(Convert.ToString(Book_Box1.SelectedIndex + 1)))
                 {
                     ChapSel = Convert.ToInt32(split[1]) - 1;
                     Book_Box1.SelectedIndex = Convert.ToInt16(BookID(split[0])) - 1;
@@ -575,7 +575,6 @@ namespace MainForm
                 OleDbDataAdapter da2 = new OleDbDataAdapter("SELECT [Book ID], Chapter, Verse FROM Bible WHERE ID=?", connectionString);
                 da2.SelectCommand.Parameters.AddWithValue("@ID", row["ID"]);
             DataTable tablebibel = new DataTable();
-            tablebibel = new DataTable();
             da2.Fill(tablebibel);
                 Study_List.Items.Add(BookName(tablebibel.Rows[0]["Book ID"].ToString()) + " " + tablebibel.Rows[0]["Chapter"] + ":" + tablebibel.Rows[0]["Verse"]);
             }
