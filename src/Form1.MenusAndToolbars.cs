@@ -505,7 +505,7 @@ namespace MainForm
             fontDialog1.ShowEffects = false;
             // Sizes are kept at twice the point size so half points survive, e.g. 11.5 pt is
             // stored as 23. The dialog is opened with the halved value as a whole number.
-            fontDialog1.Font = new System.Drawing.Font(ComFontN, (float)(Convert.ToInt32(ComFontS / 2)));
+            fontDialog1.Font = new System.Drawing.Font(ComFontN, (float)(ComFontS / 2));
             if (fontDialog1.ShowDialog() == DialogResult.OK)
             {
                 ComFontN = fontDialog1.Font.Name;
@@ -517,7 +517,7 @@ namespace MainForm
         {
             FontDialog fontDialog1 = new FontDialog();
             fontDialog1.ShowEffects = false;
-            fontDialog1.Font = new System.Drawing.Font(DictFontN, (float)(Convert.ToInt32(DictFontS / 2)));
+            fontDialog1.Font = new System.Drawing.Font(DictFontN, (float)(DictFontS / 2));
             if (fontDialog1.ShowDialog() == DialogResult.OK)
             {
                 DictFontN = fontDialog1.Font.Name;
@@ -529,7 +529,7 @@ namespace MainForm
         {
             FontDialog fontDialog1 = new FontDialog();
             fontDialog1.ShowEffects = false;
-            fontDialog1.Font = new System.Drawing.Font(TTFontN, (float)(Convert.ToInt32(TTFontS / 2)));
+            fontDialog1.Font = new System.Drawing.Font(TTFontN, (float)(TTFontS / 2));
             if (fontDialog1.ShowDialog() == DialogResult.OK)
             {
                 TTFontN = fontDialog1.Font.Name;
@@ -822,7 +822,7 @@ namespace MainForm
             }
             // currentPosition is in seconds, so it is scaled to milliseconds. The highlight is
             // held back by 500 ms: an offset of 1200 is highlighted once playback reaches 1.7 s.
-            if (BibPlayer.Ctlcontrols.currentPosition * 1000 >= (System.Convert.ToDouble(Ptime[CurrBW].ToString()) + 500))
+            if (BibPlayer.Ctlcontrols.currentPosition * 1000 >= (System.Convert.ToDouble(Ptime[CurrBW]) + 500))
             {
                 // Bib1Index is a comma-separated list of where each verse starts in BibleRTF's
                 // text, one entry per BP row.
@@ -831,7 +831,7 @@ namespace MainForm
                 {
                     // The first search starts past the verse's start offset plus the digit count
                     // of CurrBV. For example, CurrBV 12 with offset 340 gives 342.
-                    start = (Convert.ToInt32(Indx[CurrBV]) + CurrBV.ToString().Length) + 0;
+                    start = Convert.ToInt32(Indx[CurrBV]) + CurrBV.ToString().Length;
                 }
                 // Punctuation and spaces still use up a time offset, since CurrBW advances below,
                 // but they are never searched for or highlighted.
