@@ -61,9 +61,8 @@ namespace MainForm
                     // AND (3)" and WS_Sch "G1 G2; G3".
                     for (int m = 1; m < Com_Tree.Nodes.Count; m++)
                     {
-                        string Code2 = "";
                         reg1 = new Regex(pattern, RegexOptions.IgnoreCase);
-                        Code2 = (reg1.Match(Com_Tree.Nodes[m].Nodes[0].Text).ToString()).Replace("G", "");
+                        string Code2 = (reg1.Match(Com_Tree.Nodes[m].Nodes[0].Text).ToString()).Replace("G", "");
                         Code1 += " AND (Scripture LIKE '%[!c][ .:-{},?\"!]" + Code2 + "[ .:-{},!?\"]%'";
                         // Trim before appending so the group separator reads "; G" with no space
                         // before the semicolon.
@@ -230,13 +229,13 @@ namespace MainForm
                             if (Convert.ToInt16(row["Book ID"].ToString()) > 39)
                             {
                                 RL[Convert.ToInt16(row["Book ID"].ToString()), Convert.ToInt16(row["Chapter"].ToString())] = RL[Convert.ToInt16(row["Book ID"].ToString()), Convert.ToInt16(row["Chapter"].ToString())] + 1 * Rel_T(row["Book ID"].ToString());
-                                if (RL[Convert.ToInt16(row["Book ID"].ToString()), Convert.ToInt16(row["Chapter"].ToString())] > MaxRC) MaxRC = Convert.ToDouble(RL[Convert.ToInt16(row["Book ID"].ToString()), Convert.ToInt16(row["Chapter"].ToString())]);
+                                if (RL[Convert.ToInt16(row["Book ID"].ToString()), Convert.ToInt16(row["Chapter"].ToString())] > MaxRC) MaxRC = RL[Convert.ToInt16(row["Book ID"].ToString()), Convert.ToInt16(row["Chapter"].ToString())];
                             }
 
                             OL[Convert.ToInt16(row["Book ID"].ToString()), Convert.ToInt16(row["Chapter"].ToString())] = OL[Convert.ToInt16(row["Book ID"].ToString()), Convert.ToInt16(row["Chapter"].ToString())] + 1;
                             // TotalC is never reset here, so it accumulates over searches.
                             TotalC++;
-                            if (OL[Convert.ToInt16(row["Book ID"].ToString()), Convert.ToInt16(row["Chapter"].ToString())] > MaxC) MaxC = Convert.ToDouble(OL[Convert.ToInt16(row["Book ID"].ToString()), Convert.ToInt16(row["Chapter"].ToString())]);
+                            if (OL[Convert.ToInt16(row["Book ID"].ToString()), Convert.ToInt16(row["Chapter"].ToString())] > MaxC) MaxC = OL[Convert.ToInt16(row["Book ID"].ToString()), Convert.ToInt16(row["Chapter"].ToString())];
                         }
                         else
                         {
