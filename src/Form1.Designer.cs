@@ -1616,7 +1616,7 @@ namespace MainForm
             // 
             this.DockBible.Name = "DockBible";
             this.DockBible.Text = "Swap Windows";
-            this.DockBible.Click += new System.EventHandler(this.toolStripButton9_Click);
+            this.DockBible.Click += new System.EventHandler(this.DockBible_Click);
             // 
             // MusPlayer
             // 

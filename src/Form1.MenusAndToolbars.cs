@@ -989,7 +989,7 @@ namespace MainForm
             MainTabup = !MainTabup;
         }
 
-        private void toolStripButton9_Click(object sender, EventArgs e)
+        private void DockBible_Click(object sender, EventArgs e)
         {
             SwapWindows();
         }
