@@ -191,8 +191,8 @@ namespace MainForm
         {
             string[] split = e.ClickedItem.Text.Split(new Char[] { ' ', ':' }, StringSplitOptions.RemoveEmptyEntries);
             Chap_Box1.SelectedIndex = Convert.ToInt32(split[0]) - 1;
-            string[] split7 = Bib1Index.Split(new Char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-            BibleRTF.Select(Convert.ToInt32(split7[Convert.ToInt32(split[1]) - 1]), 0);
+            string[] VerseStarts = Bib1Index.Split(new Char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            BibleRTF.Select(Convert.ToInt32(VerseStarts[Convert.ToInt32(split[1]) - 1]), 0);
             BibleRTF.ScrollToCaret();
         }
 

@@ -378,10 +378,10 @@ namespace MainForm
                         Book_Box1.SelectedItem = split[0];
                     }
                     else { Chap_Box1.SelectedIndex = Convert.ToInt32(split[1]) - 1; }
-                    string[] split7 = Bib1Index.Split(new Char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] VerseStarts = Bib1Index.Split(new Char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                     // Bib1Index holds a comma-separated list of the start offsets of the verses in
                     // the displayed chapter; verse n uses item n-1.
-                    BibleRTF.Select(Convert.ToInt32(split7[Convert.ToInt32(split[2]) - 1]), 0);
+                    BibleRTF.Select(Convert.ToInt32(VerseStarts[Convert.ToInt32(split[2]) - 1]), 0);
                     BibleRTF.ScrollToCaret();
                 }
             }
@@ -428,8 +428,8 @@ namespace MainForm
                         Book_Box1.SelectedItem = split[0];
                     }
                     else { Chap_Box1.SelectedIndex = Convert.ToInt32(split[1]) - 1; }
-                    string[] split7 = Bib1Index.Split(new Char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-                    BibleRTF.Select(Convert.ToInt32(split7[Convert.ToInt32(split[2]) - 1]), 0);
+                    string[] VerseStarts = Bib1Index.Split(new Char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                    BibleRTF.Select(Convert.ToInt32(VerseStarts[Convert.ToInt32(split[2]) - 1]), 0);
                     BibleRTF.ScrollToCaret();
                 }
             }
@@ -465,8 +465,8 @@ namespace MainForm
                 Book_Box1.SelectedItem = split[0];
             }
             else { Chap_Box1.SelectedIndex = Convert.ToInt32(split[1]) - 1; }
-            string[] split7 = Bib1Index.Split(new Char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-            BibleRTF.Select(Convert.ToInt32(split7[Convert.ToInt32(split[2]) - 1]), 0);
+            string[] VerseStarts = Bib1Index.Split(new Char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            BibleRTF.Select(Convert.ToInt32(VerseStarts[Convert.ToInt32(split[2]) - 1]), 0);
 
             BibleRTF.ScrollToCaret();
         }
@@ -494,8 +494,8 @@ namespace MainForm
                 }
                 else { Chap_Box1.SelectedIndex = Convert.ToInt32(split[1]) - 1; }
 
-                string[] split7 = Bib1Index.Split(new Char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-                BibleRTF.Select(Convert.ToInt32(split7[Convert.ToInt32(split[2]) - 1]), 0);
+                string[] VerseStarts = Bib1Index.Split(new Char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                BibleRTF.Select(Convert.ToInt32(VerseStarts[Convert.ToInt32(split[2]) - 1]), 0);
                 BibleRTF.ScrollToCaret();
 
                 for (int i = 0; i < HisBox.Count; i++)
@@ -526,8 +526,8 @@ namespace MainForm
                     Book_Box1.SelectedIndex = Convert.ToInt16(BookID(split[0])) - 1;
                 }
                 else { Chap_Box1.SelectedIndex = Convert.ToInt32(split[1]) - 1; }
-                string[] split7 = Bib1Index.Split(new Char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-                BibleRTF.Select(Convert.ToInt32(split7[Convert.ToInt32(split[2]) - 1]), 0);
+                string[] VerseStarts = Bib1Index.Split(new Char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                BibleRTF.Select(Convert.ToInt32(VerseStarts[Convert.ToInt32(split[2]) - 1]), 0);
                 BibleRTF.ScrollToCaret();
                 for (int i = 0; i < HisBox.Count; i++)
                 {
