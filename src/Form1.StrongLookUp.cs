@@ -177,8 +177,6 @@ namespace MainForm
 					string[] Bib2 = Bib2Index.Split(',');
 					for (int i = 0; i < Bib1.Length; i++)
 					{
-						Point p = new Point(0, 3); //top of window
-						int f = BibleRTFPar.GetCharIndexFromPosition(p);
 						// Bib2 holds the start offset of each verse in BibleRTFPar. The first
 						// verse at or below the top of the window becomes the current verse. Bib1
 						// and Bib2 must have the same length.
