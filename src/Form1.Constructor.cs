@@ -403,7 +403,7 @@ namespace MainForm {
                 (Sch_Res_Box_MouseEnter);
             Sort_Sch_WS_Box.TextChanged += new System.EventHandler(Sort_Sch_WS_Box_TextChanged);
             // Raised when the selected tab changes.
-            MainTab.SelectedIndexChanged += new EventHandler(MainTab_TabIndexChanged);
+            MainTab.SelectedIndexChanged += new EventHandler(MainTab_SelectedIndexChanged);
 
             #endregion
 
@@ -456,8 +456,7 @@ namespace MainForm {
             this.KeyPress += new KeyPressEventHandler(this.Form1_KeyPress);
             splitContainer3.SplitterMoved += new SplitterEventHandler(splitContainer3_SplitterMoved);
             AudioTimer.Tick += new EventHandler(AudioTimer_Tick);
-            // StudyNotesTimer ticks go to timer2_Tick.
-            StudyNotesTimer.Tick += new EventHandler(timer2_Tick);
+            StudyNotesTimer.Tick += new EventHandler(StudyNotesTimer_Tick);
 
             BookMark.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler
                 (BookMark_DropDownItemClicked);
@@ -471,7 +470,7 @@ namespace MainForm {
             this.StgDict_Box.SelectedIndexChanged += new System.EventHandler(this.StgDict_Box_SelectedIndexChanged);
 
             //LiveBibleLink
-            ParBibTimer.Tick += new EventHandler(BusyTimer_Tick);
+            ParBibTimer.Tick += new EventHandler(ParBibTimer_Tick);
 
             IndexTimer.Tick += new EventHandler(IndexTimer_Tick);
 
@@ -487,10 +486,8 @@ namespace MainForm {
 
             //save word search and return to Bible Tab
             splitContainer20.Leave += new EventHandler(splitContainer20_Leave);
-            // StudyT_Box mouse enter is bound to groupBox4_MouseEnter, and BookN_Box to
-            // groupBox1_MouseEnter.
-            StudyT_Box.MouseEnter += new EventHandler(groupBox4_MouseEnter);
-            BookN_Box.MouseEnter += new EventHandler(groupBox1_MouseEnter);
+            StudyT_Box.MouseEnter += new EventHandler(StudyT_Box_MouseEnter);
+            BookN_Box.MouseEnter += new EventHandler(BookN_Box_MouseEnter);
             StudyNotesRTF.MouseEnter += new EventHandler(StudyNotesRTF_MouseEnter);
             StudyNotesRTF.MouseClick += new MouseEventHandler(StudyNotesRTF_MouseClick);
             LogoBox.MouseEnter += new EventHandler(LogoBox_MouseEnter);

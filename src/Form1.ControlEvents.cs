@@ -590,7 +590,7 @@ namespace MainForm
 
         private void AudioTimer_Tick(object sender, EventArgs e)
         {
-            timer1_Tick(sender, e);
+            Highlight_Narration(sender, e);
         }
 
         /// <summary>
@@ -601,7 +601,7 @@ namespace MainForm
         /// opens another. 2 does what 7 does with ParallelView's selection, as Bib_CopySch does;
         /// 6 opens the chapter clicked on an array map.
         /// </summary>
-        private void BusyTimer_Tick(object sender, EventArgs e)
+        private void ParBibTimer_Tick(object sender, EventArgs e)
         {
             switch (ParBibChoice)
             {
@@ -741,11 +741,11 @@ namespace MainForm
         {
         }
 
-        private void groupBox4_MouseEnter(object sender, EventArgs e)
+        private void StudyT_Box_MouseEnter(object sender, EventArgs e)
         {
         }
 
-        private void groupBox1_MouseEnter(object sender, EventArgs e)
+        private void BookN_Box_MouseEnter(object sender, EventArgs e)
         {
         }
 
@@ -767,7 +767,7 @@ namespace MainForm
         {
         }
 
-        private void MainTab_TabIndexChanged(object sender, EventArgs e)
+        private void MainTab_SelectedIndexChanged(object sender, EventArgs e)
         {
         }
 
