@@ -31,19 +31,19 @@ namespace MainForm
                 OK_But.Text = "确定";
                 // These titles must follow the designer tree's order and counts. A node added
                 // without a title here throws IndexOutOfRangeException.
-                String[] N2CL1 = new String[] { "VelmeLia 简介","软件综览","查考技考综览" };
-                String[] N2CL2 = new String[]{ "关于 Eagle's View", "软件特色", "示范短片",
+                String[] topTitles = new String[] { "VelmeLia 简介","软件综览","查考技考综览" };
+                String[] childTitles = new String[]{ "关于 Eagle's View", "软件特色", "示范短片",
                                              "统计法研经", "书卷查考中范畴的选择", "词语等次排列的使用", "相对性等次排列", "约翰与保罗书信的研究" };
                 // i runs across the children of every top-level node in tree order, so it is the
-                // index into N2CL2. The first node has no children, the second has 3 and the third
+                // index into childTitles. The first node has no children, the second has 3 and the third
                 // has 5, for 8 titles in all.
                 int i=0;
                 for (int i1 = 0; i1 < Help_Tree.Nodes.Count; i1++)
                 {
-                    Help_Tree.Nodes[i1].Text = N2CL1[i1];
+                    Help_Tree.Nodes[i1].Text = topTitles[i1];
                     for (int i2 = 0; i2 < Help_Tree.Nodes[i1].Nodes.Count; i2++)
                     {
-                        Help_Tree.Nodes[i1].Nodes[i2].Text = N2CL2[i];
+                        Help_Tree.Nodes[i1].Nodes[i2].Text = childTitles[i];
                         i ++;
                     }
                 }
