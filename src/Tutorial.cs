@@ -839,16 +839,16 @@ namespace MainForm
             if (!Form1.EngL)
             {
                 this.Text = "视频教程";
-                string[] strArray = new string[] { "1 圣经视窗", "2 经文查考", "3 书卷查考" };
+                string[] videoTitles = new string[] { "1 圣经视窗", "2 经文查考", "3 书卷查考" };
                 // Twenty labels, one per second-level node in tree order (5 + 6 + 9).
-                string[] strArray2 = new string[] { 
+                string[] sectionTitles = new string[] { 
                     "1.1 主视窗（1）", "1.2 主视窗（2）", "1.3 主视窗（3）", "1.4 圣经扩展显示（1）", "1.5 圣经扩展显示（2）", "2.1 试算表中的经文查考选项（1）", "2.2 试算表中的经文查考选项（2）", "2.3 试算表中的经文查考选项（3）", "2.4 试算表中的经文查考选项（4）", "2.5 搜寻视窗中的选项", "2.6 试算表中的其他选项", 
                     "3.1 使用搜寻视窗作书卷查考", "3.2 书卷查考试算表中的原文编号", "3.3 统计专栏（1）", "3.4 统计专栏（1）", "3.5 参考资料链接（1）", "3.6 参考资料链接（2）", "3.7 开关按扭与筛选选项", "3.8 书卷查考选项", "3.9 其他书卷查考选项"
                  };
                 // Seventy-two labels, one per third-level node in tree order (21 + 21 + 30).
                 // Adding a node without a matching entry makes the indexing below run past the end
                 // of the array.
-                string[] strArray3 = new string[] { 
+                string[] topicTitles = new string[] { 
                     "平行显示", "新约圣经 / 章数选择", "希腊文工具辅助讯息", "词汇资料显示", "选择工具辅助讯息中的圣经词典", "如何将资料拷贝至笔记", "经文搜寻", "希伯来文圣经选择", "希伯来文工具辅助讯息", "词汇资料显示", "希腊文圣经选择", "英文与希腊文圣经平行显示", 
                     "平行显示中的同步选项", "左圣经视窗的大纲显示", "扩展显示算项", "最多四个平行圣经视窗显示", "圣经视窗的开关按扭", "显示不同圣经译本", "平行显示中的同步选项", "福音书平行经文显示", "旧约平行经文显示", "试算表头五个专栏", "专栏排序", 
                     "试算表第六至十个专栏", "显示/隐藏字根专栏", "显示/隐藏语气专栏", "显示/隐藏统计专栏", "新约书卷专栏", "活跃单元与参考资料链接", "原文编号单元", "字根单元", "文字列表", "统计单元", "经文列表", "拷贝经文列表至笔记", "寻找原文编号选项", 
@@ -856,21 +856,22 @@ namespace MainForm
                     "保罗书信专栏", "约翰书信专栏", "其他作者专栏", "绝对排列与相对排列专栏", "相对出现次数选项", "活跃单元", "参考资料视窗", "经文列表", "拷贝列表至试算表", "活跃单元", "筛选选项", "书卷比较", "综合统计图表", "从书卷查考试算表中寻找词语", 
                     "评语选项", "活跃单元", "筛选选项", "作行记号", "输出选项", "分裂显示选项", "对掉显示选项"
                  };
-                // num indexes the third-level labels and num2 the second-level labels. Both keep
-                // counting across parents, so the walk must stay depth-first in tree order.
-                int num = 0;
-                int num2 = 0;
+                // topicIndex indexes the third-level labels and sectionIndex the second-level
+                // labels. Both keep counting across parents, so the walk must stay depth-first in
+                // tree order.
+                int topicIndex = 0;
+                int sectionIndex = 0;
                 for (int i = 0; i < this.TutList.Nodes.Count; i++)
                 {
-                    this.TutList.Nodes[i].Text = strArray[i];
+                    this.TutList.Nodes[i].Text = videoTitles[i];
                     for (int j = 0; j < this.TutList.Nodes[i].Nodes.Count; j++)
                     {
-                        this.TutList.Nodes[i].Nodes[j].Text = strArray2[num2];
-                        num2++;
+                        this.TutList.Nodes[i].Nodes[j].Text = sectionTitles[sectionIndex];
+                        sectionIndex++;
                         for (int k = 0; k < this.TutList.Nodes[i].Nodes[j].Nodes.Count; k++)
                         {
-                            this.TutList.Nodes[i].Nodes[j].Nodes[k].Text = strArray3[num];
-                            num++;
+                            this.TutList.Nodes[i].Nodes[j].Nodes[k].Text = topicTitles[topicIndex];
+                            topicIndex++;
                         }
                     }
                 }
