@@ -217,8 +217,8 @@ namespace MainForm
             this.splitContainer1.Name = "splitContainer1";
             this.splitContainer1.Panel1.Controls.Add(this.TutList);
             this.splitContainer1.Panel2.Controls.Add(this.TutPlayer);
-            this.splitContainer1.Size = new Size(0x340, 0x1fa);
-            this.splitContainer1.SplitterDistance = 0x74;
+            this.splitContainer1.Size = new Size(832, 506);
+            this.splitContainer1.SplitterDistance = 116;
             this.splitContainer1.TabIndex = 0;
             this.TutList.BackColor = Color.Black;
             this.TutList.BorderStyle = BorderStyle.None;
@@ -568,7 +568,7 @@ namespace MainForm
             this.TutList.SelectedImageIndex = 0;
             this.TutList.ShowLines = false;
             this.TutList.ShowRootLines = false;
-            this.TutList.Size = new Size(0x74, 0x1fa);
+            this.TutList.Size = new Size(116, 506);
             this.TutList.TabIndex = 0;
             this.TutList.AfterSelect += new TreeViewEventHandler(this.treeView1_AfterSelect);
             this.imageList1.ImageStream = (ImageListStreamer)manager.GetObject("imageList1.ImageStream");
@@ -584,12 +584,12 @@ namespace MainForm
             this.TutPlayer.Location = new Point(0, 0);
             this.TutPlayer.Name = "TutPlayer";
             this.TutPlayer.OcxState = (AxHost.State)manager.GetObject("TutPlayer.OcxState");
-            this.TutPlayer.Size = new Size(0x2c8, 0x1fa);
+            this.TutPlayer.Size = new Size(712, 506);
             this.TutPlayer.TabIndex = 13;
             this.OpenTut.FileName = "openFileDialog1";
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x340, 0x1fa);
+            base.ClientSize = new Size(832, 506);
             base.Controls.Add(this.splitContainer1);
             base.Icon = (Icon)manager.GetObject("$this.Icon");
             base.Name = "Tutorial";
