@@ -51,9 +51,9 @@ namespace MainForm
             {
                 // The file name of each returned path is compared with TutName. The comparison is
                 // exact and case-sensitive.
-                foreach (string local in Directory.GetFiles(Form1.TutDir + @"\"))
+                foreach (string file in Directory.GetFiles(Form1.TutDir + @"\"))
                 {
-                    if (Path.GetFileName(local) == TutName)
+                    if (Path.GetFileName(file) == TutName)
                     {
                         return;
                     }
