@@ -83,7 +83,7 @@ namespace MainForm
                     // TTcontent is expected as "Book Chapter:Verse" or "Book Chapter:V1-V2". For
                     // example "John 3:16-18" gives TopicB {"John","3","16-18"} and vidx
                     // {"16","18"}. A book name containing a space or colon shifts these indices.
-                    string[] TopicB = Form1.TTcontent.ToString().Split(' ', ':');
+                    string[] TopicB = Form1.TTcontent.Split(' ', ':');
                     string[] vidx = TopicB[2].Split('-');
 
                     if (TopicB[2].Contains("-"))
@@ -100,7 +100,7 @@ namespace MainForm
 
                         // The book ID is written into the SQL text; only chapter and verse are
                         // parameters.
-                        OleDbDataAdapter bda = new OleDbDataAdapter("SELECT Verse,Scripture FROM Bible WHERE [Book ID] =" + Common.BookEngChntoID(TopicB[0].ToString()) + " AND Chapter= ? AND Verse " + TopicB[2], cnstr);
+                        OleDbDataAdapter bda = new OleDbDataAdapter("SELECT Verse,Scripture FROM Bible WHERE [Book ID] =" + Common.BookEngChntoID(TopicB[0]) + " AND Chapter= ? AND Verse " + TopicB[2], cnstr);
                         // OLE DB binds ? placeholders by position, not name. These values must be
                         // added in the order Chapter, first verse, second verse.
                         bda.SelectCommand.Parameters.AddWithValue("@Chapter", TopicB[1]);
@@ -355,7 +355,7 @@ namespace MainForm
                     Resource_Box.SelectedItem = Form1.TTbbl.Replace(".bbl", "");                 
                     if (Resource_Box.SelectedItem == null) break;
 
-                    string[] TopicB = Form1.TTcontent.ToString().Split(' ', ':');
+                    string[] TopicB = Form1.TTcontent.Split(' ', ':');
                     string[] vidx = TopicB[2].Split('-');
 
                     if (TopicB[2].Contains("-"))
@@ -366,7 +366,7 @@ namespace MainForm
 
                     cnstr = "Provider=Microsoft.Jet.OLEDB.4.0; Jet OLEDB:Database Password=YOUR_DB_PASSWORD; Data Source=" + Form1.cur_dir + "\\" + Resource_Box.Text + Form1.TTip;
 
-                    OleDbDataAdapter bda = new OleDbDataAdapter("SELECT Verse,Scripture FROM Bible WHERE [Book ID] =" + Common.BookEngChntoID(TopicB[0].ToString()) + " AND Chapter= ? AND Verse " + TopicB[2], cnstr);
+                    OleDbDataAdapter bda = new OleDbDataAdapter("SELECT Verse,Scripture FROM Bible WHERE [Book ID] =" + Common.BookEngChntoID(TopicB[0]) + " AND Chapter= ? AND Verse " + TopicB[2], cnstr);
                     bda.SelectCommand.Parameters.AddWithValue("@Chapter", TopicB[1]);
                     bda.SelectCommand.Parameters.AddWithValue("@Verse1", vidx[0]);
                     if (vidx.Length > 1) bda.SelectCommand.Parameters.AddWithValue("@Verse2", vidx[1]);
