@@ -158,11 +158,11 @@ namespace MainForm
 			
 			string ConnectionString2 = "Provider=Microsoft.Jet.OLEDB.4.0; Jet OLEDB:Database Password=YOUR_DB_PASSWORD; Data Source=" + Form1.cur_dir + "\\Study.Not";
 			
-			System.Data.OleDb.OleDbConnection oleAZ = new System.Data.OleDb.OleDbConnection(ConnectionString2);
+			System.Data.OleDb.OleDbConnection _oleConnection = new System.Data.OleDb.OleDbConnection(ConnectionString2);
 			
-			oleAZ.Open();
+			_oleConnection.Open();
 			
-			System.Data.OleDb.OleDbCommand _oleCommand = oleAZ.CreateCommand();
+			System.Data.OleDb.OleDbCommand _oleCommand = _oleConnection.CreateCommand();
 			
 			if(StudyRTF.Text != "")
 			{
@@ -175,7 +175,7 @@ namespace MainForm
 			
 			_oleCommand.ExecuteNonQuery();
 			
-			oleAZ.Close();
+			_oleConnection.Close();
 		}
 
 		void ChangeFont_Click(object sender, System.EventArgs e)
