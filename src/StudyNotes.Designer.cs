@@ -61,15 +61,12 @@ namespace MainForm
 			string verseLink ="";
 			if(StudyRTF.Text != "")
 			{
-				int mX = e.X;
-				int mY = e.Y;
-				
 				int VerseIndexStart=0;
 				int VerseIndexEnd=0;
 				
 				System.Text.RegularExpressions.Regex VerseNumberChecker =new System.Text.RegularExpressions.Regex(@"[\s\(\)\\;\,\.\?\!]");
 				
-				int clickIndex = Math.Min(StudyRTF.GetCharIndexFromPosition(new Point(mX,mY)), StudyRTF.Text.Length - 1);
+				int clickIndex = Math.Min(StudyRTF.GetCharIndexFromPosition(new Point(e.X,e.Y)), StudyRTF.Text.Length - 1);
 				
 				
 				for (int i = clickIndex; i>=0; i--)
