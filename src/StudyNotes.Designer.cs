@@ -219,37 +219,37 @@ namespace MainForm
 			if (! Form1.EngL)
 			{
 				this.Text="笔记（扩展显示）";
-				System.Collections.Specialized.StringCollection _array = new System.Collections.Specialized.StringCollection();
-				_array.Add("视窗置顶");
-				_array.Add("");
-				_array.Add("储存");
-				_array.Add("");
-				_array.Add("输出文档");
-				_array.Add("从文档输入");
-				_array.Add("");
-				_array.Add("字体");
-				_array.Add("粗体");
-				_array.Add("斜体");
-				_array.Add("下划线");
-				_array.Add("字体颜色");
-				_array.Add("");
-				_array.Add("缩排");
-				_array.Add("记号");
-				_array.Add("");
-				_array.Add("排左");
-				_array.Add("排中");
-				_array.Add("排右");
-				_array.Add("");
-				_array.Add("半透明");
-				_array.Add("撤消");
-				_array.Add("重做");
-				_array.Add("");
-				_array.Add("经文链接");
-				_array.Add("");
+				System.Collections.Specialized.StringCollection _toolTips = new System.Collections.Specialized.StringCollection();
+				_toolTips.Add("视窗置顶");
+				_toolTips.Add("");
+				_toolTips.Add("储存");
+				_toolTips.Add("");
+				_toolTips.Add("输出文档");
+				_toolTips.Add("从文档输入");
+				_toolTips.Add("");
+				_toolTips.Add("字体");
+				_toolTips.Add("粗体");
+				_toolTips.Add("斜体");
+				_toolTips.Add("下划线");
+				_toolTips.Add("字体颜色");
+				_toolTips.Add("");
+				_toolTips.Add("缩排");
+				_toolTips.Add("记号");
+				_toolTips.Add("");
+				_toolTips.Add("排左");
+				_toolTips.Add("排中");
+				_toolTips.Add("排右");
+				_toolTips.Add("");
+				_toolTips.Add("半透明");
+				_toolTips.Add("撤消");
+				_toolTips.Add("重做");
+				_toolTips.Add("");
+				_toolTips.Add("经文链接");
+				_toolTips.Add("");
 				
 				for (int i=0; i<this.toolStrip1.Items.Count; i++)
 				{
-					this.toolStrip1.Items[i].ToolTipText = _array[i] ;
+					this.toolStrip1.Items[i].ToolTipText = _toolTips[i] ;
 				}
 				
 				this.Cancel_But.Text = "取消";
