@@ -120,8 +120,8 @@ namespace MainForm
                 // or 136 selects TTSVoiceC; anything else, including no match at all, selects
                 // TTSVoiceE.
                 Regex Reg = new Regex(@"fcharset[0-9]+");
-                string ss = Reg.Match(DicTitle.Rtf).ToString();
-                if (ss.Contains("134") || ss.Contains("136"))
+                string charset = Reg.Match(DicTitle.Rtf).ToString();
+                if (charset.Contains("134") || charset.Contains("136"))
                 {
                     try
                     {
