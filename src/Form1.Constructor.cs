@@ -34,7 +34,7 @@ namespace MainForm {
                     imageList1.Images["comment_delete.png"], new EventHandler(Tab_UnMarkRow));
             Tab_Text_Menu.Items.Add(Tab_Item);
             Tab_Text_Menu.Items.Add(Tab_Item2);
-            // Clear Cell(s) is created here but added after the separator on line 35. This puts it
+            // Clear Cell(s) is created here but added after the separator below. This puts it
             // in a group of its own between the mark items and Display Array Map.
             ToolStripMenuItem Tab_Item4 = new ToolStripMenuItem("Clear Cell(s)",
                     imageList1.Images["delete.png"], new EventHandler(Tab_ClrCell));
