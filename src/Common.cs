@@ -40,8 +40,7 @@ public static class Common
         }
 
         // If neither branch ran, the connection is created with a null connection string.
-        OleDbConnection tmpConnectionDatabase = new OleDbConnection(tmpConnectionString);
-        return(tmpConnectionDatabase);
+        return(new OleDbConnection(tmpConnectionString));
     }
     
     //OleDB to crate DataTable Object
