@@ -35,11 +35,11 @@ namespace MainForm
                 da.Dispose();
                 bible = dt;
 
-                RichTextBoxEx RESRv = new RichTextBoxEx();
-                RESRv.Clear();
+                RichTextBoxEx scratch = new RichTextBoxEx();
+                scratch.Clear();
                 Bib2Index = "";
                 passage = "";
-                RESRv.Rtf = @"{\rtf1\ansi\deff0{\fonttbl{\f0 " + BibleFont[0] + @";}{\f1\fcharset161 " + BibleFont[1] + @";}{\f2\fcharset177 " + BibleFont[2] + @";}{\f4\fcharset136 " + BibleFont[4] + @";}{\f5\fcharset238 " + BibleFont[5] + @";}{\f6\fcharset186 " + BibleFont[6] + @";}{\f7\fcharset134 " + BibleFont[7] + @";}{\f8\fcharset222 " + BibleFont[8] + @";}{\f9\fcharset129 " + BibleFont[9] + @";}{\f10\fcharset178 " + BibleFont[10] + @";}{\f11\fcharset162 " + BibleFont[11] + @";}{\f12\fcharset163 " + BibleFont[12] + @";}{\f13\fcharset128 " + BibleFont[13] + @";}}
+                scratch.Rtf = @"{\rtf1\ansi\deff0{\fonttbl{\f0 " + BibleFont[0] + @";}{\f1\fcharset161 " + BibleFont[1] + @";}{\f2\fcharset177 " + BibleFont[2] + @";}{\f4\fcharset136 " + BibleFont[4] + @";}{\f5\fcharset238 " + BibleFont[5] + @";}{\f6\fcharset186 " + BibleFont[6] + @";}{\f7\fcharset134 " + BibleFont[7] + @";}{\f8\fcharset222 " + BibleFont[8] + @";}{\f9\fcharset129 " + BibleFont[9] + @";}{\f10\fcharset178 " + BibleFont[10] + @";}{\f11\fcharset162 " + BibleFont[11] + @";}{\f12\fcharset163 " + BibleFont[12] + @";}{\f13\fcharset128 " + BibleFont[13] + @";}}
 {\colortbl;\red0\green0\blue100;\red0\green0\blue255;\red0\green200\blue0;\red100\green100\blue0;
 \red200\green0\blue0;\red200\green100\blue0;\red255\green255\blue255;\red0\green0\blue50;
 \red0\green0\blue200;\red0\green100\blue0;\red0\green100\blue0;}{\fs" + BibleFontS + @" " + passage + "}}";
@@ -59,7 +59,7 @@ namespace MainForm
                         foreach (DataRow i in bible.Rows)
                         {
                             //to facilitate sync of Bible paral during Bible search
-                            if (RESRv.TextLength == 0)
+                            if (scratch.TextLength == 0)
                             {
                                 Bib2Index = "0,";
                             }
@@ -68,7 +68,7 @@ namespace MainForm
                                 // This records the start offset of each verse in the plain text
                                 // built so far, for example "0,41,88,". VerseScroll indexes this
                                 // list 1-based.
-                                Bib2Index = Bib2Index + Convert.ToString(RESRv.TextLength + 1) + ",";
+                                Bib2Index = Bib2Index + Convert.ToString(scratch.TextLength + 1) + ",";
                             }
 
                             // The verse-number marker "\f0\cf11\super N " has its spaces replaced
@@ -98,16 +98,16 @@ namespace MainForm
                             // earlier verses are also turned back into spaces.
                             passage = passage.Replace("XYZ", " ");
 
-                            // The document is rebuilt on every row so that RESRv.TextLength gives
+                            // The document is rebuilt on every row so that scratch.TextLength gives
                             // the offset at which the next verse starts. The cost grows with the
                             // square of the number of verses.
-                            RESRv.Rtf = @"{\rtf1\ansi\deff0{\fonttbl{\f0 " + BibleFont[0] + @";}{\f1\fcharset161 " + BibleFont[1] + @";}{\f2\fcharset177 " + BibleFont[2] + @";}{\f4\fcharset136 " + BibleFont[4] + @";}{\f5\fcharset238 " + BibleFont[5] + @";}{\f6\fcharset186 " + BibleFont[6] + @";}{\f7\fcharset134 " + BibleFont[7] + @";}{\f8\fcharset222 " + BibleFont[8] + @";}{\f9\fcharset129 " + BibleFont[9] + @";}{\f10\fcharset178 " + BibleFont[10] + @";}{\f11\fcharset162 " + BibleFont[11] + @";}{\f12\fcharset163 " + BibleFont[12] + @";}{\f13\fcharset128 " + BibleFont[13] + @";}}
+                            scratch.Rtf = @"{\rtf1\ansi\deff0{\fonttbl{\f0 " + BibleFont[0] + @";}{\f1\fcharset161 " + BibleFont[1] + @";}{\f2\fcharset177 " + BibleFont[2] + @";}{\f4\fcharset136 " + BibleFont[4] + @";}{\f5\fcharset238 " + BibleFont[5] + @";}{\f6\fcharset186 " + BibleFont[6] + @";}{\f7\fcharset134 " + BibleFont[7] + @";}{\f8\fcharset222 " + BibleFont[8] + @";}{\f9\fcharset129 " + BibleFont[9] + @";}{\f10\fcharset178 " + BibleFont[10] + @";}{\f11\fcharset162 " + BibleFont[11] + @";}{\f12\fcharset163 " + BibleFont[12] + @";}{\f13\fcharset128 " + BibleFont[13] + @";}}
 {\colortbl;\red0\green0\blue100;\red0\green0\blue255;\red0\green200\blue0;\red100\green100\blue0;
 \red200\green0\blue0;\red200\green100\blue0;\red255\green255\blue255;\red0\green0\blue50;
 \red0\green0\blue200;\red0\green100\blue0;\red0\green100\blue0;}{\fs" + BibleFontS + passage + "}}";
                         }
 
-                        BibleRTFPar.Rtf = RESRv.Rtf;
+                        BibleRTFPar.Rtf = scratch.Rtf;
                         BibleRTFPar.SelectAll();
                         // Every line is right-aligned, because the text carries no alignment of
                         // its own.
@@ -118,24 +118,24 @@ namespace MainForm
                         foreach (DataRow i in bible.Rows)
                         {
                             //to facilitate sync of Bible paral during Bible search
-                            if (RESRv.TextLength == 0)
+                            if (scratch.TextLength == 0)
                             {
                                 Bib2Index = "0,";
                             }
                             else
                             {
-                                Bib2Index = Bib2Index + Convert.ToString(RESRv.TextLength + 1) + ",";
+                                Bib2Index = Bib2Index + Convert.ToString(scratch.TextLength + 1) + ",";
                             }
 
                             passage = passage + @"{\pard{\b " + chap + ":" + i["Verse"].ToString() + @"} " + i["Scripture"].ToString() + @"\par }";
-                            RESRv.Rtf = @"{\rtf1\ansi\deff0{\fonttbl{\f0 " + BibleFont[0] + @";}{\f1\fcharset161 " + BibleFont[1] + @";}{\f2\fcharset177 " + BibleFont[2] + @";}{\f4\fcharset136 " + BibleFont[4] + @";}{\f5\fcharset238 " + BibleFont[5] + @";}{\f6\fcharset186 " + BibleFont[6] + @";}{\f7\fcharset134 " + BibleFont[7] + @";}{\f8\fcharset222 " + BibleFont[8] + @";}{\f9\fcharset129 " + BibleFont[9] + @";}{\f10\fcharset178 " + BibleFont[10] + @";}{\f11\fcharset162 " + BibleFont[11] + @";}{\f12\fcharset163 " + BibleFont[12] + @";}{\f13\fcharset128 " + BibleFont[13] + @";}}
+                            scratch.Rtf = @"{\rtf1\ansi\deff0{\fonttbl{\f0 " + BibleFont[0] + @";}{\f1\fcharset161 " + BibleFont[1] + @";}{\f2\fcharset177 " + BibleFont[2] + @";}{\f4\fcharset136 " + BibleFont[4] + @";}{\f5\fcharset238 " + BibleFont[5] + @";}{\f6\fcharset186 " + BibleFont[6] + @";}{\f7\fcharset134 " + BibleFont[7] + @";}{\f8\fcharset222 " + BibleFont[8] + @";}{\f9\fcharset129 " + BibleFont[9] + @";}{\f10\fcharset178 " + BibleFont[10] + @";}{\f11\fcharset162 " + BibleFont[11] + @";}{\f12\fcharset163 " + BibleFont[12] + @";}{\f13\fcharset128 " + BibleFont[13] + @";}}
 {\colortbl;\red0\green0\blue100;\red0\green0\blue255;\red0\green200\blue0;\red100\green100\blue0;
 \red200\green0\blue0;\red200\green100\blue0;\red255\green255\blue255;\red0\green0\blue50;
 \red0\green0\blue200;\red0\green100\blue0;\red0\green100\blue0;}{\fs" + BibleFontS + passage + "}}";
                         }
-                        BibleRTFPar.Rtf = RESRv.Rtf;
+                        BibleRTFPar.Rtf = scratch.Rtf;
                     }
-                    RESRv.Dispose();
+                    scratch.Dispose();
 
                     #region parallel overlay
                     //-------------------parallel overlay--------------------//
