@@ -607,8 +607,8 @@ namespace MainForm
             ExcelWorkSheet.Cells[1, 2] = "Book ID";
             ExcelWorkSheet.Cells[1, 3] = "Chapter";
             ExcelWorkSheet.Cells[1, 4] = "Verse";
-            // Despite its name, this counter is the next free row. Row 1 holds the headers.
-            int ColIndex = 2;
+            // The next free row. Row 1 holds the headers.
+            int RowIndex = 2;
 
             for (int strongH = 2501; strongH <= 4000; strongH++)
             {
@@ -628,11 +628,11 @@ namespace MainForm
                     foreach (string s in words)
                         if (s == Convert.ToString(strongH))
                         {
-                            ExcelWorkSheet.Cells[ColIndex, 1] = strongH;
-                            ExcelWorkSheet.Cells[ColIndex, 2] = row["Book ID"];
-                            ExcelWorkSheet.Cells[ColIndex, 3] = row["Chapter"];
-                            ExcelWorkSheet.Cells[ColIndex, 4] = row["Verse"];
-                            ColIndex++;
+                            ExcelWorkSheet.Cells[RowIndex, 1] = strongH;
+                            ExcelWorkSheet.Cells[RowIndex, 2] = row["Book ID"];
+                            ExcelWorkSheet.Cells[RowIndex, 3] = row["Chapter"];
+                            ExcelWorkSheet.Cells[RowIndex, 4] = row["Verse"];
+                            RowIndex++;
                         }
                 }
             }
