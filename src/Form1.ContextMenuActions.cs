@@ -760,19 +760,19 @@ namespace MainForm
         {
             try
             {
-                string tempstring = "";
+                string textColumn = "";
                 // The audio only exists for texts whose encoding holds \f4 or \f7; each picks its
                 // own text column, and when both match, \f7 wins because it is checked last.
-                if (Bib1Enc.Contains("\\f4")) tempstring = "FanTi";
-                if (Bib1Enc.Contains("\\f7")) tempstring = "JianTi";
-                if (tempstring != "")
+                if (Bib1Enc.Contains("\\f4")) textColumn = "FanTi";
+                if (Bib1Enc.Contains("\\f7")) textColumn = "JianTi";
+                if (textColumn != "")
                 {
                     BibPlayer.Ctlcontrols.stop();
                     connectionString = "Provider=Microsoft.Jet.OLEDB.4.0; Jet OLEDB:Database Password=YOUR_DB_PASSWORD; Data Source=" + cur_dir + "\\Bookbase.mdb";
                     // The book name becomes a table name and cannot be a parameter, so "]" is
                     // removed to keep it inside the brackets. ORDER BY Verse makes row n line up
                     // with entry n of Bib1Index.
-                    da = new System.Data.OleDb.OleDbDataAdapter("SELECT Verse, " + tempstring + " AS [Scripture], PlayStartTime, PlayEndTime, PlayTime FROM [" + Book_Box1.Text.Replace("]", "") + "] WHERE Chapter=" + (Chap_Box1.SelectedIndex + 1) + " ORDER BY Verse", connectionString);
+                    da = new System.Data.OleDb.OleDbDataAdapter("SELECT Verse, " + textColumn + " AS [Scripture], PlayStartTime, PlayEndTime, PlayTime FROM [" + Book_Box1.Text.Replace("]", "") + "] WHERE Chapter=" + (Chap_Box1.SelectedIndex + 1) + " ORDER BY Verse", connectionString);
                     BP = new System.Data.DataTable();
                     da.Fill(BP);
 
