@@ -444,8 +444,7 @@ namespace MainForm
 
         private void Bib_CopySch(object sender, System.EventArgs e)
         {
-            string sel = ProcessSelText(BibleRTF);
-            Word_SchBox.Text += sel;
+            Word_SchBox.Text += ProcessSelText(BibleRTF);
             WS_Radio.Checked = true;
             Search_Tab.SelectedIndex = 0;
         }

@@ -75,8 +75,7 @@ namespace MainForm
 		
 		void BibPar_CopySch(object sender, EventArgs e)
 		{
-			string sel=ProcessSelText(BibleRTFPar);
-			Word_SchBox.Text+=sel;
+			Word_SchBox.Text+=ProcessSelText(BibleRTFPar);
 			WS_Radio.Checked=true;
 			Search_Tab.SelectedIndex=0;
 		}
