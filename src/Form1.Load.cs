@@ -390,9 +390,7 @@ namespace MainForm
                     //Replot WMP
                     for (int i = 0; i < srcBox.Length; i++)
                     {
-                        WMPLib.IWMPMedia media1;
-                        media1 = MusPlayer.newMedia(srcBox[i]);
-                        MusPlayer.currentPlaylist.appendItem(media1);
+                        MusPlayer.currentPlaylist.appendItem(MusPlayer.newMedia(srcBox[i]));
                     }
                 }
                 catch { }
