@@ -51,7 +51,7 @@ namespace MainForm
 		{
 			InitializeComponent();
 			
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form14_FormClosing);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.StudyNotes_FormClosing);
 			this.StudyRTF.MouseEnter += new System.EventHandler(StudyRTF_MouseEnter);
 			this.StudyRTF.MouseClick += new System.Windows.Forms.MouseEventHandler(StudyRTF_MouseClick);
 		}
@@ -211,7 +211,7 @@ namespace MainForm
 		}
 		
 		
-		void Form14_Load(object sender, EventArgs e)
+		void StudyNotes_Load(object sender, EventArgs e)
 		{
 			this.Text = "Study Notes (Extended View) for "+Common.BookIDtoEng(Convert.ToString(BI))+" "+CI+":"+VI;
 			this.CenterToScreen();
@@ -260,7 +260,7 @@ namespace MainForm
 		
 
 		
-		void Form14_FormClosing(object sender, FormClosingEventArgs e)
+		void StudyNotes_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			try
 			{TT.Close();}
@@ -857,7 +857,7 @@ namespace MainForm
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.Name = "StudyNotes";
 			this.Text = "Study Notes (Extended View)";
-			this.Load += new System.EventHandler(this.Form14_Load);
+			this.Load += new System.EventHandler(this.StudyNotes_Load);
 			this.toolStrip1.ResumeLayout(false);
 			this.toolStrip1.PerformLayout();
 			this.splitContainer1.Panel1.ResumeLayout(false);
