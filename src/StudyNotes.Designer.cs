@@ -298,7 +298,7 @@ namespace MainForm
 			}
 		}
 		
-		void toolStripButton1_Click(object sender, EventArgs e)
+		void Export_Click(object sender, EventArgs e)
 		{
 			saveFileDialog1.Filter = "Rich Text File|*.rtf";
 			saveFileDialog1.DefaultExt = "rtf";
@@ -317,7 +317,7 @@ namespace MainForm
 			}
 		}
 		
-		void toolStripButton4_Click(object sender, EventArgs e)
+		void Import_Click(object sender, EventArgs e)
 		{
 			openFileDialog1.DefaultExt = "rtf";
 			openFileDialog1.Filter = "Rich Text File|*.rtf";
@@ -600,7 +600,7 @@ namespace MainForm
 			this.Export.Name = "Export";
 			this.Export.Size = new System.Drawing.Size(23, 22);
 			this.Export.Text = "Export to RTF";
-			this.Export.Click += new System.EventHandler(this.toolStripButton1_Click);
+			this.Export.Click += new System.EventHandler(this.Export_Click);
 			// 
 			// Import
 			// 
@@ -610,7 +610,7 @@ namespace MainForm
 			this.Import.Name = "Import";
 			this.Import.Size = new System.Drawing.Size(23, 22);
 			this.Import.Text = "Import from RTF";
-			this.Import.Click += new System.EventHandler(this.toolStripButton4_Click);
+			this.Import.Click += new System.EventHandler(this.Import_Click);
 			// 
 			// toolStripSeparator1
 			// 

@@ -192,9 +192,9 @@ public class WindowTests
         };
         timer.Start();
         // Export, then import cancelled, then export again: each asks, and is cancelled.
-        Call(st, "toolStripButton1_Click", st, EventArgs.Empty);
-        Call(st, "toolStripButton4_Click", st, EventArgs.Empty);
-        Call(st, "toolStripButton1_Click", st, EventArgs.Empty);
+        Call(st, "Export_Click", st, EventArgs.Empty);
+        Call(st, "Import_Click", st, EventArgs.Empty);
+        Call(st, "Export_Click", st, EventArgs.Empty);
         timer.Stop();
         Assert.Equal(3, asked);
         st.Close();
