@@ -137,7 +137,7 @@ namespace MainForm
 		{
 		}
 		
-		void button2_Click(object sender, System.EventArgs e)
+		void OK_But_Click(object sender, System.EventArgs e)
 		{
 			running="Close";
 			Close();
@@ -204,7 +204,7 @@ namespace MainForm
 				StudyRTF.SelectionBullet = false;
 		}
 		
-		void button1_Click(object sender, EventArgs e)
+		void Cancel_But_Click(object sender, EventArgs e)
 		{
 			running="Cancel";
 			Close();
@@ -794,7 +794,7 @@ namespace MainForm
 			this.OK_But.TabIndex = 1;
 			this.OK_But.Text = "OK";
 			this.OK_But.UseVisualStyleBackColor = true;
-			this.OK_But.Click += new System.EventHandler(this.button2_Click);
+			this.OK_But.Click += new System.EventHandler(this.OK_But_Click);
 			// 
 			// Cancel_But
 			// 
@@ -805,7 +805,7 @@ namespace MainForm
 			this.Cancel_But.TabIndex = 0;
 			this.Cancel_But.Text = "Cancel";
 			this.Cancel_But.UseVisualStyleBackColor = true;
-			this.Cancel_But.Click += new System.EventHandler(this.button1_Click);
+			this.Cancel_But.Click += new System.EventHandler(this.Cancel_But_Click);
 			// 
 			// openFileDialog1
 			// 
