@@ -8,7 +8,7 @@ namespace MainForm
 
     /// <summary>
     /// Help window that plays the tutorial videos. Each tree topic maps to one of three video files
-    /// and a start time in seconds, so the tree layout and the switch in treeView1_AfterSelect must
+    /// and a start time in seconds, so the tree layout and the switch in TutList_AfterSelect must
     /// change together.
     /// </summary>
     public class Tutorial : Form
@@ -100,7 +100,7 @@ namespace MainForm
 
         /// <summary>
         /// The top-level order (Bible Browser, Word Study, Book Study) and the child order under
-        /// each are the indices used by treeView1_AfterSelect and the label order used by
+        /// each are the indices used by TutList_AfterSelect and the label order used by
         /// Tutorial_Load.
         /// </summary>
         private void InitializeComponent()
@@ -570,7 +570,7 @@ namespace MainForm
             this.TutList.ShowRootLines = false;
             this.TutList.Size = new Size(116, 506);
             this.TutList.TabIndex = 0;
-            this.TutList.AfterSelect += new TreeViewEventHandler(this.treeView1_AfterSelect);
+            this.TutList.AfterSelect += new TreeViewEventHandler(this.TutList_AfterSelect);
             this.imageList1.ImageStream = (ImageListStreamer)manager.GetObject("imageList1.ImageStream");
             this.imageList1.TransparentColor = Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "bullet_blue.png");
@@ -602,7 +602,7 @@ namespace MainForm
             base.ResumeLayout(false);
         }
 
-        private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
+        private void TutList_AfterSelect(object sender, TreeViewEventArgs e)
         {
             // Only levels 0 and 1 are handled. Selecting a third-level node does nothing.
             switch (this.TutList.SelectedNode.Level)
