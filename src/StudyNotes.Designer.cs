@@ -51,7 +51,7 @@ namespace MainForm
 		{
 			InitializeComponent();
 			
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form14_FormClosing);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.StudyNotes_FormClosing);
 			this.StudyRTF.MouseEnter += new System.EventHandler(StudyRTF_MouseEnter);
 			this.StudyRTF.MouseClick += new System.Windows.Forms.MouseEventHandler(StudyRTF_MouseClick);
 		}
@@ -137,7 +137,7 @@ namespace MainForm
 		{
 		}
 		
-		void button2_Click(object sender, System.EventArgs e)
+		void OK_But_Click(object sender, System.EventArgs e)
 		{
 			running="Close";
 			Close();
@@ -204,14 +204,14 @@ namespace MainForm
 				StudyRTF.SelectionBullet = false;
 		}
 		
-		void button1_Click(object sender, EventArgs e)
+		void Cancel_But_Click(object sender, EventArgs e)
 		{
 			running="Cancel";
 			Close();
 		}
 		
 		
-		void Form14_Load(object sender, EventArgs e)
+		void StudyNotes_Load(object sender, EventArgs e)
 		{
 			this.Text = "Study Notes (Extended View) for "+Common.BookIDtoEng(Convert.ToString(BI))+" "+CI+":"+VI;
 			this.CenterToScreen();
@@ -260,7 +260,7 @@ namespace MainForm
 		
 
 		
-		void Form14_FormClosing(object sender, FormClosingEventArgs e)
+		void StudyNotes_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			try
 			{TT.Close();}
@@ -298,7 +298,7 @@ namespace MainForm
 			}
 		}
 		
-		void toolStripButton1_Click(object sender, EventArgs e)
+		void Export_Click(object sender, EventArgs e)
 		{
 			saveFileDialog1.Filter = "Rich Text File|*.rtf";
 			saveFileDialog1.DefaultExt = "rtf";
@@ -317,7 +317,7 @@ namespace MainForm
 			}
 		}
 		
-		void toolStripButton4_Click(object sender, EventArgs e)
+		void Import_Click(object sender, EventArgs e)
 		{
 			openFileDialog1.DefaultExt = "rtf";
 			openFileDialog1.Filter = "Rich Text File|*.rtf";
@@ -600,7 +600,7 @@ namespace MainForm
 			this.Export.Name = "Export";
 			this.Export.Size = new System.Drawing.Size(23, 22);
 			this.Export.Text = "Export to RTF";
-			this.Export.Click += new System.EventHandler(this.toolStripButton1_Click);
+			this.Export.Click += new System.EventHandler(this.Export_Click);
 			// 
 			// Import
 			// 
@@ -610,7 +610,7 @@ namespace MainForm
 			this.Import.Name = "Import";
 			this.Import.Size = new System.Drawing.Size(23, 22);
 			this.Import.Text = "Import from RTF";
-			this.Import.Click += new System.EventHandler(this.toolStripButton4_Click);
+			this.Import.Click += new System.EventHandler(this.Import_Click);
 			// 
 			// toolStripSeparator1
 			// 
@@ -794,7 +794,7 @@ namespace MainForm
 			this.OK_But.TabIndex = 1;
 			this.OK_But.Text = "OK";
 			this.OK_But.UseVisualStyleBackColor = true;
-			this.OK_But.Click += new System.EventHandler(this.button2_Click);
+			this.OK_But.Click += new System.EventHandler(this.OK_But_Click);
 			// 
 			// Cancel_But
 			// 
@@ -805,7 +805,7 @@ namespace MainForm
 			this.Cancel_But.TabIndex = 0;
 			this.Cancel_But.Text = "Cancel";
 			this.Cancel_But.UseVisualStyleBackColor = true;
-			this.Cancel_But.Click += new System.EventHandler(this.button1_Click);
+			this.Cancel_But.Click += new System.EventHandler(this.Cancel_But_Click);
 			// 
 			// openFileDialog1
 			// 
@@ -857,7 +857,7 @@ namespace MainForm
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.Name = "StudyNotes";
 			this.Text = "Study Notes (Extended View)";
-			this.Load += new System.EventHandler(this.Form14_Load);
+			this.Load += new System.EventHandler(this.StudyNotes_Load);
 			this.toolStrip1.ResumeLayout(false);
 			this.toolStrip1.PerformLayout();
 			this.splitContainer1.Panel1.ResumeLayout(false);
