@@ -1034,11 +1034,9 @@ namespace MainForm
                     double Ch = Convert.ToInt16(Chap_Num(Common.BookIDtoEng(Convert.ToString(a))));
                     for (int b = 1; b <= Ch; b++)
                     {
-                        double c = this.OL[a, b] / this.MaxC * 255;
-                        double d = this.RL[a, b] / this.MaxRC * 255;
-                        SolidBrush B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(c), 0, 0));
+                        SolidBrush B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(this.OL[a, b] / this.MaxC * 255), 0, 0));
                         Gr.FillRectangle(B1, Convert.ToInt16(W), Convert.ToInt16(H), Convert.ToInt16(BM.Width / Ch + 1), BM.Height / 27 / 2);
-                        B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(d), 0, 0));
+                        B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(this.RL[a, b] / this.MaxRC * 255), 0, 0));
                         Gr.FillRectangle(B1, Convert.ToInt16(W), Convert.ToInt16(H + BM.Height / 27 / 2), Convert.ToInt16(BM.Width / Ch + 1), BM.Height / 27 / 2);
                         W += (BM.Width / Ch);
                     }
@@ -1061,8 +1059,7 @@ namespace MainForm
                     double Ch = Convert.ToInt16(Chap_Num(Common.BookIDtoEng(Convert.ToString(a))));
                     for (int b = 1; b <= Ch; b++)
                     {
-                        double c = this.OL[a, b] / this.MaxC * 255;
-                        SolidBrush B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(c), 0, 0));
+                        SolidBrush B1 = new SolidBrush(Color.FromArgb(Convert.ToInt16(this.OL[a, b] / this.MaxC * 255), 0, 0));
                         Gr.FillRectangle(B1, Convert.ToInt16(W), Convert.ToInt16(H), Convert.ToInt16(BM.Width / Ch + 1), BM.Height / 27);
                         W += (BM.Width / Ch);
                     }
