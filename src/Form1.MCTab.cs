@@ -259,7 +259,6 @@ namespace MainForm
 					Form1.strSQL = Form1.strSQL + "AND (StrongGk = 'G"+Form1.Strong+"') "+strChapter;
 					Form1.strSQL+="ORDER BY BookID, Chapter, Verse ";
 					da=new OleDbDataAdapter(Form1.strSQL,connectionString);dt=new DataTable();da.Fill(dt);
-					DataTable xdt=dt;
 					// If nothing matched the book condition, retry using the book of the first
 					// verse-list node; this needs VL_All to hold at least one node.
 					if (dt.Rows.Count==0)
@@ -274,17 +273,16 @@ namespace MainForm
 						Form1.strSQL = Form1.strSQL + "AND (StrongGk = 'G"+Form1.Strong+"') "+strChapter;
 						Form1.strSQL+="ORDER BY BookID, Chapter, Verse ";
 						da=new OleDbDataAdapter(Form1.strSQL,connectionString);dt=new DataTable();da.Fill(dt);
-						xdt=dt;
 					}
 					// replace the original Strong
 					Form1.bpassage="{\\pard\\cf6\\qc\\b G"+Form1.Strong+"\\par}";
 					string FullBook=this.BiblePar1.Text;
 					OldVerse="";
 					int y=0;
-					this.PgBar.Maximum=xdt.Rows.Count;
+					this.PgBar.Maximum=dt.Rows.Count;
 					this.PgBar.Value=0;
 					this.PgBar.Visible=true;
-					foreach (DataRow dr2 in xdt.Rows)
+					foreach (DataRow dr2 in dt.Rows)
 					{
 						this.PgBar.Value=y;
 						y++;
@@ -328,7 +326,7 @@ namespace MainForm
 					// Wraps the Strong number in colour 6 bold only where it stands alone, after a
 					// space, brace or parenthesis and before one of } space , . ); e.g. " 3056,"
 					// becomes " {\cf6\b 3056\b0},".
-					System.Text.RegularExpressions.Regex rx=new System.Text.RegularExpressions.Regex(@"([\s\(])"+Form1.Strong+@"([\}\s,\.\)])");
+					Regex rx=new Regex(@"([\s\(])"+Form1.Strong+@"([\}\s,\.\)])");
 					Form1.bpassage=rx.Replace(Form1.bpassage,@"$1{\cf6\b "+Form1.Strong+@"\b0}$2");
 					VerseRTF.Rtf="{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 "+MainForm.Form1.BibleFont[0]+";}{\\f1\\fcharset161 "+MainForm.Form1.BibleFont[1]+
 					";}{\\f2\\fcharset177 "+MainForm.Form1.BibleFont[2]+";}{\\f4\\fcharset136 "+MainForm.Form1.BibleFont[4]+";}{\\f5\\fcharset238 "+MainForm.Form1.BibleFont[5]+
@@ -413,8 +411,8 @@ namespace MainForm
 						connectionString="Provider=Microsoft.Jet.OLEDB.4.0; "+ "Jet OLEDB:Database Password=<db-password>; "+ "Data Source="+MainForm.Form1.cur_dir+"\\"+this.Ref_Tab.SelectedTab.Text+".dct";
 						// Lists the entry and the 30 IDs after it; BETWEEN is inclusive, so ID 120
 						// gives 120 to 150, up to 31 topics.
-						int ta1=Convert.ToInt32(dt.Rows[0]["ID"].ToString()), ta2=Convert.ToInt32(dt.Rows[0]["ID"].ToString())+30;
-						da=new OleDbDataAdapter("SELECT Topic FROM Dictionary WHERE ID BETWEEN "+ta1+" AND "+ta2+" ",connectionString);dt=new DataTable();
+						int FirstID=Convert.ToInt32(dt.Rows[0]["ID"].ToString()), LastID=Convert.ToInt32(dt.Rows[0]["ID"].ToString())+30;
+						da=new OleDbDataAdapter("SELECT Topic FROM Dictionary WHERE ID BETWEEN "+FirstID+" AND "+LastID+" ",connectionString);dt=new DataTable();
 						da.Fill(dt);
 						this.Com_Tree.Nodes.Clear();
 						foreach (DataRow dr1 in dt.Rows)
@@ -445,8 +443,8 @@ namespace MainForm
 									"\r\n                        \\red0\\green0\\blue200;\\red0\\green100\\blue0;\\red0\\green100\\blue0;}"+
 									"{\\pard\\fs"+MainForm.Form1.DictFontS+"{\\cf6\\qc\\b "+Form1.REFLookup+"\\par}"+dt.Rows[0]["Definition"]+"}}";
 									connectionString="Provider=Microsoft.Jet.OLEDB.4.0; "+ "Jet OLEDB:Database Password=<db-password>; "+ "Data Source="+MainForm.Form1.cur_dir+"\\"+this.Ref_Tab.SelectedTab.Text+".dct";
-									int ta1=Convert.ToInt32(dt.Rows[0]["ID"].ToString()), ta2=Convert.ToInt32(dt.Rows[0]["ID"].ToString())+30;
-									da=new OleDbDataAdapter("SELECT Topic FROM Dictionary WHERE ID BETWEEN "+ta1+" AND "+ta2+" ",connectionString);dt=new DataTable();
+									int FirstID=Convert.ToInt32(dt.Rows[0]["ID"].ToString()), LastID=Convert.ToInt32(dt.Rows[0]["ID"].ToString())+30;
+									da=new OleDbDataAdapter("SELECT Topic FROM Dictionary WHERE ID BETWEEN "+FirstID+" AND "+LastID+" ",connectionString);dt=new DataTable();
 									da.Fill(dt);
 									this.Com_Tree.Nodes.Clear();
 									foreach (DataRow dr1 in dt.Rows)
