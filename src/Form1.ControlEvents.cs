@@ -497,10 +497,10 @@ namespace MainForm
                     "\r\n\\red200\\green0\\blue0;\\red200\\green0\\blue0;\\red255\\green255\\blue255;\\red0\\green0\\blue50;" +
                     "\r\n\\red0\\green0\\blue200;\\red0\\green100\\blue0;\\red0\\green100\\blue0;}" +
                     "{\\pard\\fs" + DictFontS + "{\\cf6\\qc\\b " + dt.Rows[0]["Topic"] + "\\par}" + dt.Rows[0]["Definition"] + "}}";
-                    int ta1 = Convert.ToInt32(dt.Rows[0]["ID"]);
+                    int FirstID = Convert.ToInt32(dt.Rows[0]["ID"]);
                     da = new OleDbDataAdapter("SELECT Topic FROM Dictionary WHERE ID BETWEEN ? AND ? ORDER BY ID", connectionString);
-                    da.SelectCommand.Parameters.AddWithValue("@ID1", ta1);
-                    da.SelectCommand.Parameters.AddWithValue("@ID2", ta1 + 30);
+                    da.SelectCommand.Parameters.AddWithValue("@ID1", FirstID);
+                    da.SelectCommand.Parameters.AddWithValue("@ID2", FirstID + 30);
                     dt = new DataTable();
                     da.Fill(dt);
                     Com_Tree.Nodes.Clear();
