@@ -38,11 +38,11 @@ namespace MainForm
             Regex r5 = new Regex("[0-9]+:[0-9]+");
             Scrip = r5.Replace(Scrip, "");
             Regex r6 = new Regex("[\\(\\s{][0-9]+");
-            MatchCollection a1 = r6.Matches(Scrip);
+            MatchCollection numbers = r6.Matches(Scrip);
             Scrip = "";
-            for (int i = 0; i < a1.Count; i++)
+            for (int i = 0; i < numbers.Count; i++)
             {
-                Scrip += a1[i] + " ";
+                Scrip += numbers[i] + " ";
             }
             Regex r7 = new Regex("[{}\\(\\)]");
             Scrip = r7.Replace(Scrip, "");
@@ -217,8 +217,7 @@ namespace MainForm
             {
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    FileOpenName = saveFileDialog1.FileName;
-                    StudyNotesRTF.SaveFile(FileOpenName);
+                    StudyNotesRTF.SaveFile(saveFileDialog1.FileName);
                 }
             }
             else
