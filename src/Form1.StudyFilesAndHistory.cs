@@ -199,30 +199,30 @@ namespace MainForm
         private void OpenDatabase()
         {
             try
-            {string FileName = openFileDialog1.FileName;
+            {
             openFileDialog1.DefaultExt = "bks";
             openFileDialog1.Filter = "Book Study Database|*.bks";
             openFileDialog1.FileName = "";
             dt = new DataTable();
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                FileName = openFileDialog1.FileName;
+                string FileName = openFileDialog1.FileName;
                 connectionString = "Provider=Microsoft.Jet.OLEDB.4.0; Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER; Data Source=" + FileName;
                 da = new OleDbDataAdapter("SELECT * FROM Stats ", connectionString);
-                DataTable tabe = new DataTable();
-                da.Fill(tabe);
+                DataTable SavedStats = new DataTable();
+                da.Fill(SavedStats);
                 connectionString = "Provider=Microsoft.Jet.OLEDB.4.0; Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER; Data Source=" + FileName;
                 da = new OleDbDataAdapter("SELECT * FROM Info ", connectionString);
-                DataTable tabe2 = new DataTable();
-                da.Fill(tabe2);
-                string Rank_Type = tabe2.Rows[0]["Rank Type"].ToString();
+                DataTable SavedInfo = new DataTable();
+                da.Fill(SavedInfo);
+                string Rank_Type = SavedInfo.Rows[0]["Rank Type"].ToString();
                 Rank_Type = Rank_Type.Replace("(", "");
                 Rank_Type = Rank_Type.Replace(")", "");
                 bool bookKnown = false;
                 // Book numbers 40 to 66 are the 27 New Testament books.
                 for (int b = 40; b < 67; b++)
                 {
-                    if (BookName(Convert.ToString(b)) == tabe2.Rows[0]["Book ID"].ToString()) { bookKnown = true; }
+                    if (BookName(Convert.ToString(b)) == SavedInfo.Rows[0]["Book ID"].ToString()) { bookKnown = true; }
                 }
                 // Book ID and Rank Type are put into SQL text below, so the file is rejected
                 // unless the book is one of 40 to 66 and Rank Type holds only digits, commas and
@@ -243,7 +243,7 @@ namespace MainForm
                 }
                 connectionString = "Provider=Microsoft.Jet.OLEDB.4.0; Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER; Data Source=" + cur_dir + "\\" + CoreDb;
                 BookDa = new OleDbDataAdapter("SELECT Comment, [Strong_Gk], Greek, Description, Root, Mood, " +
-                    "[R(A)], [R(R)], NT, [NT%], [G&A T], [Paul T], [John T], [OA T], " + Rank_Type + " FROM Data WHERE [" + tabe2.Rows[0]["Book ID"].ToString() + "] NOT LIKE '' ORDER BY [Strong_Gk]", connectionString);
+                    "[R(A)], [R(R)], NT, [NT%], [G&A T], [Paul T], [John T], [OA T], " + Rank_Type + " FROM Data WHERE [" + SavedInfo.Rows[0]["Book ID"].ToString() + "] NOT LIKE '' ORDER BY [Strong_Gk]", connectionString);
                 SchTab = new DataTable();
                 BookDa.Fill(SchTab);
                 DataColumn[] key=new DataColumn[1];
@@ -251,24 +251,24 @@ namespace MainForm
                 SchTab.PrimaryKey = key;
                 // The studied book's count and RC columns are moved to positions 14 and 15; the
                 // grid colouring further down relies on these positions.
-                SchTab.Columns[tabe2.Rows[0]["Book ID"].ToString()].SetOrdinal(14);
-                SchTab.Columns[tabe2.Rows[0]["Book ID"].ToString() + " RC"].SetOrdinal(15);
+                SchTab.Columns[SavedInfo.Rows[0]["Book ID"].ToString()].SetOrdinal(14);
+                SchTab.Columns[SavedInfo.Rows[0]["Book ID"].ToString() + " RC"].SetOrdinal(15);
 
-                for (int b = 1; b <= Convert.ToInt32(Chap_Num(tabe2.Rows[0]["Book ID"].ToString())); b++)
+                for (int b = 1; b <= Convert.ToInt32(Chap_Num(SavedInfo.Rows[0]["Book ID"].ToString())); b++)
                 {
                     SchTab.Columns.Add("Ch " + b);
                     // Chapter columns follow at 16 and up, so "Ch 1" sits at ordinal 16.
                     SchTab.Columns["Ch " + b].SetOrdinal(15+b);
                 }
 
-                 for (int i = 0; i < tabe.Rows.Count; i++)
-                 {DataRow row = SchTab.Rows.Find(tabe.Rows[i]["Strong_Gk"]);
-                     row["Comment"] = tabe.Rows[i]["Comment"]; 
-                     row["NT%"] = tabe.Rows[i]["NT%"];
-                     row["R(A)"] = tabe.Rows[i]["R(A)"]; 
-                     row["R(R)"] = tabe.Rows[i]["R(R)"];
-                     for (int b = 1; b <= Convert.ToInt32(Chap_Num(tabe2.Rows[0]["Book ID"].ToString())); b++)
-                     { row["Ch " + b] = tabe.Rows[i]["Ch " + b];
+                 for (int i = 0; i < SavedStats.Rows.Count; i++)
+                 {DataRow row = SchTab.Rows.Find(SavedStats.Rows[i]["Strong_Gk"]);
+                     row["Comment"] = SavedStats.Rows[i]["Comment"]; 
+                     row["NT%"] = SavedStats.Rows[i]["NT%"];
+                     row["R(A)"] = SavedStats.Rows[i]["R(A)"]; 
+                     row["R(R)"] = SavedStats.Rows[i]["R(R)"];
+                     for (int b = 1; b <= Convert.ToInt32(Chap_Num(SavedInfo.Rows[0]["Book ID"].ToString())); b++)
+                     { row["Ch " + b] = SavedStats.Rows[i]["Ch " + b];
                      }
                  }
                  LogoBox.Visible = false;
@@ -277,12 +277,12 @@ namespace MainForm
 
                  // Panel2 is opened briefly with the splitter pushed to the edge so Stats_Table2
                  // builds its columns when it is bound; the earlier distance is then put back.
-                 int dd = splitContainer14.SplitterDistance;
+                 int OldDistance = splitContainer14.SplitterDistance;
                  splitContainer14.SplitterDistance = splitContainer14.Width - 1;
                  splitContainer14.Panel2Collapsed = false;
                  Stats_Table2.DataSource = Stats_View;
                  splitContainer14.Panel2Collapsed = true;
-                 splitContainer14.SplitterDistance = dd;
+                 splitContainer14.SplitterDistance = OldDistance;
                  Split_But.Checked = false;
                  // Columns 0 and 1 are skipped so Comment stays editable. Columns from 6 on are
                  // narrow and the Ch and RC columns are hidden until chapter view is switched on.
@@ -315,15 +315,15 @@ namespace MainForm
                  // The filter compares against RR_Sort text as a quoted string.
                  if (RA_Sort.SelectedIndex == 0) { Stats_View.RowFilter = "[R(A)] <= '" + RR_Sort.Text + "'"; Stats_View.Sort = "R(A), Strong_Gk"; }
                  else { Stats_View.RowFilter = "[R(R)] <= '" + RR_Sort.Text + "'"; Stats_View.Sort = "R(R), Strong_Gk"; }
-                  if (EngL) { Status_Lab.Text = "Results for " + tabe2.Rows[0]["Book ID"] + " ranked by '" + tabe2.Rows[0]["Rank Name"] +
+                  if (EngL) { Status_Lab.Text = "Results for " + SavedInfo.Rows[0]["Book ID"] + " ranked by '" + SavedInfo.Rows[0]["Rank Name"] +
                                "'. Total distinct Greek words: " + Stats_Table.Rows.Count + " with " + RA_Sort.Text + " rank " + RR_Sort.Text + " or less."; }
-                  else { Status_Lab.Text = tabe2.Rows[0]["Book ID"] + " 以 " + tabe2.Rows[0]["Rank Name"] + " 排序的查考结果∶ 共 " +
+                  else { Status_Lab.Text = SavedInfo.Rows[0]["Book ID"] + " 以 " + SavedInfo.Rows[0]["Rank Name"] + " 排序的查考结果∶ 共 " +
                       Stats_Table.Rows.Count + " 个不同的希腊文拥有 " + RA_Sort.Text + " 等次 " + RR_Sort.Text + " 或以上."; }
-                  Book_Box1.SelectedIndex = Convert.ToInt32(BookID(tabe2.Rows[0]["Book ID"].ToString())) - 1;
+                  Book_Box1.SelectedIndex = Convert.ToInt32(BookID(SavedInfo.Rows[0]["Book ID"].ToString())) - 1;
                   Chap_Box1.SelectedIndex = 0;
                   saveBookFile = "";
-                  Book_Study = Convert.ToInt16(BookID(tabe2.Rows[0]["Book ID"].ToString())) - 1;
-                 BookStudy_Box.SelectedItem = tabe2.Rows[0]["Book ID"].ToString();
+                  Book_Study = Convert.ToInt16(BookID(SavedInfo.Rows[0]["Book ID"].ToString())) - 1;
+                 BookStudy_Box.SelectedItem = SavedInfo.Rows[0]["Book ID"].ToString();
 
                 Stats_Table.Columns[14].DefaultCellStyle.BackColor = Color.LightBlue;
                 Stats_Table.Columns[15].DefaultCellStyle.BackColor = Color.LightBlue;
@@ -604,11 +604,11 @@ namespace MainForm
         /// removing superscript and colour markup first.
         /// </summary>
         public string Remove_Strong(string Scrip)
-        {bool FFb = false;
+        {bool GreekOrHebrew = false;
             // Checked before any stripping, because the font switches are lost once the text goes
             // through the RichTextBox; when either is present, capital-letter runs are removed
             // later as well.
-            if (Scrip.Contains("\\f1 ")|Scrip.Contains("\\f2 ")) {FFb = true;}
+            if (Scrip.Contains("\\f1 ")|Scrip.Contains("\\f2 ")) {GreekOrHebrew = true;}
 	        Regex regexObj0 = new Regex("super");
             Scrip = regexObj0.Replace(Scrip, "");
             Regex regexObj = new Regex("cf[0-9]+");
@@ -619,11 +619,11 @@ namespace MainForm
             if (encod=="")
             	{
 	            Regex regexObj1 = new Regex("[a-zA-Z']+");
-	            MatchCollection zz = regexObj1.Matches(Scrip);
+	            MatchCollection words = regexObj1.Matches(Scrip);
 	            Scrip = "";
-	                for (int i = 0; i < zz.Count; i++)
+	                for (int i = 0; i < words.Count; i++)
 	                {
-	                    Scrip += (zz[i] + " ");
+	                    Scrip += (words[i] + " ");
 	                }
 	            }
 	       else { RichTextBox rtb=new RichTextBox();  
@@ -632,27 +632,27 @@ namespace MainForm
                  // with all control words gone.
                  rtb.Rtf=@"{\rtf1\ansi\deff0{\fonttbl{\f0;}{\f1\fcharset161;}{\f2\fcharset177;}{\f4\fcharset136;}{\f5\fcharset238;}{\f6\fcharset186;}{\f7\fcharset134;}{\f8\fcharset222;}{\f9\fcharset129;}{\f10\fcharset178;}{\f11\fcharset162;}{\f12\fcharset163;}{\f13\fcharset128;}}" + Scrip;
 		        Regex regexObj1 = new Regex(@"[\w\-]+");
-	            MatchCollection zz = regexObj1.Matches(rtb.Text);
+	            MatchCollection words = regexObj1.Matches(rtb.Text);
 	            rtb.Dispose();
 	            Scrip = "";
 	            // With "NoSpaceNonE" the words are joined without spaces; every other non-empty
 	            // encod value joins them with a single space.
 	            if (encod=="NoSpaceNonE")
-	            { for (int i = 0; i < zz.Count; i++)
+	            { for (int i = 0; i < words.Count; i++)
 	                {
-	                    Scrip += (zz[i]);
+	                    Scrip += (words[i]);
 	                }
 	            }
 	            else { 
-	            for (int i = 0; i < zz.Count; i++)
+	            for (int i = 0; i < words.Count; i++)
 	                {
-	                    Scrip += (zz[i] + " ");
+	                    Scrip += (words[i] + " ");
                     }}
 	            Regex regexObj3 = new Regex("[0-9]+|Super");
                 // Digits and "Super" left after decoding are dropped and one space is kept at each
                 // end so later matching can search for " word ".
                 Scrip = " "+regexObj3.Replace(Scrip, "").Trim()+" ";
-                if (FFb)
+                if (GreekOrHebrew)
                 {
                     Regex regexObj4 = new Regex("[A-Z]+");
                     Scrip = " " + regexObj4.Replace(Scrip, "").Trim() + " ";
@@ -681,11 +681,11 @@ namespace MainForm
             Regex regexOb = new Regex("[0-9]+:[0-9]+");
             Scrip = regexOb.Replace(Scrip, "");
             Regex regexObj1 = new Regex("[0-9]+");
-            MatchCollection zz = regexObj1.Matches(Scrip);
+            MatchCollection numbers = regexObj1.Matches(Scrip);
             Scrip = "";
-            for (int i = 0; i < zz.Count; i++)
+            for (int i = 0; i < numbers.Count; i++)
             {
-                Scrip += (zz[i] + " ");
+                Scrip += (numbers[i] + " ");
             }
             Scrip = Scrip.Trim();
             Scrip = Scrip.Insert(0, " ");
