@@ -463,7 +463,7 @@ namespace MainForm
                 {
                     // Only the numbers are kept, for example "123 abc 4567" becomes "123 4567 ",
                     // which is then tagged.
-                    System.Text.RegularExpressions.MatchCollection matche = regexObj.Matches(sel);
+                    MatchCollection matche = regexObj.Matches(sel);
                     sel = "";
                     for (int j = 0; j < matche.Count; j++)
                         sel = sel + matche[j] + " ";

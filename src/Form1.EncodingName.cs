@@ -21,7 +21,7 @@ namespace MainForm
 		public string EncName(string E) {
 		    // Only the first occurrence counts: for "\f12\f3" the result is "Vietnamese"; "\f1"
 		    // never matches as a prefix of "\f12".
-		    System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(@"\\f[0-9]+");
+		    Regex regex = new Regex(@"\\f[0-9]+");
 		    // Match returns an empty match when nothing is found, so E becomes "" and reaches the
 		    // default case rather than null.
 		    E = regex.Match(E).ToString();
