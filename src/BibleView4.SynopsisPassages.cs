@@ -633,8 +633,6 @@ namespace MainForm
         /// </summary>
         private int Goto_Verse(System.Windows.Forms.RichTextBox TempRTF, int verse, int ind, int chap)
         {
-            int Ind_Out = ind;
-
             try
             {
                 TempRTF.Select(TempRTF.Text.IndexOf(chap + ":" + verse), 0);
@@ -646,7 +644,7 @@ namespace MainForm
             }
 
             // Always returns ind unchanged.
-            return Ind_Out;
+            return ind;
         }
 
 
