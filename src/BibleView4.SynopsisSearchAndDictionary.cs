@@ -528,23 +528,23 @@ namespace MainForm
 						}
 						if (dt.Rows.Count != 0) {
 							#region display
-							int i1 = Cursor.Position.X; int i2 = Cursor.Position.Y;
+							int PosX = Cursor.Position.X; int PosY = Cursor.Position.Y;
 							
 							// Keeps the 330 by 160 popup on the primary working area by shifting
 							// it left or up near the edges.
 							if (Cursor.Position.X + 330 >= Screen.PrimaryScreen.WorkingArea.Width) {
-								i1 -= 330;
+								PosX -= 330;
 							}
 							if (Cursor.Position.Y + 160 >= Screen.PrimaryScreen.WorkingArea.Height) {
-								i2 -= 160;
+								PosY -= 160;
 							}
 							try {
-								DicLU.Location = new Point(i1, i2);
+								DicLU.Location = new Point(PosX, PosY);
 								DicLU.Show();
 							}
 							catch {
 								DicLU = new Dictionary();
-								DicLU.Location = new Point(i1, i2);
+								DicLU.Location = new Point(PosX, PosY);
 								DicLU.Show();
 							}
 
@@ -613,21 +613,21 @@ namespace MainForm
 							a1.Fill(dt);
 							if (dt.Rows.Count != 0) {
 								#region display
-								int i1 = Cursor.Position.X; int i2 = Cursor.Position.Y;
+								int PosX = Cursor.Position.X; int PosY = Cursor.Position.Y;
 								
 								if (Cursor.Position.X + 330 >= Screen.PrimaryScreen.WorkingArea.Width) {
-									i1 -= 330;
+									PosX -= 330;
 								}
 								if (Cursor.Position.Y + 160 >= Screen.PrimaryScreen.WorkingArea.Height) {
-									i2 -= 160;
+									PosY -= 160;
 								}
 								try {
-									DicLU.Location = new Point(i1, i2);
+									DicLU.Location = new Point(PosX, PosY);
 									DicLU.Show();
 								}
 								catch {
 									DicLU = new Dictionary();
-									DicLU.Location = new Point(i1, i2);
+									DicLU.Location = new Point(PosX, PosY);
 									DicLU.Show();
 								}
 								DicLU.DictTree.Nodes.Clear();
