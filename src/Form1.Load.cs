@@ -63,33 +63,33 @@ namespace MainForm
                     // Only the folder prefix is removed, so for "C:\App\KJV.bbl" the entry is
                     // "KJV". AvailBib collects names followed by a comma so that the exact lookup
                     // further down works.
-                    string tmp = Path.GetFileName(prn);
-                    tmp = tmp.Replace(".bbl", "");
-                    BiblePar1.Items.Add(tmp);
-                    BiblePar2.Items.Add(tmp);
+                    string BibleName = Path.GetFileName(prn);
+                    BibleName = BibleName.Replace(".bbl", "");
+                    BiblePar1.Items.Add(BibleName);
+                    BiblePar2.Items.Add(BibleName);
                     // AvailBib is a comma-terminated list such as "KJV,CUV,". The parallel-version
                     // check below looks for name+",".
-                    AvailBib = AvailBib + tmp + ",";
+                    AvailBib = AvailBib + BibleName + ",";
                 }
                 // MC.dct is left out of this loop. It is opened on its own later as the topic
                 // statistics database.
                 if (prn.Contains(".dct") && !prn.Contains("MC.dct"))
                 {
-                    string t = Path.GetFileName(prn);
+                    string DictName = Path.GetFileName(prn);
                     // TabList records the file names in the same order as the tab pages added
                     // here. Its split index is later used as StgTab.
-                    TabList = TabList + t + ",";
-                    connectionString = "Provider=Microsoft.Jet.OLEDB.4.0; Jet OLEDB:Database Password=DB_PASSWORD;" + @" Data Source=" + cur_dir + @"\" + t + "";
+                    TabList = TabList + DictName + ",";
+                    connectionString = "Provider=Microsoft.Jet.OLEDB.4.0; Jet OLEDB:Database Password=DB_PASSWORD;" + @" Data Source=" + cur_dir + @"\" + DictName + "";
                     // Each dictionary file must contain a Details table. If it does not, Fill
                     // throws here, and this code is outside the try, so startup stops.
                     da = new System.Data.OleDb.OleDbDataAdapter("SELECT [Description] FROM [Details]", connectionString);
                     dt = new DataTable();
                     da.Fill(dt);
                     da.Dispose();
-                    StgDict_Box.Items.Add(t);
-                    GenDict_Box.Items.Add(t);
-                    t = t.Replace(".dct", "");
-                    Ref_Tab.TabPages.Add(t);
+                    StgDict_Box.Items.Add(DictName);
+                    GenDict_Box.Items.Add(DictName);
+                    DictName = DictName.Replace(".dct", "");
+                    Ref_Tab.TabPages.Add(DictName);
                     // Only the first Details row supplies the tooltip. An empty table leaves the
                     // tab without one.
                     if (dt.Rows.Count != 0) { 
@@ -99,17 +99,17 @@ namespace MainForm
                 // Commentaries get a reference tab but are not added to the dictionary pickers.
                 if (prn.Contains(".cmt"))
                 {
-                    string t1 = Path.GetFileName(prn);
-                    TabList = TabList + t1 + ",";
+                    string CmtName = Path.GetFileName(prn);
+                    TabList = TabList + CmtName + ",";
                     // This uses the same password-protected Jet format as the dictionaries, which
                     // needs the 32-bit Jet 4.0 provider.
-                    connectionString = "Provider=Microsoft.Jet.OLEDB.4.0; Jet OLEDB:Database Password=DB_PASSWORD;" + @" Data Source=" + cur_dir + @"\" + t1 + "";
+                    connectionString = "Provider=Microsoft.Jet.OLEDB.4.0; Jet OLEDB:Database Password=DB_PASSWORD;" + @" Data Source=" + cur_dir + @"\" + CmtName + "";
                     da = new System.Data.OleDb.OleDbDataAdapter("SELECT [Description] FROM [Details]", connectionString);
                     dt = new DataTable();
                     da.Fill(dt);
                     da.Dispose();
-                    t1 = t1.Replace(".cmt", "");
-                    Ref_Tab.TabPages.Add(t1);
+                    CmtName = CmtName.Replace(".cmt", "");
+                    Ref_Tab.TabPages.Add(CmtName);
                     if (dt.Rows.Count != 0)
                     {
                         Ref_Tab.TabPages[Ref_Tab.TabPages.Count - 1].ToolTipText = dt.Rows[0]["Description"].ToString();
@@ -170,10 +170,10 @@ namespace MainForm
                     BiblePar1.SelectedIndex = 0;
                     BiblePar2.SelectedIndex = 0;
                 }
-                //-----------------Loading Primary Size--------------------------
-                int ini1 = Convert.ToInt32(strArray[26]);
-                //-----------------Loading Secondary Size-----------------
-                int ini2 = Convert.ToInt32(strArray[27]);
+                //-----------------Loading Book Index--------------------------
+                int BookIndex = Convert.ToInt32(strArray[26]);
+                //-----------------Loading Chapter Index-----------------
+                int ChapIndex = Convert.ToInt32(strArray[27]);
                 //-----------------Studying at Tab or Panel?-------------------
                 if (strArray[28] == "False")
                 {
@@ -228,21 +228,21 @@ namespace MainForm
                 }
 
                 //------- ------ Home Page------------
-                UpdateChapBox(BookName(Convert.ToString(ini1 + 1)), Chap_Box1);
-                ChapSel = ini2;
+                UpdateChapBox(BookName(Convert.ToString(BookIndex + 1)), Chap_Box1);
+                ChapSel = ChapIndex;
                 // The chapter list is filled before the book index changes. ChapSel is set first
                 // so that the handler triggered by the selection change can use it.
-                Book_Box1.SelectedIndex = ini1;
-                HisBox.Add(BookName(Convert.ToString(ini1 + 1)) + " " + (ini2 + 1) + ":1");
+                Book_Box1.SelectedIndex = BookIndex;
+                HisBox.Add(BookName(Convert.ToString(BookIndex + 1)) + " " + (ChapIndex + 1) + ":1");
                 //---------Notes---------
-                Book_Notes_Box.SelectedIndex = ini1;
-                Chap_Notes_Box.SelectedIndex = ini2;
+                Book_Notes_Box.SelectedIndex = BookIndex;
+                Chap_Notes_Box.SelectedIndex = ChapIndex;
                 Verse_Notes_Box.SelectedIndex = 0;
                 //---------Book Study---------
                 BookStudy_Box.SelectedIndex = 0;
 
                 //-------Primary Chapter Box------------
-                Chap_Box1.SelectedIndex = ini2;
+                Chap_Box1.SelectedIndex = ChapIndex;
                 string par1 = strArray[34];
                 if (par1 == "true" || par1 == "True")
                 {
@@ -432,9 +432,9 @@ namespace MainForm
                 B4_OT = "OT Synopsis.OT";
                 if (BiblePar1.Items.Count != 0) BiblePar1.SelectedIndex = 0;
                 if (BiblePar2.Items.Count != 0) BiblePar2.SelectedIndex = 0;
-                // ini1 is the 0-based book index (39 = Mat) and ini2 the 1-based chapter.
-                int ini1 = 39;
-                int ini2 = 1;
+                // BookIndex is the 0-based book index (39 = Mat) and Chapter the 1-based chapter.
+                int BookIndex = 39;
+                int Chapter = 1;
                 // With no saved layout, the splitters come from the working area. For a 1920x1040
                 // area: height/2 = 520, width - width/3 = 1280.
                 iniWindow1 = Screen.PrimaryScreen.WorkingArea.Height / 2;
@@ -443,16 +443,16 @@ namespace MainForm
                 iniBook = 90;
 
                 // "40" is the 1-based book number passed to BookName. The chapter boxes use
-                // ini2-1, which here is index 0.
+                // Chapter-1, which here is index 0.
                 UpdateChapBox("40", Chap_Box1);
-                ChapSel = ini2 - 1;
-                Book_Box1.SelectedIndex = ini1;
-                Chap_Box1.SelectedIndex = ini2 - 1;
-                Book_Box2.SelectedIndex = ini1;
-                HisBox.Add(BookName(Convert.ToString(ini1 + 1)) + " " + ini2 + ":1");
+                ChapSel = Chapter - 1;
+                Book_Box1.SelectedIndex = BookIndex;
+                Chap_Box1.SelectedIndex = Chapter - 1;
+                Book_Box2.SelectedIndex = BookIndex;
+                HisBox.Add(BookName(Convert.ToString(BookIndex + 1)) + " " + Chapter + ":1");
                 //---------Notes---------
-                Book_Notes_Box.SelectedIndex = ini1;
-                Chap_Notes_Box.SelectedIndex = ini2 - 1;
+                Book_Notes_Box.SelectedIndex = BookIndex;
+                Chap_Notes_Box.SelectedIndex = Chapter - 1;
                 Verse_Notes_Box.SelectedIndex = 0;
                 //---------Book Study---------
                 BookStudy_Box.SelectedIndex = 0;
