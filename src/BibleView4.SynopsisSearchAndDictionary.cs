@@ -200,9 +200,9 @@ namespace MainForm
 				Bib3.Enabled = true;
 				Bib4.Enabled = true;
 				
-				string cnstr4 = "Provider=Microsoft.Jet.OLEDB.4.0; " + "Jet OLEDB:Database Password=DB_PASSWORD" + "; Data Source=" + Form1.cur_dir + "\\OT Synopsis.mdb";
+				string connectionString = "Provider=Microsoft.Jet.OLEDB.4.0; " + "Jet OLEDB:Database Password=DB_PASSWORD" + "; Data Source=" + Form1.cur_dir + "\\OT Synopsis.mdb";
 				
-				OleDbDataAdapter a1 = new OleDbDataAdapter{SelectCommand = new OleDbCommand("SELECT Desc, Address FROM [Synopsis]", new OleDbConnection(cnstr4))};
+				OleDbDataAdapter oleDbDataAdapter = new OleDbDataAdapter{SelectCommand = new OleDbCommand("SELECT Desc, Address FROM [Synopsis]", new OleDbConnection(connectionString))};
 				
 				dt1 = new System.Data.DataTable();
 				Synp_Box.Items.Clear();
@@ -210,7 +210,7 @@ namespace MainForm
 				// Rows are processed in table order. A row with an empty Address is a heading and
 				// becomes a top-level node. Each other row attaches to the last heading seen, so
 				// the first row must be a heading or Nodes[Count - 1] throws.
-				a1.Fill(dt1);
+				oleDbDataAdapter.Fill(dt1);
 				
 				for (int j = 0; j < dt1.Rows.Count; j++) {
 					if (dt1.Rows[j]["Address"].ToString() == "") {
@@ -498,12 +498,12 @@ namespace MainForm
 						// Digits are stripped, so "word123" looks up "word".
 						whf = Reg1.Replace(whf, "").Trim();
 
-						string cnstr4 = "Provider=Microsoft.Jet.OLEDB.4.0; " + "Jet OLEDB:Database Password=DB_PASSWORD" + "; Data Source=" + Form1.cur_dir + "\\" + Form1.GenDict;
+						string connectionString = "Provider=Microsoft.Jet.OLEDB.4.0; " + "Jet OLEDB:Database Password=DB_PASSWORD" + "; Data Source=" + Form1.cur_dir + "\\" + Form1.GenDict;
 
-						OleDbDataAdapter a1 = new OleDbDataAdapter{SelectCommand = new OleDbCommand("SELECT TOP 20 Definition, Topic " + "FROM [Dictionary] " + "WHERE Topic LIKE ?", new OleDbConnection(cnstr4))};
-						a1.SelectCommand.Parameters.AddWithValue("@Topic", whf.Replace("'", "_"));
+						OleDbDataAdapter oleDbDataAdapter = new OleDbDataAdapter{SelectCommand = new OleDbCommand("SELECT TOP 20 Definition, Topic " + "FROM [Dictionary] " + "WHERE Topic LIKE ?", new OleDbConnection(connectionString))};
+						oleDbDataAdapter.SelectCommand.Parameters.AddWithValue("@Topic", whf.Replace("'", "_"));
 						System.Data.DataTable dt = new System.Data.DataTable();
-						a1.Fill(dt);
+						oleDbDataAdapter.Fill(dt);
 						
 						// Falls back in three steps. First exact, then a prefix with 1 to 3
 						// trailing characters dropped (at least one kept) plus "%", then a
@@ -511,7 +511,7 @@ namespace MainForm
 						// then "%loved%".
 						if (dt.Rows.Count == 0) {
 							for (int i = 1; i <= 3; i++) {
-								OleDbDataAdapter a0 = new OleDbDataAdapter{SelectCommand = new OleDbCommand("SELECT TOP 20 Definition, Topic " + "FROM [Dictionary] " + "WHERE Topic LIKE ?", new OleDbConnection(cnstr4))};
+								OleDbDataAdapter a0 = new OleDbDataAdapter{SelectCommand = new OleDbCommand("SELECT TOP 20 Definition, Topic " + "FROM [Dictionary] " + "WHERE Topic LIKE ?", new OleDbConnection(connectionString))};
 								a0.SelectCommand.Parameters.AddWithValue("@Topic", whf.Replace("'", "_").Substring(0, Math.Max(whf.Length - i, 1)) + "%");
 								dt = new System.Data.DataTable();
 								a0.Fill(dt);
@@ -520,7 +520,7 @@ namespace MainForm
 								}
 							}
 							if (dt.Rows.Count == 0) {
-								OleDbDataAdapter a2 = new OleDbDataAdapter{SelectCommand = new OleDbCommand("SELECT TOP 20 Definition, Topic " + "FROM [Dictionary] " + "WHERE Topic LIKE ?", new OleDbConnection(cnstr4))};
+								OleDbDataAdapter a2 = new OleDbDataAdapter{SelectCommand = new OleDbCommand("SELECT TOP 20 Definition, Topic " + "FROM [Dictionary] " + "WHERE Topic LIKE ?", new OleDbConnection(connectionString))};
 								a2.SelectCommand.Parameters.AddWithValue("@Topic", "%" + whf.Replace("'", "_") + "%");
 								dt = new System.Data.DataTable();
 								a2.Fill(dt);
@@ -585,7 +585,7 @@ namespace MainForm
 				else {
 					int j = TempRTF.GetCharIndexFromPosition(new Point(Mx, My));
 					#region Strong
-					string cnstr4 = "Provider=Microsoft.Jet.OLEDB.4.0; " + "Jet OLEDB:Database Password=DB_PASSWORD" + "; Data Source=" + Form1.cur_dir + "\\" + Form1.GenDict;
+					string connectionString = "Provider=Microsoft.Jet.OLEDB.4.0; " + "Jet OLEDB:Database Password=DB_PASSWORD" + "; Data Source=" + Form1.cur_dir + "\\" + Form1.GenDict;
 
 					RichTextBox DR0 = new RichTextBox();
 					
@@ -605,12 +605,12 @@ namespace MainForm
 							Regex RF = new Regex(@"\\f[0-9]+");
 							whf = RF.Replace(whf, "");
 
-							OleDbDataAdapter a1 = new OleDbDataAdapter{SelectCommand = new OleDbCommand("SELECT TOP 20 Definition, Topic " + "FROM [Dictionary] " + "WHERE Topic LIKE ?", new OleDbConnection(cnstr4))};
+							OleDbDataAdapter oleDbDataAdapter = new OleDbDataAdapter{SelectCommand = new OleDbCommand("SELECT TOP 20 Definition, Topic " + "FROM [Dictionary] " + "WHERE Topic LIKE ?", new OleDbConnection(connectionString))};
 							// Matches topics that end in the escaped text followed by "}".
-							a1.SelectCommand.Parameters.AddWithValue("@Topic", "%" + whf.Replace("'", "_") + "}");
+							oleDbDataAdapter.SelectCommand.Parameters.AddWithValue("@Topic", "%" + whf.Replace("'", "_") + "}");
 							
 							System.Data.DataTable dt = new System.Data.DataTable();
-							a1.Fill(dt);
+							oleDbDataAdapter.Fill(dt);
 							if (dt.Rows.Count != 0) {
 								#region display
 								int PosX = Cursor.Position.X; int PosY = Cursor.Position.Y;
