@@ -13,8 +13,8 @@ namespace MainForm
 		{
 			//lock up Strong concordance number
 			int c = TempRTF.GetCharIndexFromPosition(new System.Drawing.Point(Mx, My));
-			int b1 = 0;
-			int b2 = TempRTF.Text.Length;
+			int NumStart = 0;
+			int NumEnd = TempRTF.Text.Length;
 			bool text_from_select = false;
 			//check for an already highted Strong so don't cancel it
 			if (TempRTF.SelectedText == "")
@@ -38,28 +38,28 @@ namespace MainForm
 				//go backward to find the first non-digit
 				for (int i = c; i >= 0; i--)
 				{
-					// Scanning back from the hovered character, b1 lands one past the first
-					// non-digit. If the digits reach index 0 the loop ends without a break and b1
+					// Scanning back from the hovered character, NumStart lands one past the first
+					// non-digit. If the digits reach index 0 the loop ends without a break and NumStart
 					// stays 0.
 					if (!r.IsMatch(TempRTF.Text[i].ToString()))
 					{
-						b1 = i + 1;
+						NumStart = i + 1;
 						break;
 					}
 				}
 				//go forward to find the next non-digit
 				for (int i = c; i < TempRTF.Text.Length; i++)
 				{
-					// If the digits run to the end of the text, b2 stays at the text's length.
+					// If the digits run to the end of the text, NumEnd stays at the text's length.
 					if (!r.IsMatch(TempRTF.Text[i].ToString()))
 					{
-						b2 = i;
+						NumEnd = i;
 						break;
 					}
 				}
-				//b1 is the marker for the number if there is one
+				//NumStart is the marker for the number if there is one
 				// Mono's Select takes no negative length (.NET selects backwards): same characters.
-				TempRTF.Select(Math.Min(b1, b2), Math.Abs(b2 - b1));
+				TempRTF.Select(Math.Min(NumStart, NumEnd), Math.Abs(NumEnd - NumStart));
 				stgno = TempRTF.SelectedText.Trim();
 				if (stgno != "")
 				{
@@ -105,8 +105,8 @@ namespace MainForm
 		{
 			//Chart TT
 			int c = TempRTF.GetCharIndexFromPosition(new System.Drawing.Point(Mx, My));
-			int b1 = 0;
-			int b2 = TempRTF.Text.Length;
+			int NumStart = 0;
+			int NumEnd = TempRTF.Text.Length;
 
 			// The tooltip is skipped only when the mouse is inside a selection that already
 			// exists.
@@ -123,7 +123,7 @@ namespace MainForm
 					{
 						if (!r.IsMatch(TempRTF.Text[i].ToString()))
 						{
-							b1 = i + 1;
+							NumStart = i + 1;
 							break;
 						}
 					}
@@ -132,12 +132,12 @@ namespace MainForm
 					{
 						if (!r.IsMatch(TempRTF.Text[i].ToString()))
 						{
-							b2 = i;
+							NumEnd = i;
 							break;
 						}
 					}
-					//b1 is the marker for the number if there is one
-					TempRTF.Select(Math.Min(b1, b2), Math.Abs(b2 - b1));
+					//NumStart is the marker for the number if there is one
+					TempRTF.Select(Math.Min(NumStart, NumEnd), Math.Abs(NumEnd - NumStart));
 				}
 				else if (Regex.IsMatch(TempRTF.Text[c].ToString(), "[a-zA-Z]"))
 				{
@@ -147,7 +147,7 @@ namespace MainForm
 					{
 						if (!r.IsMatch(TempRTF.Text[i].ToString()))
 						{
-							b1 = i + 1;
+							NumStart = i + 1;
 							break;
 						}
 					}
@@ -156,12 +156,12 @@ namespace MainForm
 					{
 						if (!r.IsMatch(TempRTF.Text[i].ToString()))
 						{
-							b2 = i;
+							NumEnd = i;
 							break;
 						}
 					}
-					//b1 is the marker for the word if there is one
-					TempRTF.Select(Math.Min(b1, b2), Math.Abs(b2 - b1));
+					//NumStart is the marker for the word if there is one
+					TempRTF.Select(Math.Min(NumStart, NumEnd), Math.Abs(NumEnd - NumStart));
 				}
 			}
 		}
